@@ -1,0 +1,18 @@
+using System;
+using System.Xml.Serialization;
+using System.Xml.Schema;
+
+namespace NetsuiteCarrierIntegrator.com.netsuite.webservices {
+    /// <remarks/>
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:types.customers_2013_1.transactions.webservices.netsuite.com")]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.34234")]
+    [Serializable()]
+    public enum ReturnAuthorizationOrderStatus {
+        
+        /// <remarks/>
+        _pendingApproval,
+        
+        /// <remarks/>
+        _pendingReceipt,
+    }
+}

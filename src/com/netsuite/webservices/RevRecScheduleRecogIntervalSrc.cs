@@ -1,0 +1,24 @@
+using System;
+using System.Xml.Serialization;
+using System.Xml.Schema;
+
+namespace NetsuiteCarrierIntegrator.com.netsuite.webservices {
+    /// <remarks/>
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:types.accounting_2013_1.lists.webservices.netsuite.com")]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.34234")]
+    [Serializable()]
+    public enum RevRecScheduleRecogIntervalSrc {
+        
+        /// <remarks/>
+        _revRecDatesSpecifiedOnTransaction,
+        
+        /// <remarks/>
+        _billingScheduleTranDateOnSalesOrder,
+        
+        /// <remarks/>
+        _billingScheduleRevRecDateOnSalesOrder,
+        
+        /// <remarks/>
+        _revRecDatesSpecifiedOnSalesOrder,
+    }
+}

@@ -1,0 +1,111 @@
+using System;
+using System.Xml.Serialization;
+using System.Xml.Schema;
+
+namespace NetsuiteCarrierIntegrator.com.netsuite.webservices {
+    /// <remarks/>
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:types.accounting_2013_1.lists.webservices.netsuite.com")]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.34234")]
+    [Serializable()]
+    public enum ScheduleBCode {
+        
+        /// <remarks/>
+        _1000,
+        
+        /// <remarks/>
+        _1000cubicMeters,
+        
+        /// <remarks/>
+        _barrels,
+        
+        /// <remarks/>
+        _carat,
+        
+        /// <remarks/>
+        _cleanYieldKilogram,
+        
+        /// <remarks/>
+        _contentKilogram,
+        
+        /// <remarks/>
+        _contentTon,
+        
+        /// <remarks/>
+        _cubicMeters,
+        
+        /// <remarks/>
+        _curie,
+        
+        /// <remarks/>
+        _dozen,
+        
+        /// <remarks/>
+        _dozenPairs,
+        
+        /// <remarks/>
+        _dozenPieces,
+        
+        /// <remarks/>
+        _fiberMeter,
+        
+        /// <remarks/>
+        _gram,
+        
+        /// <remarks/>
+        _gross,
+        
+        /// <remarks/>
+        _grossContainers,
+        
+        /// <remarks/>
+        _hundred,
+        
+        /// <remarks/>
+        _kilogram,
+        
+        /// <remarks/>
+        _kilogramTotalSugars,
+        
+        /// <remarks/>
+        _liter,
+        
+        /// <remarks/>
+        _meter,
+        
+        /// <remarks/>
+        _millicurie,
+        
+        /// <remarks/>
+        _noQuantityReq,
+        
+        /// <remarks/>
+        _number,
+        
+        /// <remarks/>
+        _pack,
+        
+        /// <remarks/>
+        _pairs,
+        
+        /// <remarks/>
+        _pieces,
+        
+        /// <remarks/>
+        _proofLiter,
+        
+        /// <remarks/>
+        _runningBales,
+        
+        /// <remarks/>
+        _square,
+        
+        /// <remarks/>
+        _squareCentimeters,
+        
+        /// <remarks/>
+        _squareMeters,
+        
+        /// <remarks/>
+        _ton,
+    }
+}
