@@ -6,7 +6,6 @@ using NetsuiteCarrierIntegrator.Classes;
 using System.Data.Odbc;
 using System.Configuration;
 using System.Web.Services;
-using NetsuiteCarrierIntegrator.com.rensanex.applications.webapp;
 
 namespace NetsuiteCarrierIntegrator
 {

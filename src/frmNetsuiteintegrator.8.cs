@@ -3,7 +3,6 @@ namespace NetsuiteCarrierIntegrator
     using Classes;
     using com.netsuite.webservices;
     using Microsoft.Win32;
-    using Netsuite_DLL;
     using SODownload.Classes;
     using System;
     using System.Collections;
@@ -18,8 +17,6 @@ namespace NetsuiteCarrierIntegrator
     using System.Threading;
     using System.Windows.Forms;
     using System.Xml.XPath;
-    using UPSExport;
-    using WMSCarrierIntegrator;
     
     public partial class frmNetsuiteintegrator : Form
     {

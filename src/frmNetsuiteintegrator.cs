@@ -3,7 +3,6 @@ using System;
 using System.Collections;
 using System.Data;
 using System.Threading;
-using barcodegen;
 using System.IO;
 using System.Configuration;
 using System.Windows.Forms;
