@@ -485,7 +485,7 @@ namespace NetsuiteCarrierIntegrator
               customRecordFields[0] = customStringFieldRef;
               rec1.customFieldList = customRecordFields;
               
-             UpdateResponse response5 = cnw.update(rec1);
+             WriteResponse response5 = cnw.update(rec1);
              // The update status is read but not acted on, so a failed update goes unnoticed here.
              bool sts = response5.status.isSuccess; 
               }

@@ -229,7 +229,7 @@ namespace NetsuiteCarrierintegrator.Classes
 
                 // File.CreateText overwrites an existing file of the same name. The timestamp
                 // keeps names unique.
-                using (StreamWriter sw = File.CreateText(strFilePath))
+                using (StreamWriter sw = System.IO.File.CreateText(strFilePath))
                 {
                     sw.WriteLine(data);
                     // %END% closes the command block in the text file that the print tool reads.
