@@ -329,7 +329,7 @@ namespace NetsuiteCarrierIntegrator
         /// label file for each one carrying label data. Any exception is only logged, and no
         /// reconnect is attempted here.
         /// </summary>
-        private void GetLabels()
+        internal void GetLabels()
         {
             string LabelType = string.Empty;
             string strpnLabelType = string.Empty, strLPLabelType = string.Empty, strpickzone = string.Empty;

@@ -371,7 +371,7 @@ namespace NetsuiteCarrierIntegrator
         /// <summary>
         /// Login function  to create the instance to Netsuite to access the  services .
         /// </summary>
-        private void login(bool isAuto)
+        internal void login(bool isAuto)
         {
 
             try
@@ -457,7 +457,7 @@ namespace NetsuiteCarrierIntegrator
         /// <summary>
         /// Logout the NS instance 
         /// </summary>
-        private void logout()
+        internal void logout()
         {
             try
             {

@@ -459,7 +459,7 @@ namespace NetsuiteCarrierIntegrator
         /// Prints SHIPLABEL jobs, sorted by sales order so labels for the same order go out
         /// together. Each job's label data and label count are passed to GenerateShipLabel.
         /// </summary>
-        private void GenerateShipLabelType()
+        internal void GenerateShipLabelType()
         {
             ArrayList CustomIDs = new ArrayList();
             string ordernumber = string.Empty;
