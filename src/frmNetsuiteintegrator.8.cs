@@ -437,7 +437,7 @@ namespace NetsuiteCarrierIntegrator
             else if (ConfigurationManager.AppSettings["KeyField"] == "ORDER")
             {
                 advCustomRecordBasic.customFieldList[0] = new SearchStringCustomField();
-                ((SearchStringCustomField)(advCustomRecordBasic).customFieldList[0]).internalId = "custrecord_ship_orderno";
+                ((SearchStringCustomField)(advCustomRecordBasic).customFieldList[0]).internalId = "custrecord_wmsse_ship_orderno";
                 ((SearchStringCustomField)(advCustomRecordBasic).customFieldList[0]).operatorSpecified = true;
                 ((SearchStringCustomField)(advCustomRecordBasic).customFieldList[0]).@operator = SearchStringFieldOperator.@is;
                 ((SearchStringCustomField)(advCustomRecordBasic).customFieldList[0]).searchValue = ordernumber;

@@ -195,6 +195,16 @@ namespace NetsuiteCarrierintegrator.Classes
                     AlldetailsShipmanf.Columns.Add(new DataColumn("PartNumber", typeof(System.String)));
                     AlldetailsShipmanf.Columns.Add(new DataColumn("Marks/Nunmbers", typeof(System.String)));
                     AlldetailsShipmanf.Columns.Add(new DataColumn("Expiry_date", typeof(System.String)));
+                    AlldetailsShipmanf.Columns.Add(new DataColumn("ItemName", typeof(System.String)));
+                    AlldetailsShipmanf.Columns.Add(new DataColumn("Item_Length", typeof(System.String)));
+                    AlldetailsShipmanf.Columns.Add(new DataColumn("Item_Width", typeof(System.String)));
+                    AlldetailsShipmanf.Columns.Add(new DataColumn("Item_Height", typeof(System.String)));
+                    AlldetailsShipmanf.Columns.Add(new DataColumn("Item_Weight", typeof(System.String)));
+                    AlldetailsShipmanf.Columns.Add(new DataColumn("Reference1", typeof(System.String)));
+                    AlldetailsShipmanf.Columns.Add(new DataColumn("Reference2", typeof(System.String)));
+                    AlldetailsShipmanf.Columns.Add(new DataColumn("Reference3", typeof(System.String)));
+                    AlldetailsShipmanf.Columns.Add(new DataColumn("Reference4", typeof(System.String)));
+                    AlldetailsShipmanf.Columns.Add(new DataColumn("Reference5", typeof(System.String)));
                     clsLogger.debug("InternationalShipement");
 
                     #region Commmidity Order based on lp
@@ -912,7 +922,7 @@ namespace NetsuiteCarrierintegrator.Classes
                                     #endregion
                                     #region Waveno
                                     //wmsseWaveno
-                                    if (scmid == "custrecord_ship_waveno")
+                                    if (scmid == "custrecord_wmsse_ship_waveno")
                                     {
                                         if (value != "")
                                             row["WaveNo"] = value;
@@ -1410,8 +1420,8 @@ namespace NetsuiteCarrierintegrator.Classes
                 request.RequestedShipment.SpecialServicesRequested.EMailNotificationDetail.Recipients[0].EMailAddress = objShipManf.Email;
                 request.RequestedShipment.SpecialServicesRequested.EMailNotificationDetail.Recipients[0].NotificationEventsRequested = new FedExShipServiceWebReference.EMailNotificationEventType[3];
                 request.RequestedShipment.SpecialServicesRequested.EMailNotificationDetail.Recipients[0].NotificationEventsRequested[0] = FedExShipServiceWebReference.EMailNotificationEventType.ON_EXCEPTION;
-                request.RequestedShipment.SpecialServicesRequested.EMailNotificationDetail.Recipients[0].NotificationEventsRequested[0] = FedExShipServiceWebReference.EMailNotificationEventType.ON_DELIVERY;
-                request.RequestedShipment.SpecialServicesRequested.EMailNotificationDetail.Recipients[0].NotificationEventsRequested[0] = FedExShipServiceWebReference.EMailNotificationEventType.ON_SHIPMENT;
+                request.RequestedShipment.SpecialServicesRequested.EMailNotificationDetail.Recipients[0].NotificationEventsRequested[1] = FedExShipServiceWebReference.EMailNotificationEventType.ON_DELIVERY;
+                request.RequestedShipment.SpecialServicesRequested.EMailNotificationDetail.Recipients[0].NotificationEventsRequested[2] = FedExShipServiceWebReference.EMailNotificationEventType.ON_SHIPMENT;
                 request.RequestedShipment.SpecialServicesRequested.EMailNotificationDetail.Recipients[0].EMailNotificationRecipientType = FedExShipServiceWebReference.EMailNotificationRecipientType.SHIPPER;
                 request.RequestedShipment.SpecialServicesRequested.EMailNotificationDetail.Recipients[0].Format = FedExShipServiceWebReference.EMailNotificationFormatType.HTML;
                 request.RequestedShipment.SpecialServicesRequested.EMailNotificationDetail.Recipients[0].Localization = localization;
@@ -1895,11 +1905,11 @@ namespace NetsuiteCarrierintegrator.Classes
                         {
                             // The COD return label is saved beside the FedEx folder, not in it,
                             // and always with a .zpl extension.
-                            filename = path + @"\" + completedPackageDetail.TrackingIds[0].TrackingNumber + "_COD" + ".zpl";
-                            fs = new FileStream(filename, FileMode.Create);
+                            string codfilename = path + @"\" + completedPackageDetail.TrackingIds[0].TrackingNumber + "_COD" + ".zpl";
+                            fs = new FileStream(codfilename, FileMode.Create);
                             fs.Write(reply.CompletedShipmentDetail.CompletedPackageDetails[0].CodReturnDetail.Label.Parts[0].Image, 0, reply.CompletedShipmentDetail.CompletedPackageDetails[0].CodReturnDetail.Label.Parts[0].Image.Length);
                             fs.Close();
-                            RawPrinterHelper.SendFileToPrinter(printDialog.PrinterSettings.PrinterName, filename.ToString());
+                            RawPrinterHelper.SendFileToPrinter(printDialog.PrinterSettings.PrinterName, codfilename.ToString());
                         }
                         // International economy always writes back charge "0" and weight "1".
                         if (objShipManf.CarSvcLvl == "INTERNATIONAL_ECONOMY")
@@ -2319,9 +2329,9 @@ namespace NetsuiteCarrierintegrator.Classes
                     sbrequest.Append("0");
                     sbrequest.Append(@"</DateAdvance>");
                     sbrequest.Append(@"<WeightOz>");
-                    // Domestic weight is sent without conversion, with a minimum of 1. It is
+                    // Domestic weight is converted from pounds to ounces, with a minimum of 1. It is
                     // rounded to one decimal, so 2.46 becomes 2.5.
-                    decimal WeightR = Convert.ToDecimal(clsShipManf.Weight);
+                    decimal WeightR = Convert.ToDecimal(clsShipManf.Weight) * 16;
                     if (WeightR < 1)
                     {
                         WeightR = 1;
@@ -2490,7 +2500,7 @@ namespace NetsuiteCarrierintegrator.Classes
             string endiciaLabelpath="";
             if (clsShipManf.CarSvcLvl != "PriorityMailInternational")
             {
-                string endiciaLabelpath1 = path + @"\" + "Endicia";
+                string endiciaLabelpath1 = Path.Combine(path, "Endicia");
                 try
                 {
                     if (!Directory.Exists(endiciaLabelpath1))
@@ -3325,10 +3335,9 @@ namespace NetsuiteCarrierintegrator.Classes
                     FileStream fs = new FileStream(fileName, FileMode.Create);
                     fs.Write(ZPLbyte, 0, ZPLbyte.Length);
                     fs.Close();
-                    // The ZPL label goes to PrintDialog's default printer name, which is the
-                    // Windows default. SetDefaultPrinter was called before UPSRequest, so that is
-                    // normally the manifest's printer.
-                    RawPrinterHelper.SendFileToPrinter(printDialog.PrinterSettings.PrinterName, fileName.ToString());
+                    // The ZPL label goes to the manifest's printer, or to the configured Zebra
+                    // printer when the manifest names none, as the GIF label does.
+                    RawPrinterHelper.SendFileToPrinter(printername, fileName.ToString());
                 }
                 /////Update NS Records//////
                 if (trackingnumber != string.Empty)
