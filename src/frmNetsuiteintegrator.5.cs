@@ -30,6 +30,7 @@ namespace NetsuiteCarrierIntegrator
         {
             try
             {
+                login(true);
 
                 string mypath = ConfigurationManager.AppSettings["OutputFilePath"];
                 string fileName = ConfigurationManager.AppSettings["FileName"];
