@@ -1,0 +1,155 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using File = System.IO.File;
+using NetsuiteCarrierIntegrator.com.netsuite.webservices;
+using Xunit;
+
+namespace NetsuiteCarrierIntegrator.Tests
+{
+    /// <summary>Shipping through the carriers' services (ShipthroughWebservices), label reprint, and the write-back to the manifests.</summary>
+    public class ShippingTests
+    {
+        static readonly Assembly Program = typeof(frmNetsuiteintegrator).Assembly;
+
+        static string Manifest(string id, string carrier, string service, string weight, string more = "")
+        {
+            string[] f = { "orderno", "SO" + id, "carrier", carrier, "servicelevel", service, "company", "Acme " + id, "contactname", "Pat Roe",
+                "addr1", "5 Elm St", "city", "Denver", "state", "CO", "zip", "80202", "country", "US", "contlp", "LP" + id, "ref5", "LP" + id,
+                "pkgwght", weight, "from_company", "Warehouse", "from_addr1", "1 Dock Road", "from_city", "Springfield", "from_state", "IL", "from_zip", "62701" };
+            return "<record internalId=\"" + id + "\">" + string.Concat(Enumerable.Range(0, f.Length / 2).Select(i => "<string id=\"custrecord_wmsse_ship_" + f[2 * i] + "\">" + f[2 * i + 1] + "</string>"))
+                + more + "<select id=\"custrecord_wmsse_ship_location\"><ref internalId=\"1\"/></select></record>";
+        }
+
+        static string Work(params string[] settings)
+        {
+            string work = Env.NewWork("Laser", "Zebra");
+            Env.Set("ShipthroughWebservices", "true", "FedExLabelGeneration", "true", "UPSLabelGeneration", "true", "USPSLabelGeneration", "true",
+                "EndiciadomesticLabelGeneration", "true", "GetLabelsPath", Path.Combine(work, "Labels"));
+            Env.Set(settings);
+            return work;
+        }
+
+        static void Ship(string method)
+        {
+            Env.Ui(() => Env.Call(Activator.CreateInstance(Program.GetType("NetsuiteCarrierintegrator.Classes.clsWebservices")), method));
+        }
+
+        // FedEx with COD and a commodity record (CommedityShipmentRequired), UPS and USPS plain; no printer on the manifests, so the Zebra printer is used.
+        [Theory]
+        [InlineData("FedEx", "FEDEX_GROUND", "4.5", true, 2, "")]
+        [InlineData("UPS", "UPS Ground", "7.8", false, 1, "")]
+        [InlineData("USPS", "Priority", "3.1", false, 1, " 49.6 oz ")]
+        public void EachCarrierShipsPrintsAndWritesBack(string carrier, string service, string weight, bool codAndCommodity, int jobs, string sent)
+        {
+            string work = Work("CommedityShipmentRequired", codAndCommodity ? "true" : "false");
+            string data = "<records type=\"101\">" + Manifest("3201", carrier, service, weight, codAndCommodity
+                ? "<string id=\"custrecord_wmsse_ship_codflag\">T</string><string id=\"custrecord_wmsse_ship_codamount\">80.00</string>" : "") + "</records>"
+                + (codAndCommodity ? "<records type=\"103\"><record internalId=\"3301\"><string id=\"custrecord_wmsse_shipment_orderno\">SO3201</string>"
+                + "<string id=\"custrecord_wmsse_shipment_containerlp\">LP3201</string><string id=\"custrecord_wmsse_shipment_item\">Widget</string>"
+                + "<string id=\"custrecord_wmsse_shipment_itemweight\">1.0</string></record></records>" : "");
+            using (StandIn netsuite = StandIn.NetSuite(work, data))
+            using (StandIn carriers = StandIn.Carriers(work))
+            {
+                Ship("GetNSShipMentData");
+                string track = netsuite.Value("3201", "custrecord_wmsse_ship_trackno"), label = netsuite.Value("3201", "custrecord_wmsse_ship_labelpath");
+                Assert.False(string.IsNullOrEmpty(track), string.Join("\n", carriers.Output));
+                Assert.Equal(track, netsuite.Value("3201", "custrecord_wmsse_ship_masttrackno"));
+                Assert.StartsWith(Path.Combine(work, "Labels"), label);
+                Assert.DoesNotContain("_COD", label);
+                Assert.True(File.Exists(label));
+                Assert.Equal(jobs, Env.Spooled(work, "Zebra").Length);
+                Assert.Empty(Env.Spooled(work, "Laser"));
+                Assert.True(carrier == "USPS" || Env.Spooled(work, "Zebra")[0].Contains(track));
+                Assert.Contains(carriers.Output, l => l.Contains(sent));
+                Assert.Equal("", netsuite.Value("3201", "custrecord_wmsse_ship_exceptiondetail") ?? "");
+            }
+        }
+
+        // Each carrier's refusal reaches the manifest's exception field through updateShipmanifestException, found by either key field.
+        [Theory]
+        [InlineData("FedEx", "FedExPassword", "ORDER", "Authentication Failed")]
+        [InlineData("UPS", "UPSPassword", "CONTLP", "Invalid Authentication Information.")]
+        [InlineData("USPS", "EndiciaPassword", "ORDER", "wrong pass phrase")]
+        public void AWrongCarrierCredentialIsWrittenToTheManifestsException(string carrier, string key, string keyField, string error)
+        {
+            string work = Work(key, "wrong", "KeyField", keyField);
+            using (StandIn netsuite = StandIn.NetSuite(work, "<records type=\"101\">" + Manifest("3211", carrier, "", "2.0") + Manifest("3212", carrier, "", "2.0") + "</records>"))
+            using (StandIn carriers = StandIn.Carriers(work))
+            {
+                Ship("GetNSShipMentData");
+                foreach (string id in new[] { "3211", "3212" })
+                {
+                    Assert.Contains(error, netsuite.Value(id, "custrecord_wmsse_ship_exceptiondetail"));
+                    Assert.Null(netsuite.Value(id, "custrecord_wmsse_ship_trackno"));
+                }
+                Assert.Empty(Env.Spooled(work, "Zebra"));
+            }
+        }
+
+        [Fact]
+        public void ReprintSendsTheSavedLabelAgainAndClearsTheFlag()
+        {
+            string work = Work("ReprintShipLabels", "true");
+            string label = Path.Combine(work, "794600000099.ZPL");
+            File.WriteAllText(label, "^XA^FO16,16^FDREPRINT 794600000099^FS^XZ");
+            string shipped = "<string id=\"custrecord_wmsse_ship_trackno\">794600000099</string><string id=\"custrecord_wmsse_ship_printername\">Zebra</string>"
+                + "<string id=\"custrecord_wmsse_ship_labelpath\">" + label + "</string>";
+            using (StandIn netsuite = StandIn.NetSuite(work, "<records type=\"101\">"
+                + Manifest("3221", "FedEx", "FEDEX_GROUND", "1", shipped + "<boolean id=\"custrecord_wmsse_ship_reprint\">true</boolean>")
+                + Manifest("3222", "FedEx", "FEDEX_GROUND", "1", shipped + "<boolean id=\"custrecord_wmsse_ship_reprint\">false</boolean>") + "</records>"))
+            {
+                Ship("GetNSShipLabels");
+                Assert.Equal(new[] { File.ReadAllText(label) }, Env.Spooled(work, "Zebra"));
+                Assert.Equal("false", netsuite.Value("3221", "custrecord_wmsse_ship_reprint"));
+            }
+        }
+
+        static bool Update(string order, string lp, string master, string tracking)
+        {
+            NetSuiteService cnw = new NetSuiteService { CookieContainer = new CookieContainer() };
+            Assert.True(cnw.login(new Passport { account = "1234567", email = "warehouse@example.com", password = "Secret123", role = new RecordRef { internalId = "3" } }).status.isSuccess);
+            return (bool)Program.GetType("NetsuiteCarrierIntegrator.Classes.WMSLite_UpdateNSRecords").GetMethod("updateNSrecords")
+                .Invoke(null, new object[] { order, lp, master, tracking, "12.50", "3.0", "U", "/labels/x.zpl", cnw });
+        }
+
+        const string Matching = "<records type=\"101\">"
+            + "<record internalId=\"3231\"><string id=\"custrecord_wmsse_ship_orderno\">SO1</string><string id=\"custrecord_wmsse_ship_contlp\">LP1</string></record>"
+            + "<record internalId=\"3232\"><string id=\"custrecord_wmsse_ship_orderno\">SO1</string><string id=\"custrecord_wmsse_ship_contlp\">LP2</string></record>"
+            + "<record internalId=\"3233\"><string id=\"custrecord_wmsse_ship_orderno\">SO2</string><string id=\"custrecord_wmsse_ship_contlp\">LP1</string></record>"
+            + "<record internalId=\"3234\"><string id=\"custrecord_wmsse_ship_orderno\">SO1</string><string id=\"custrecord_wmsse_ship_contlp\">LP1</string>"
+            + "<string id=\"custrecord_wmsse_ship_void\">R</string></record></records>";
+
+        // KeyField picks the manifests by container LP or by order number; a voided ("R") manifest is never written.
+        [Theory]
+        [InlineData("CONTLP", "3231,3233")]
+        [InlineData("ORDER", "3231,3232")]
+        public void WriteBackFindsManifestsByTheKeyFieldAndSkipsVoided(string keyField, string updated)
+        {
+            string work = Env.NewWork();
+            Env.Set("KeyField", keyField);
+            using (StandIn netsuite = StandIn.NetSuite(work, Matching))
+            {
+                Assert.True(Update("SO1", "LP1", "M1", "T1"));
+                Assert.Equal(updated, string.Join(",", new[] { "3231", "3232", "3233", "3234" }.Where(id => netsuite.Value(id, "custrecord_wmsse_ship_trackno") == "T1")));
+                Assert.Equal(new[] { "M1", "12.50", "3.0", "U", "/labels/x.zpl", "false" },
+                    new[] { "masttrackno", "charges", "actwght", "void", "labelpath", "reprint" }.Select(f => netsuite.Value("3231", "custrecord_wmsse_ship_" + f)));
+            }
+        }
+
+        [Theory]
+        [InlineData("M1", "")]
+        [InlineData("", "T1")]
+        public void WriteBackRefusesAnEmptyTrackingNumber(string master, string tracking)
+        {
+            string work = Env.NewWork();
+            using (StandIn netsuite = StandIn.NetSuite(work, Matching))
+            {
+                Assert.False(Update("SO1", "LP1", master, tracking));
+                Assert.DoesNotContain(netsuite.Output, l => l.Contains("update"));
+            }
+        }
+    }
+}
