@@ -32,6 +32,9 @@ namespace NetsuiteCarrierIntegrator.Tests
             string text = File.ReadAllText(Path.Combine(Repo, "src", "App.config")).Replace("127.0.0.1:8091", "127.0.0.1:" + NetSuitePort).Replace("127.0.0.1:8092", "127.0.0.1:" + CarrierPort);
             File.WriteAllText(ConfigFile, text);
             Pristine = text;
+            // The printer stand-in's CUPS library takes the place of the machine's before System.Drawing asks for libcups.so.2;
+            // the start command does this with LD_LIBRARY_PATH.
+            dlopen(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "libcups.so.2"), 0x102);
             // Mono's System.Web puts its own configuration system in place the first time a web-service client is made; in
             // the test host that one reads no appSettings, so the client one is put back.
             FieldInfo systemField = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic);
@@ -46,6 +49,9 @@ namespace NetsuiteCarrierIntegrator.Tests
             foreach (SettingsProperty p in settings.Properties.Cast<SettingsProperty>().ToList())
                 settings[p.Name] = ((string)settings[p.Name]).Replace("127.0.0.1:8091", "127.0.0.1:" + NetSuitePort).Replace("127.0.0.1:8092", "127.0.0.1:" + CarrierPort);
         }
+
+        [System.Runtime.InteropServices.DllImport("libdl.so.2")]
+        static extern IntPtr dlopen(string file, int mode);
 
         static string FindRepo()
         {
