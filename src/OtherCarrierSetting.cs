@@ -46,7 +46,7 @@ namespace NetsuiteCarrierIntegrator
                 }
                 if (othercarriernametxt.Text != string.Empty)
                 {
-                    config.AppSettings.Settings["OtherCarrierName"].Value = othercarriernametxt.Text.ToString();
+                    config.AppSettings.Settings["OtherCarrier"].Value = othercarriernametxt.Text.ToString();
                 }
                 // This block always writes the flag as "true" or "false", so the checkbox alone
                 // decides the saved value.
@@ -80,7 +80,7 @@ namespace NetsuiteCarrierIntegrator
         private void OtherCarrierSetting_Load(object sender, EventArgs e)
         {
             purolaterworldshippath.Text = config.AppSettings.Settings["OtherCarrierPath"].Value;
-            othercarriernametxt.Text = config.AppSettings.Settings["OtherCarrierName"].Value;
+            othercarriernametxt.Text = config.AppSettings.Settings["OtherCarrier"].Value;
             // An empty or missing flag leaves the checkbox at its designer default of unchecked.
             // Any other value must parse as a boolean.
             if ((config.AppSettings.Settings["OtherCarrierIntegration"].Value != null) && (config.AppSettings.Settings["OtherCarrierIntegration"].Value != string.Empty))

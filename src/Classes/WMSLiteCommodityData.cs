@@ -47,7 +47,7 @@ namespace NetsuiteCarrierIntegrator.Classes
             CommodityTable.Columns.Add(new DataColumn("Expiry_date", typeof(string)));
             CommodityTable.Columns.Add(new DataColumn("ItemName", typeof(string)));
             CommodityTable.Columns.Add(new DataColumn("Item_Length", typeof(string)));
-            CommodityTable.Columns.Add(new DataColumn("Item_WiCommodityTableh", typeof(string)));
+            CommodityTable.Columns.Add(new DataColumn("Item_Width", typeof(string)));
             CommodityTable.Columns.Add(new DataColumn("Item_Height", typeof(string)));
             CommodityTable.Columns.Add(new DataColumn("Item_Weight", typeof(string)));
             CommodityTable.Columns.Add(new DataColumn("Reference1", typeof(string)));
@@ -340,15 +340,15 @@ namespace NetsuiteCarrierIntegrator.Classes
                                         dr["Item_Length"] = "";
                                     }
                                 }
-                                else if (columnname == "custrecord_wmsse_shipment_itemwiCommodityTableh")
+                                else if (columnname == "custrecord_wmsse_shipment_itemwidth")
                                 {
                                     if (val != "")
                                     {
-                                        dr["Item_WiCommodityTableh"] = val;
+                                        dr["Item_Width"] = val;
                                     }
                                     else
                                     {
-                                        dr["Item_WiCommodityTableh"] = "";
+                                        dr["Item_Width"] = "";
                                     }
                                 }
                                 else if (columnname == "custrecord_wmsse_shipment_itemweight")
