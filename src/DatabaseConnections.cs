@@ -218,8 +218,9 @@ namespace NetsuiteCarrierIntegrator
                     if (MessageBox.Show("Do you want Save New Configuratoin?", "Export Database connection Window", MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
                     {
                         // Writes the whole configuration file, including assignments made in both
-                        // carrier blocks above.
-                        config.Save();
+                        // carrier blocks above. Full mode: with neither carrier switch on, appSettings is
+                        // read but unchanged, and Mono's default save then drops the whole section.
+                        config.Save(ConfigurationSaveMode.Full);
                         MessageBox.Show("Details Changed Successfully");
                         clsLogger.debug("User has changed Export Database connection detials:");
                         

@@ -285,12 +285,12 @@ namespace NetsuiteCarrierIntegrator
         }
 
         /// <summary>
-        /// This handler runs after the form has closed, so calling Close again here changes nothing
-        /// for this form.
+        /// Runs once the user has confirmed the exit in FormClosing. The window closed may be one that a
+        /// settings dialog opened while the first one stays hidden, so the process is ended as Exit does.
         /// </summary>
         private void frmSODownload_FormClosed(object sender, FormClosedEventArgs e)
         {
-            Close();
+            System.Diagnostics.Process.GetCurrentProcess().Kill();
         }
 
         /// <summary>

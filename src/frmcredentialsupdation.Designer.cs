@@ -58,7 +58,7 @@ namespace NetsuiteCarrierIntegrator
             // 
             // txtAccountID
             // 
-            this.txtAccountID.ForeColor = System.Drawing.Color.FromArgb(0, 0, 0, 0);
+            this.txtAccountID.ForeColor = System.Drawing.Color.FromArgb(0, 0, 0);
             this.txtAccountID.Location = new System.Drawing.Point(221, 94);
             this.txtAccountID.Name = "txtAccountID";
             this.txtAccountID.Size = new System.Drawing.Size(165, 20);
@@ -79,7 +79,7 @@ namespace NetsuiteCarrierIntegrator
             // 
             // txtrolebox
             // 
-            this.txtrolebox.ForeColor = System.Drawing.Color.FromArgb(0, 0, 0, 0);
+            this.txtrolebox.ForeColor = System.Drawing.Color.FromArgb(0, 0, 0);
             this.txtrolebox.Location = new System.Drawing.Point(221, 60);
             this.txtrolebox.Name = "txtrolebox";
             this.txtrolebox.Size = new System.Drawing.Size(165, 20);

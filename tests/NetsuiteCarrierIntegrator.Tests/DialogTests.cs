@@ -1,0 +1,166 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using Xunit;
+
+namespace NetsuiteCarrierIntegrator.Tests
+{
+    /// <summary>The settings dialogs of the main window's menu: each saves what was changed into the program's .config.</summary>
+    public class DialogTests
+    {
+        [Fact]
+        public void TotalSettingsSavesTheInterval()
+        {
+            Env.NewWork();
+            SettingsPanel panel = null;
+            Env.Ui(() =>
+            {
+                panel = Open<SettingsPanel>("totalSettingsToolStripMenuItem_Click");
+                Assert.Equal("60000", Env.Field<TextBox>(panel, "txtinterval").Text);
+                Env.Field<TextBox>(panel, "txtinterval").Text = "120000";
+            });
+            Assert.Equal(Saving, Click(panel, "btnsave"));
+            Assert.Equal("120000", Saved("Interval"));
+        }
+
+        [Fact]
+        public void OtherCarrierSettingFromTheLinkSavesPathAndSwitch()
+        {
+            Env.NewWork();
+            OtherCarrierSetting other = null;
+            Env.Ui(() =>
+            {
+                Env.Call(Open<SettingsPanel>("totalSettingsToolStripMenuItem_Click"), "linkLabel1_LinkClicked", null, new LinkLabelLinkClickedEventArgs(null));
+                other = Application.OpenForms.OfType<OtherCarrierSetting>().Single();
+                Assert.Equal("OtherCarrier", Env.Field<TextBox>(other, "purolaterworldshippath").Text);
+                Env.Field<TextBox>(other, "purolaterworldshippath").Text = "/srv/other";
+                Env.Field<CheckBox>(other, "OtherCarrierIntegrationcheckbox").Checked = true;
+            });
+            Assert.Equal(Saving, Click(other, "btnsave"));
+            Assert.Equal("/srv/other", Saved("OtherCarrierPath"));
+            Assert.Equal("true", Saved("OtherCarrierIntegration"));
+        }
+
+        [Fact]
+        public void OtherSettingsSaveTheFedExAccountAndServiceUrl()
+        {
+            Env.NewWork();
+            Env.Set("FedExLabelGeneration", "true");
+            OtherSettings settings = null;
+            Env.Ui(() =>
+            {
+                settings = Open<OtherSettings>("otherSettingsToolStripMenuItem_Click");
+                Assert.Equal("510087020", Env.Field<TextBox>(settings, "fedexaccount").Text);
+                Assert.Equal("http://127.0.0.1:" + Env.CarrierPort + "/fedex/ship", Env.Field<TextBox>(settings, "txtfedexurl").Text);
+                Env.Field<TextBox>(settings, "fedexaccount").Text = "510099999";
+                Env.Field<TextBox>(settings, "txtfedexurl").Text = "http://127.0.0.1:9/fedex/ship";
+            });
+            Assert.Equal(Saving, Click(settings, "btnsave"));
+            Assert.Equal("510099999", Saved("FedExAccount"));
+            Assert.Equal("http://127.0.0.1:9/fedex/ship", Url("FedExShipServiceWebReference_ShipService"));
+        }
+
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void DatabaseConnectionsSaveAConnectionAndKeepTheOtherSettings(bool fedExTracking)
+        {
+            Env.NewWork();
+            Env.Set("UpdateFedExTrackingNo", fedExTracking ? "true" : "false");
+            const string connection = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=C:\\FedEx2\\FedExOut.mdb";
+            DatabaseConnections db = null;
+            Env.Ui(() =>
+            {
+                db = Open<DatabaseConnections>("databaseConnectionSettingsToolStripMenuItem_Click");
+                Env.Field<TextBox>(db, "txtfedexconenction1").Text = "C:\\FedEx2";
+                Env.Field<TextBox>(db, "txthdnfedexconnection1").Text = connection;
+            });
+            Assert.Equal(Saving, Click(db, "btndbconnectionsave"));
+            Assert.Equal(fedExTracking ? connection : "", Saved("FedExODBCConnection1"));
+            Assert.Equal("1234567", Saved("Account"));
+        }
+
+        [Theory]
+        [InlineData("Secret123", "Username/Password Changed Successfully", "main window back")]
+        [InlineData("Wrong1", "Please Provide Valid Password", "main window back")]
+        [InlineData("", "Please enter Username/Password", "dialog open")]
+        public void CredentialsAreSavedAndTheLoginChecked(string password, string message, string after)
+        {
+            string work = Env.NewWork();
+            XDocument file = XDocument.Load(Env.ConfigFile);
+            file.Descendants("setting").Single(s => ((string)s.Attribute("name")).EndsWith("NetSuiteService")).Element("value").Value = "http://127.0.0.1:9/old";
+            file.Save(Env.ConfigFile);
+            using (StandIn netsuite = StandIn.NetSuite(work, ""))
+            {
+                frmcredentialsupdation creds = null;
+                Env.Ui(() =>
+                {
+                    creds = Open<frmcredentialsupdation>("passwordChangeToolStripMenuItem_Click");
+                    Assert.Equal("1234567", Env.Field<TextBox>(creds, "txtAccountID").Text);
+                    Assert.Equal("3", Env.Field<TextBox>(creds, "txtrolebox").Text);
+                    Assert.Equal("warehouse@example.com", Env.Field<TextBox>(creds, "txtUsername").Text);
+                    Env.Field<TextBox>(creds, "txtPassword").Text = password;
+                });
+                Assert.Equal(new[] { message, after }, Click(creds, "btnSubmit"));
+                Assert.Equal(password == "" ? "Secret123" : password, DataEncryption.Encrypter.Decrypt(Saved("Password"), "NsCarrierKey"));
+                Assert.Equal(password == "" ? "http://127.0.0.1:9/old" : "http://127.0.0.1:" + Env.NetSuitePort + "/services/NetSuitePort_2013_1",
+                    Url("com_netsuite_webservices_NetSuiteService"));
+                Assert.Equal(password == "" ? 0 : 1, netsuite.Output.Count(l => l.Contains("login -> " + (password == "Secret123" ? "ok" : "failed"))));
+            }
+        }
+
+        static readonly string[] Saving = { "Do you want Save New Configuratoin?", "Details Changed Successfully", "main window back" };
+
+        static T Open<T>(string menuHandler) where T : Form
+        {
+            frmNetsuiteintegrator main = new frmNetsuiteintegrator();
+            main.Show();
+            Env.Call(main, menuHandler, null, EventArgs.Empty);
+            Assert.False(main.Visible);
+            return Application.OpenForms.OfType<T>().Single();
+        }
+
+        /// <summary>
+        /// Clicks a dialog's button on the UI thread, answering Yes to what it asks (Env.Ui would close the question with
+        /// No); returns the messages shown and whether the dialog closed and a main window is back. All windows are then
+        /// disposed, since closing a main window asks and ends the process.
+        /// </summary>
+        static List<string> Click(Form dialog, string button)
+        {
+            List<string> shown = new List<string>();
+            dialog.Invoke((MethodInvoker)delegate
+            {
+                using (Timer answer = new Timer { Interval = 100 })
+                {
+                    answer.Tick += delegate
+                    {
+                        foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                        {
+                            shown.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
+                            box.DialogResult = DialogResult.Yes;
+                        }
+                    };
+                    answer.Start();
+                    Env.Field<Button>(dialog, button).PerformClick();
+                }
+                shown.Add(dialog.IsDisposed && Application.OpenForms.OfType<frmNetsuiteintegrator>().Any(f => f.Visible) ? "main window back" : "dialog open");
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
+            });
+            return shown;
+        }
+
+        static string Url(string setting)
+        {
+            return XDocument.Load(Env.ConfigFile).Descendants("setting").Single(s => (string)s.Attribute("name") == "NetsuiteCarrierIntegrator_" + setting).Element("value").Value;
+        }
+
+        static string Saved(string key)
+        {
+            return XDocument.Load(Env.ConfigFile).Root.Element("appSettings").Elements("add")
+                .Where(a => (string)a.Attribute("key") == key).Select(a => (string)a.Attribute("value") ?? "").Single();
+        }
+    }
+}
