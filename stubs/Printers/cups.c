@@ -2,15 +2,20 @@
  * when the program names a printer (PrinterSettings.PrinterName): the printers are the sub-folders
  * of the printer stand-in's spool folder ($PRINTER_SPOOL, default /tmp/printer-spool), and the
  * default printer is the one SetDefaultPrinter recorded in <spool>/default. There are no PPD files,
- * so a printer keeps System.Drawing's default page settings.
+ * so a printer keeps System.Drawing's default page settings. A printed document (PrintDocument.Print:
+ * PostScript that Mono writes to a cupsTempFd file) is spooled by cupsPrintFile as <spool>/<printer>/<n>.prn,
+ * numbered as the winspool.Drv stand-in numbers its jobs.
  * Build: gcc -shared -fPIC -O2 -Wl,-soname,libcups.so.2 -o libcups.so.2 cups.c, beside the exe, and
  * start the program with LD_LIBRARY_PATH naming that folder. */
 #include <dirent.h>
+#include <errno.h>
+#include <fcntl.h>
 #include <limits.h>
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
 #include <sys/stat.h>
+#include <unistd.h>
 
 typedef struct { char *name, *value; } cups_option_t;
 typedef struct { char *name, *instance; int is_default, num_options; cups_option_t *options; } cups_dest_t;
@@ -80,4 +85,41 @@ void *ppdOpenFile(const char *file)
 
 void ppdClose(void *ppd)
 {
+}
+
+int cupsTempFd(char *filename, int len)
+{
+    char tmpl[] = "/tmp/cupsjob-XXXXXX";
+    int fd = mkstemp(tmpl);
+    if (fd >= 0) snprintf(filename, len, "%s", tmpl);
+    return fd;
+}
+
+int cupsParseOptions(const char *arg, int num_options, cups_option_t **options) { return num_options; }
+
+void cupsFreeOptions(int num_options, cups_option_t *options) { }
+
+/* Copies the job file into <spool>/<printer>/<n>.prn; returns n, 0 on failure. */
+int cupsPrintFile(const char *name, const char *filename, const char *title, int num_options, cups_option_t *options)
+{
+    char dir[PATH_MAX], path[PATH_MAX + 32], buf[65536];
+    struct dirent *e;
+    long n = 0, k;
+    char *end;
+    ssize_t r;
+    int in, out;
+    DIR *d;
+    snprintf(dir, sizeof dir, "%s/%s", spool(), name ? name : "");
+    if (!name || !*name || strchr(name, '/') || !(d = opendir(dir))) return 0;
+    while ((e = readdir(d)) != NULL)
+        if ((k = strtol(e->d_name, &end, 10)) > n && !strcmp(end, ".prn")) n = k;
+    closedir(d);
+    if ((in = open(filename, O_RDONLY)) < 0) return 0;
+    do snprintf(path, sizeof path, "%s/%ld.prn", dir, ++n);
+    while ((out = open(path, O_WRONLY | O_CREAT | O_EXCL, 0644)) < 0 && errno == EEXIST);
+    if (out < 0) { close(in); return 0; }
+    while ((r = read(in, buf, sizeof buf)) > 0) if (write(out, buf, r) != r) break;
+    close(in);
+    close(out);
+    return (int)n;
 }
