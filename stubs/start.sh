@@ -10,7 +10,9 @@ mkdir -p "$app/ImpExp" "$app/OtherCarrier" "$app/Labels" "$app/Images" "$run/spo
 # The settings a dialog saved in run/app survive a rebuild.
 [ -f "$app/NetsuiteCarrierIntegrator.exe.config" ] && cp "$app/NetsuiteCarrierIntegrator.exe.config" "$run/saved.config"
 dotnet build -v q src/NetsuiteCarrierIntegrator.csproj -o "$app"
-[ -f "$run/saved.config" ] && mv "$run/saved.config" "$app/NetsuiteCarrierIntegrator.exe.config"
+if [ -f "$run/saved.config" ]; then mv "$run/saved.config" "$app/NetsuiteCarrierIntegrator.exe.config"
+# Mono maps the code's backslash paths only under an absolute folder, so the shipped folder names are made absolute here.
+else sed -i -E "s#value=\"(ImpExp|OtherCarrier|Labels|Images)\"#value=\"$app/\1\"#" "$app/NetsuiteCarrierIntegrator.exe.config"; fi
 dotnet build -v q stubs/Printers/System.Management/System.Management.csproj -o "$app"
 gcc -shared -fPIC -O2 -o "$app/libwinspool.Drv.so" stubs/Printers/winspool.c
 gcc -shared -fPIC -O2 -Wl,-soname,libcups.so.2 -o "$app/libcups.so.2" stubs/Printers/cups.c
