@@ -29,6 +29,7 @@ namespace NetsuiteCarrierIntegrator
             DataTable tblopentask = new DataTable();
             tblopentask.Columns.Add(new DataColumn("Name", typeof(string)));
             tblopentask.Columns.Add(new DataColumn("PrinterName", typeof(string)));
+            tblopentask.Columns.Add(new DataColumn("LabelData", typeof(string)));
             try
             {
                 clsLogger.debug(reportlabeltype + "Intiating");
@@ -117,9 +118,6 @@ namespace NetsuiteCarrierIntegrator
                                         }
                                         else
                                         {
-                                            // The table has no "LabelData" column, so this
-                                            // assignment throws an ArgumentException and the whole
-                                            // call ends in the catch block.
                                             ponumberrow["LabelData"] = "";
                                         }
                                     }

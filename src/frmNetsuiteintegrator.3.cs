@@ -253,16 +253,17 @@ namespace NetsuiteCarrierIntegrator
                 {
                     printername = System.Configuration.ConfigurationManager.AppSettings["ZebraPrinter"].ToString();
                 }
-                pd.PrinterSettings.PrinterName = printername.ToString();
+                // The name goes to the spooler as given: Mono's PrinterSettings.PrinterName setter
+                // looks the printer up in CUPS and throws for a spooler-only printer.
                 // If the name is still empty, nothing is printed, but the file stays on disk.
-                if (pd.PrinterSettings.PrinterName != "")
+                if (printername != "")
                 {
                     pd.PrinterSettings.DefaultPageSettings.Landscape = true;
                     // The file goes to the printer as raw bytes. The landscape setting above does
                     // not change those bytes.
-                    NetsuiteCarrierintegrator.Classes.RawPrinterHelper.SendFileToPrinter(pd.PrinterSettings.PrinterName, strFilePath);
+                    NetsuiteCarrierintegrator.Classes.RawPrinterHelper.SendFileToPrinter(printername, strFilePath);
                     // Sent after the file, as a separate raw job.
-                    NetsuiteCarrierintegrator.Classes.RawPrinterHelper.SendStringToPrinter(pd.PrinterSettings.PrinterName, strCOuntCheckBarCode);
+                    NetsuiteCarrierintegrator.Classes.RawPrinterHelper.SendStringToPrinter(printername, strCOuntCheckBarCode);
                 }
             }
             catch (Exception ex)

@@ -798,6 +798,8 @@ namespace NetsuiteCarrierIntegrator
             if (ConfigurationManager.AppSettings["DynamicExtLabelData"] == "true")
             {
                 ExternalLabelPrinterSpecific labelspecific = new ExternalLabelPrinterSpecific();
+                // The pick report step before this one logs the shared session out.
+                login(true);
                 labelspecific.GetExtLabelData(cnw);
             }
             if (ConfigurationManager.AppSettings["ZebralabelsGeneration"] == "true")

@@ -130,6 +130,8 @@ namespace NetsuiteCarrierIntegrator
                         for (int x = 0; x < RecordsCount; x++)
                         {
                             dr = dTable.NewRow();
+                            // A field the record lacks must not keep the previous record's value.
+                            LabelData = ReferenceNumber = PrinterName = TransferOrder = FolderDocumentationId = string.Empty;
 
                             CustomRecord record1 = ((CustomRecord)(response.recordList[x]));
                             string strRecordID = record1.internalId.ToString();
@@ -480,6 +482,8 @@ namespace NetsuiteCarrierIntegrator
                         for (int x = 0; x < RecordsCount; x++)
                         {
                             dr = dTable.NewRow();
+                            // A field the record lacks must not keep the previous record's value.
+                            LabelData = ReferenceNumber = PrinterName = TransferOrder = FolderDocumentationId = string.Empty;
 
                             CustomRecord record1 = ((CustomRecord)(response.recordList[x]));
                             string strRecordID = record1.internalId.ToString();
