@@ -253,17 +253,16 @@ namespace NetsuiteCarrierIntegrator
                 {
                     printername = System.Configuration.ConfigurationManager.AppSettings["ZebraPrinter"].ToString();
                 }
-                // The name goes to the spooler as given: Mono's PrinterSettings.PrinterName setter
-                // looks the printer up in CUPS and throws for a spooler-only printer.
+                pd.PrinterSettings.PrinterName = printername.ToString();
                 // If the name is still empty, nothing is printed, but the file stays on disk.
-                if (printername != "")
+                if (pd.PrinterSettings.PrinterName != "")
                 {
                     pd.PrinterSettings.DefaultPageSettings.Landscape = true;
                     // The file goes to the printer as raw bytes. The landscape setting above does
                     // not change those bytes.
-                    NetsuiteCarrierintegrator.Classes.RawPrinterHelper.SendFileToPrinter(printername, strFilePath);
+                    NetsuiteCarrierintegrator.Classes.RawPrinterHelper.SendFileToPrinter(pd.PrinterSettings.PrinterName, strFilePath);
                     // Sent after the file, as a separate raw job.
-                    NetsuiteCarrierintegrator.Classes.RawPrinterHelper.SendStringToPrinter(printername, strCOuntCheckBarCode);
+                    NetsuiteCarrierintegrator.Classes.RawPrinterHelper.SendStringToPrinter(pd.PrinterSettings.PrinterName, strCOuntCheckBarCode);
                 }
             }
             catch (Exception ex)
