@@ -709,11 +709,11 @@ namespace NetsuiteCarrierIntegrator
                 // records with identical values in all columns become a single row in the grid and
                 // in both files. A single differing reference field is enough to keep them apart.
                 distinctTable = shipmentTable.DefaultView.ToTable(true);
-                // Below 100 distinct rows the rows go into the grid. Above that only the count is
+                // Below 100 distinct rows the rows go into the grid. From 100 on only the count is
                 // shown on the label, which keeps the grid from loading a large table.
                 if (distinctTable.Rows.Count < 100)
                     this.dgSO.DataSource = distinctTable;
-                else if (distinctTable.Rows.Count > 100)
+                else if (distinctTable.Rows.Count >= 100)
                     this.lblshipmanifestrecordscount.Text = "Shipmanifest Records Count :" + distinctTable.Rows.Count;
                 // Files are written only when at least one row was read. When the search returns
                 // nothing, no CSV is created.

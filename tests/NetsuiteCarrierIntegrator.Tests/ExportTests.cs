@@ -63,10 +63,10 @@ namespace NetsuiteCarrierIntegrator.Tests
         }
 
         [Fact]
-        public void OverOneHundredRowsShowOnlyTheirCount()
+        public void OneHundredRowsShowOnlyTheirCount()
         {
             string work = Work();
-            string records = "<records type=\"101\">" + string.Concat(Enumerable.Range(1, 101).Select(i => Manifest(i, "SO" + i))) + "</records>";
+            string records = "<records type=\"101\">" + string.Concat(Enumerable.Range(1, 100).Select(i => Manifest(i, "SO" + i))) + "</records>";
             using (StandIn netsuite = StandIn.NetSuite(work, records))
             {
                 Env.Ui(() =>
@@ -75,10 +75,10 @@ namespace NetsuiteCarrierIntegrator.Tests
                     {
                         form.GetNSShipMentData();
                         Assert.Null(Env.Field<DataGridView>(form, "dgSO").DataSource);
-                        Assert.Equal("Shipmanifest Records Count :101", Env.Field<Label>(form, "lblshipmanifestrecordscount").Text);
+                        Assert.Equal("Shipmanifest Records Count :100", Env.Field<Label>(form, "lblshipmanifestrecordscount").Text);
                     }
                 });
-                Assert.Equal(102, File.ReadAllLines(Path.Combine(work, "ShipManifest.csv")).Length);
+                Assert.Equal(101, File.ReadAllLines(Path.Combine(work, "ShipManifest.csv")).Length);
             }
         }
 
