@@ -13,6 +13,7 @@ namespace NetsuiteCarrierIntegrator
     {
         public System.Data.DataTable CreateInternationalIparcelShipment(SODownload.Classes.clsShipManf clsShipmanf)
         {
+            login(true);
             var tblCommidityDescription = new DataTable();
             string InputStr = string.Empty;
             tblCommidityDescription.Columns.Add(new DataColumn("CommidityDescription", typeof(string)));
@@ -661,7 +662,7 @@ namespace NetsuiteCarrierIntegrator
                                                 newRow["Reference2"] = "";
                                             }
                                         }
-                                        else if (customFieldRef == "custrecord_wmsse_label_order")
+                                        else if (customFieldRef == "custrecord_wmsse_transactionno")
                                         {
                                             if (strValue != null)
                                             {

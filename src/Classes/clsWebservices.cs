@@ -2517,7 +2517,7 @@ namespace NetsuiteCarrierintegrator.Classes
             }
             else
             {
-                endiciaLabelpath = path + @"\" + "Endicia" + @"\" + clsShipManf.ContLP;
+                endiciaLabelpath = Path.Combine(path, "Endicia", clsShipManf.ContLP);
                 try
                 {
                     if (!Directory.Exists(endiciaLabelpath))
@@ -3335,9 +3335,10 @@ namespace NetsuiteCarrierintegrator.Classes
                     FileStream fs = new FileStream(fileName, FileMode.Create);
                     fs.Write(ZPLbyte, 0, ZPLbyte.Length);
                     fs.Close();
-                    // The ZPL label goes to the manifest's printer, or to the configured Zebra
-                    // printer when the manifest names none, as the GIF label does.
-                    RawPrinterHelper.SendFileToPrinter(printername, fileName.ToString());
+                    // The ZPL label goes to PrintDialog's default printer name, which is the
+                    // Windows default. SetDefaultPrinter was called before UPSRequest, so that is
+                    // normally the manifest's printer.
+                    RawPrinterHelper.SendFileToPrinter(printDialog.PrinterSettings.PrinterName, fileName.ToString());
                 }
                 /////Update NS Records//////
                 if (trackingnumber != string.Empty)

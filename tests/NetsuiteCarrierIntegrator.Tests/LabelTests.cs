@@ -22,7 +22,7 @@ namespace NetsuiteCarrierIntegrator.Tests
         static string Ext(int id, string site, string reference1, string order)
         {
             return "<record internalId='" + id + "'><boolean id='custrecord_wmsse_label_printoption'>false</boolean>" + Site("custrecord_wmsse_ext_location", site)
-                + Str("custrecord_wmsse_label_order", order) + Str("custrecord_wmsse_label_reference1", reference1) + Str("custrecord_wmsse_label_shipcity", "Akron, OH")
+                + Str("custrecord_wmsse_label_order", order) + Str("custrecord_wmsse_transactionno", "T" + order) + Str("custrecord_wmsse_label_reference1", reference1) + Str("custrecord_wmsse_label_shipcity", "Akron, OH")
                 + Str("custrecord_wmsse_label_printer_name", "Zebra") + Str("custrecord_wmsse_ext_template", "ShipTo") + "</record>";
         }
 
@@ -96,7 +96,7 @@ namespace NetsuiteCarrierIntegrator.Tests
                 Assert.StartsWith("ShipFromAddressee,ShipFromAddress1,", lines[0].TrimStart('\uFEFF'));
                 string[] first = lines[1].Split(',');
                 Assert.Equal(lines[0].Split(',').Length, first.Length);
-                Assert.Equal(new[] { "Akron  OH", "SO21", "R2", "Zebra" }, new[] { 8, 15, 17, 23 }.Select(i => first[i]));
+                Assert.Equal(new[] { "Akron  OH", "SO21", "R2", "TSO21", "Zebra" }, new[] { 8, 15, 17, 19, 23 }.Select(i => first[i]));
                 Assert.Equal("SO22", lines[2].Split(',')[15]);
                 Assert.Equal(new[] { "21", "22" }, Flagged(netsuite, "custrecord_wmsse_label_printoption"));
             }

@@ -37,31 +37,37 @@ namespace NetsuiteCarrierIntegrator.Tests
             Env.Ui(() => Env.Call(Activator.CreateInstance(Program.GetType("NetsuiteCarrierintegrator.Classes.clsWebservices")), method));
         }
 
-        // FedEx with COD and a commodity record (CommedityShipmentRequired), UPS and USPS plain; no printer on the manifests, so the Zebra printer is used.
+        // FedEx with COD and a commodity record (CommedityShipmentRequired), UPS and USPS plain, and the international services.
+        // FedEx and USPS manifests name no printer, so the Zebra printer is used, or the laser printer for Endicia's international
+        // label parts; UPS sends its ZPL to the default printer, which SetDefaultPrinter sets from the manifest's printer.
         [Theory]
-        [InlineData("FedEx", "FEDEX_GROUND", "4.5", true, 2, "")]
-        [InlineData("UPS", "UPS Ground", "7.8", false, 1, "")]
-        [InlineData("USPS", "Priority", "3.1", false, 1, " 49.6 oz ")]
-        public void EachCarrierShipsPrintsAndWritesBack(string carrier, string service, string weight, bool codAndCommodity, int jobs, string sent)
+        [InlineData("FedEx", "FEDEX_GROUND", "4.5", true, 2, "", "Zebra")]
+        [InlineData("FedEx", "INTERNATIONAL_ECONOMY", "2.0", true, 2, "", "Zebra")]
+        [InlineData("UPS", "UPS Ground", "7.8", false, 1, "", "Zebra")]
+        [InlineData("USPS", "Priority", "3.1", false, 1, " 49.6 oz ", "Zebra")]
+        [InlineData("USPS", "PriorityMailInternational", "2.5", false, 2, " 2 parts", "Laser")]
+        public void EachCarrierShipsPrintsAndWritesBack(string carrier, string service, string weight, bool codAndCommodity, int jobs, string sent, string printer)
         {
-            string work = Work("CommedityShipmentRequired", codAndCommodity ? "true" : "false");
-            string data = "<records type=\"101\">" + Manifest("3201", carrier, service, weight, codAndCommodity
-                ? "<string id=\"custrecord_wmsse_ship_codflag\">T</string><string id=\"custrecord_wmsse_ship_codamount\">80.00</string>" : "") + "</records>"
+            bool endiciaInternational = service == "PriorityMailInternational";
+            string work = Work("CommedityShipmentRequired", codAndCommodity ? "true" : "false",
+                "EndiciadomesticLabelGeneration", endiciaInternational ? "false" : "true", "EndiciaInternationalLabelGeneration", endiciaInternational ? "true" : "false");
+            string data = "<records type=\"101\">" + Manifest("3201", carrier, service, weight, (carrier == "UPS" ? "<string id=\"custrecord_wmsse_ship_printername\">Zebra</string>" : "")
+                + (codAndCommodity ? "<string id=\"custrecord_wmsse_ship_codflag\">T</string><string id=\"custrecord_wmsse_ship_codamount\">80.00</string>" : "")) + "</records>"
                 + (codAndCommodity ? "<records type=\"103\"><record internalId=\"3301\"><string id=\"custrecord_wmsse_shipment_orderno\">SO3201</string>"
                 + "<string id=\"custrecord_wmsse_shipment_containerlp\">LP3201</string><string id=\"custrecord_wmsse_shipment_item\">Widget</string>"
-                + "<string id=\"custrecord_wmsse_shipment_itemweight\">1.0</string></record></records>" : "");
+                + "<string id=\"custrecord_wmsse_shipment_itemweight\">1.0</string><string id=\"custrecord_wmsse_shipment_unitvalue\">12.50</string></record></records>" : "");
             using (StandIn netsuite = StandIn.NetSuite(work, data))
             using (StandIn carriers = StandIn.Carriers(work))
             {
                 Ship("GetNSShipMentData");
                 string track = netsuite.Value("3201", "custrecord_wmsse_ship_trackno"), label = netsuite.Value("3201", "custrecord_wmsse_ship_labelpath");
-                Assert.False(string.IsNullOrEmpty(track), string.Join("\n", carriers.Output));
+                Assert.False(string.IsNullOrEmpty(track), string.Join("\n", carriers.Output) + netsuite.Value("3201", "custrecord_wmsse_ship_exceptiondetail"));
                 Assert.Equal(track, netsuite.Value("3201", "custrecord_wmsse_ship_masttrackno"));
                 Assert.StartsWith(Path.Combine(work, "Labels"), label);
                 Assert.DoesNotContain("_COD", label);
-                Assert.True(File.Exists(label));
-                Assert.Equal(jobs, Env.Spooled(work, "Zebra").Length);
-                Assert.Empty(Env.Spooled(work, "Laser"));
+                Assert.True(File.Exists(label) || endiciaInternational && Directory.GetFiles(label).Length == jobs);
+                Assert.Equal(jobs, Env.Spooled(work, printer).Length);
+                Assert.Empty(Env.Spooled(work, printer == "Zebra" ? "Laser" : "Zebra"));
                 Assert.True(carrier == "USPS" || Env.Spooled(work, "Zebra")[0].Contains(track));
                 Assert.Contains(carriers.Output, l => l.Contains(sent));
                 Assert.Equal("", netsuite.Value("3201", "custrecord_wmsse_ship_exceptiondetail") ?? "");
