@@ -276,6 +276,7 @@ namespace NetsuiteCarrierIntegrator
             catch (Exception ex)
             {
                 clsLogger.debug("ReadHtmlFileFromFolder Exception" + ex.ToString());
+                blncheck = false;
             }
             return blncheck;
         }
@@ -394,6 +395,8 @@ namespace NetsuiteCarrierIntegrator
                         RecRow = LabelResiptTable.NewRow();
                         com.netsuite.webservices.CustomRecord customRecord = (com.netsuite.webservices.CustomRecord)_searchResult.recordList[i];
                         string strinternalId = customRecord.internalId.ToString();
+                        // A field the record lacks must not keep the previous record's value.
+                        strLabelData = strLPNo = strResiptNo = strskuname = strPrinter = string.Empty;
                         for (int j = 0; j < customRecord.customFieldList.Length; j++)
                         {
                             strpnLabelType = customRecord.customFieldList[j].GetType().Name;
@@ -467,9 +470,7 @@ namespace NetsuiteCarrierIntegrator
                                 }
                             }
                         }
-                        // Only records with label data are generated. The values are not reset
-                        // between records, so a record lacking a field inherits it from the record
-                        // before.
+                        // Only records with label data are generated.
                         if (strLabelData != "")
                         {
                             palletLabelGeneration(strLabelData, strLPNo, strResiptNo, strskuname, strPrinter, strinternalId);
@@ -564,6 +565,8 @@ namespace NetsuiteCarrierIntegrator
                     RecRow = LabelResiptTable.NewRow();
                     com.netsuite.webservices.CustomRecord customRecord = (com.netsuite.webservices.CustomRecord)_searchResult.recordList[i];
                     string strinternalId = customRecord.internalId.ToString();
+                    // A field the record lacks must not keep the previous record's value.
+                    strlpno = strQty = string.Empty;
                     for (int j = 0; j < customRecord.customFieldList.Length; j++)
                     {
                         strpnType = customRecord.customFieldList[j].GetType().Name;
@@ -604,9 +607,7 @@ namespace NetsuiteCarrierIntegrator
                     string labeldat = labeldata;
                     // The replacement keys are case sensitive, so "Parameter32" takes the expected
                     // quantity and "parameter29" the license plate, and a template with any other
-                    // casing is left unchanged. A field missing from this open task keeps the
-                    // value from the previous task, because strQty and strlpno are not reset per
-                    // record.
+                    // casing is left unchanged.
                     labeldat = labeldat.Replace("Parameter32", strQty);
                     labeldat = labeldat.Replace("parameter29", strlpno);
                     LabelRecRow["LabelData"] = labeldat;

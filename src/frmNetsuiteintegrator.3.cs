@@ -71,6 +71,9 @@ namespace NetsuiteCarrierIntegrator
 
             cRecordsearch.basic = cRsbasic;
             com.netsuite.webservices.SearchResult Result = cnw.search(cRecordsearch);
+            // A search that fails or matches nothing may come back without a record list.
+            if (Result.recordList == null)
+                return;
             // Each update goes out before the next record is handled. If one call throws, the
             // records before it stay marked and the rest are left as they were.
             for (int i = 0; i < Result.recordList.Length; i++)

@@ -441,9 +441,11 @@ namespace NetsuiteCarrierIntegrator
         private void PrintPdfReports(string filepath, string printername)
         {
             ProcessStartInfo processStartInfo = new ProcessStartInfo();
-            processStartInfo.Verb = "print";
+            // The "printto" verb hands the viewer the printer named in the arguments; "print"
+            // ignores them and prints to the default printer.
+            processStartInfo.Verb = "printto";
             processStartInfo.FileName = filepath;
-            processStartInfo.Arguments = printername;
+            processStartInfo.Arguments = "\"" + printername + "\"";
             processStartInfo.CreateNoWindow = true;
             processStartInfo.WindowStyle = ProcessWindowStyle.Hidden;
             Process process = new Process();

@@ -86,6 +86,8 @@ namespace NetsuiteCarrierIntegrator
                         string internalid = myValue.internalId.ToString();
 
                         DataRow drLabelDetails = LabelsTable.NewRow();
+                        // A field the record lacks must not keep the previous record's value.
+                        orderID = strLabelname = sooearchtype = recType = string.Empty;
                         for (int j = 0; j < myValue.customFieldList.Length; j++)
                         {
 
@@ -311,8 +313,8 @@ namespace NetsuiteCarrierIntegrator
                         CustomRecord myValue = (CustomRecord)myCustomRecordSearchResults.recordList[i];
                         string internalid = myValue.internalId.ToString();
 
-                        // masterLp and uploadtype are set only while reading fields. They keep
-                        // their values from the previous record when a record lacks those fields.
+                        // A field the record lacks must not keep the previous record's value.
+                        masterLp = uploadtype = string.Empty;
                         for (int j = 0; j < myValue.customFieldList.Length; j++)
                         {
                             itemname = myValue.customFieldList[j].GetType().Name;
@@ -596,9 +598,10 @@ namespace NetsuiteCarrierIntegrator
                         string orderNumber = shippingTable.Rows[i]["SalesOrder"].ToString();
                         string internalid = shippingTable.Rows[i]["InternalId"].ToString();
                         string strLabelsData = shippingTable.Rows[i]["LabelData"].ToString();
-                        // Convert.ToInt32 needs a numeric value here. A row whose LabelCount was
-                        // stored as "" cannot be converted.
-                        int lblcnt = Convert.ToInt32(shippingTable.Rows[i]["LabelCount"]);
+                        // A LabelCount stored as "", or left unset because the record lacks the
+                        // field, reads as no labels, as strCount = 0 does above.
+                        int lblcnt;
+                        int.TryParse(Convert.ToString(shippingTable.Rows[i]["LabelCount"]), out lblcnt);
                         // Only rows whose type is exactly SHIPLABEL are printed and queued.
                         if (shippingTable.Rows[i]["LabelType"].ToString() == "SHIPLABEL")
                         {
@@ -714,6 +717,8 @@ namespace NetsuiteCarrierIntegrator
             catch (Exception ex)
             {
                 clsLogger.debug("Exception Labels" + ex.ToString());
+                // The caller must not flag the pallet's records printed.
+                throw;
             }
 
         }

@@ -290,6 +290,8 @@ namespace NetsuiteCarrierIntegrator
                         // 4 records, the labels read 1 to 4 of 4.
                         ctnBar = searchRes.recordList.Length.ToString();
                         dr = dttotalUccNumbers.NewRow();
+                        // A field the record lacks must not keep the previous record's value.
+                        UccLabelValue = label.Replace("parameter18", "");
                         //LoadCustomRecord
                         com.netsuite.webservices.CustomRecord custRecord = (com.netsuite.webservices.CustomRecord)searchRes.recordList[i - 1];
                         String internalid = custRecord.internalId.ToString();

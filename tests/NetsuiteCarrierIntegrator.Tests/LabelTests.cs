@@ -132,18 +132,24 @@ namespace NetsuiteCarrierIntegrator.Tests
                 + Label(33, "SHIPLABEL", false, Str("custrecord_label_printername", "Zebra"), Str("custrecord_label_refno", "SO33"), Str("custrecord_label_adresslabel_generation", "2"), Str("custrecord_labeldata", "^XA^FDparameter24/parameter25^XZ"))
                 + Label(34, "REPRINTUCC", false, Str("custrecord_label_printername", "Zebra"), Str("custrecord_label_refno", "SO34"), Str("custrecord_label_lp", "LP34"), "<boolean id='custrecord_label_reprint'>true</boolean>", Str("custrecord_labeldata", "^XA^FDagain^XZ"))
                 + Label(35, "REPRINTUCC", false, Str("custrecord_label_printername", "Laser"), Str("custrecord_label_refno", "SO35"), "<boolean id='custrecord_label_reprint'>true</boolean>", Str("custrecord_labeldata", "^XA^FDlaser^XZ"))
+                // Records lacking a field the record before them had: label data, label count, LP.
+                + Label(36, "PALLETLABEL", false, Str("custrecord_label_printername", "Zebra"), Str("custrecord_label_refno", "PO31"), Str("custrecord_label_lp", "TR31"))
+                + Label(37, "SHIPLABEL", false, Str("custrecord_label_printername", "Zebra"), Str("custrecord_label_refno", "SO30"), Str("custrecord_labeldata", "^XA^FDnone^XZ"))
+                + Label(38, "REPRINTUCC", false, Str("custrecord_label_printername", "Zebra"), Str("custrecord_label_refno", "SO38"), "<boolean id='custrecord_label_reprint'>true</boolean>", Str("custrecord_labeldata", "^XA^FDonce more^XZ"))
                 + "</records><records type='104'><record internalId='41'>" + Str("custrecord_wmsse_ot_receipt_no", "PO31") + Str("custrecord_wmsse_trailer_no", "TR31")
-                + "<select id='custrecord_wmsse_tasktype'><ref internalId='2'/></select>" + Str("custrecord_wmsse_lpno", "LP41") + "<long id='custrecord_wmsse_expe_qty'>12</long></record></records>"))
+                + "<select id='custrecord_wmsse_tasktype'><ref internalId='2'/></select>" + Str("custrecord_wmsse_lpno", "LP41") + "<long id='custrecord_wmsse_expe_qty'>12</long></record>"
+                + "<record internalId='42'>" + Str("custrecord_wmsse_ot_receipt_no", "PO31") + Str("custrecord_wmsse_trailer_no", "TR31")
+                + "<select id='custrecord_wmsse_tasktype'><ref internalId='2'/></select>" + Str("custrecord_wmsse_lpno", "LP42") + "</record></records>"))
             {
                 string labels = Start(work, netsuite, "ZebralabelsGeneration");
                 DateTime now = DateTime.Now;
                 string backup = Path.Combine(labels, "BackUp", now.Year.ToString(), now.Month.ToString(), now.ToString("dd"));
-                string[] expected = { "^XA^FDLP41 x 12^XZ", "^XA^FD1/2^XZ", "^XA^FD2/2^XZ", "^XA^FDagain^XZ" };
-                Assert.Equal(new[] { "1_SHIPLABEL_SO33.ZPL", "2_SHIPLABEL_SO33.ZPL", "34_SO34_LP34_REPRINTUCC.ZPL", "41__PALLETLABEL.ZPL" }, Directory.GetFiles(backup).Select(Path.GetFileName).OrderBy(f => f, StringComparer.Ordinal));
+                string[] expected = { "^XA^FDLP41 x 12^XZ", "^XA^FDLP42 x ^XZ", "^XA^FD1/2^XZ", "^XA^FD2/2^XZ", "^XA^FDagain^XZ", "^XA^FDonce more^XZ" };
+                Assert.Equal(new[] { "1_SHIPLABEL_SO33.ZPL", "2_SHIPLABEL_SO33.ZPL", "34_SO34_LP34_REPRINTUCC.ZPL", "38_SO38__REPRINTUCC.ZPL", "41__PALLETLABEL.ZPL", "42__PALLETLABEL.ZPL" }, Directory.GetFiles(backup).Select(Path.GetFileName).OrderBy(f => f, StringComparer.Ordinal));
                 Assert.Equal(expected[0], System.IO.File.ReadAllText(Path.Combine(backup, "41__PALLETLABEL.ZPL")));
                 Assert.Equal(expected, Env.Spooled(work, "Zebra").Where(j => j != ""));
                 Assert.Empty(Env.Spooled(work, "Laser"));
-                Assert.Equal(new[] { "31", "32", "33", "34" }, Flagged(netsuite, "custrecord_label_print"));
+                Assert.Equal(new[] { "31", "32", "33", "34", "37", "38" }, Flagged(netsuite, "custrecord_label_print"));
             }
         }
     }

@@ -100,10 +100,10 @@ namespace NetsuiteCarrierIntegrator.Tests
             file.Save(ConfigFile);
         }
 
-        /// <summary>The files the printer stand-in spooled for one printer, as text.</summary>
+        /// <summary>The files the printer stand-in spooled for one printer, as text, in job order (1.prn before 10.prn).</summary>
         public static string[] Spooled(string work, string printer)
         {
-            return Directory.GetFiles(Path.Combine(work, "spool", printer), "*.prn").OrderBy(f => f).Select(File.ReadAllText).ToArray();
+            return Directory.GetFiles(Path.Combine(work, "spool", printer), "*.prn").OrderBy(f => f.Length).ThenBy(f => f).Select(File.ReadAllText).ToArray();
         }
 
         /// <summary>Calls a member of the program that is not public, as its own handlers do.</summary>
