@@ -73,9 +73,10 @@ namespace NetsuiteCarrierintegrator.Classes
                     // their flag set by the caller.
                     if (strprinter != string.Empty)
                     {
-                        //Generating the timestamp file every time we need a new file
-                        string timestamp = AppendTimeStamp(template + ".csv");
-                        string Textfiletimestamp = AppendTimeStamp(template + ".txt");
+                        //Generating the timestamp file every time we need a new file; the pair's
+                        //index keeps apart two printers of one template stamped in the same millisecond
+                        string timestamp = i + "_" + AppendTimeStamp(template + ".csv");
+                        string Textfiletimestamp = i + "_" + AppendTimeStamp(template + ".txt");
 
 
                         DataView dv = new DataView(eXtlabeldata);
@@ -122,6 +123,8 @@ namespace NetsuiteCarrierintegrator.Classes
             catch (Exception ex)
             {
                 clsLogger.debug("Issue In CreateExtLabelType" + ex.ToString());
+                // The caller must not flag records whose files were not written.
+                throw;
             }
 
         }
@@ -1144,9 +1147,8 @@ namespace NetsuiteCarrierintegrator.Classes
                 if (extrecinternalids.Count > 0)
                 {
                     // The print flag is set for every record read in this run once file creation
-                    // has returned. CreateExtLabelType logs its own exceptions and does not
-                    // rethrow them, so records are flagged whether or not their files were
-                    // written.
+                    // has returned. CreateExtLabelType logs and rethrows its exceptions, so the
+                    // catch below skips this step and the records are picked up again next run.
                     UpdateExternalLabelPrintFlagByID(extrecinternalids, cnw);
                 }
                 return;

@@ -19,11 +19,11 @@ namespace NetsuiteCarrierIntegrator.Tests
             return "<record internalId='" + id + "'>" + Str("custrecord_labeltype", type) + "<boolean id='custrecord_label_print'>" + (printed ? "true" : "false") + "</boolean>" + string.Concat(fields) + "</record>";
         }
 
-        static string Ext(int id, string site, string reference1, string order)
+        static string Ext(int id, string site, string reference1, string order, string printer = "Zebra")
         {
             return "<record internalId='" + id + "'><boolean id='custrecord_wmsse_label_printoption'>false</boolean>" + Site("custrecord_wmsse_ext_location", site)
                 + Str("custrecord_wmsse_label_order", order) + Str("custrecord_wmsse_transactionno", "T" + order) + Str("custrecord_wmsse_label_reference1", reference1) + Str("custrecord_wmsse_label_shipcity", "Akron, OH")
-                + Str("custrecord_wmsse_label_printer_name", "Zebra") + Str("custrecord_wmsse_ext_template", "ShipTo") + "</record>";
+                + Str("custrecord_wmsse_label_printer_name", printer) + Str("custrecord_wmsse_ext_template", "ShipTo") + "</record>";
         }
 
         static string File(int id, string name, string text) { return "<file internalId='" + id + "' name='" + name + "'>" + Convert.ToBase64String(Encoding.UTF8.GetBytes(text)) + "</file>"; }
@@ -107,18 +107,38 @@ namespace NetsuiteCarrierIntegrator.Tests
         {
             // The pick report step runs first and logs the shared session out.
             string work = Env.NewWork("Zebra", "Laser");
-            using (StandIn netsuite = StandIn.NetSuite(work, "<records type='105'>" + Ext(21, "1", "R2", "SO21") + Ext(22, "1", "R1", "SO22") + Ext(23, "2", "R3", "SO23") + "</records>"))
+            using (StandIn netsuite = StandIn.NetSuite(work, "<records type='105'>" + Ext(21, "1", "R2", "SO21") + Ext(22, "1", "R1", "SO22") + Ext(23, "2", "R3", "SO23") + Ext(24, "1", "R4", "SO24", "Laser") + "</records>"))
             {
                 string labels = Start(work, netsuite, "HtmlPickReports", "DynamicExtLabelData");
-                string csv = Directory.GetFiles(Path.Combine(labels, "BartenderCsvfile")).Single();
-                Assert.Matches(@"^ShipTo\d{4}(_\d\d){5}_\d{3}\.csv$", Path.GetFileName(csv));
-                string[] rows = System.IO.File.ReadAllLines(csv);
-                Assert.Equal(new[] { "SO22", "SO21" }, rows.Skip(1).Select(r => r.Split(',')[15]));
-                Assert.EndsWith(",Template", rows[0]);
-                string command = System.IO.File.ReadAllText(Directory.GetFiles(Path.Combine(labels, "BartenderTextfile")).Single());
-                Assert.Equal("%BTW% /AF=\"" + labels + "\\ShipTo.btw\" /PRN=\"Zebra\" /P /D=\"" + labels + "\\BartenderCsvfile\\" + Path.GetFileName(csv) + "\"" + Environment.NewLine + "%END%" + Environment.NewLine, command);
+                // Two printers of one template get files of their own, even when stamped in the same millisecond.
+                string[] printers = { "Zebra", "Laser" };
+                string[][] orders = { new[] { "SO22", "SO21" }, new[] { "SO24" } };
+                for (int i = 0; i < 2; i++)
+                {
+                    string csv = Directory.GetFiles(Path.Combine(labels, "BartenderCsvfile"), i + "_*").Single();
+                    Assert.Matches("^" + i + @"_ShipTo\d{4}(_\d\d){5}_\d{3}\.csv$", Path.GetFileName(csv));
+                    string[] rows = System.IO.File.ReadAllLines(csv);
+                    Assert.Equal(orders[i], rows.Skip(1).Select(r => r.Split(',')[15]));
+                    Assert.EndsWith(",Template", rows[0]);
+                    string command = System.IO.File.ReadAllText(Directory.GetFiles(Path.Combine(labels, "BartenderTextfile"), i + "_*").Single());
+                    Assert.Equal("%BTW% /AF=\"" + labels + "\\ShipTo.btw\" /PRN=\"" + printers[i] + "\" /P /D=\"" + labels + "\\BartenderCsvfile\\" + Path.GetFileName(csv) + "\"" + Environment.NewLine + "%END%" + Environment.NewLine, command);
+                }
                 Assert.Single(System.IO.File.ReadAllLines(Path.Combine(labels, "LabelData.csv")));
-                Assert.Equal(new[] { "21", "22" }, Flagged(netsuite, "custrecord_wmsse_label_printoption"));
+                Assert.Equal(new[] { "21", "22", "24" }, Flagged(netsuite, "custrecord_wmsse_label_printoption"));
+            }
+        }
+
+        [Fact]
+        public void DynamicExtLabelDataLeavesItsRecordsUnflaggedWhenTheirFilesCannotBeWritten()
+        {
+            string work = Env.NewWork("Zebra", "Laser");
+            using (StandIn netsuite = StandIn.NetSuite(work, "<records type='105'>" + Ext(21, "1", "R2", "SO21") + "</records>"))
+            {
+                // A file stands where the label CSV folder belongs.
+                Directory.CreateDirectory(Path.Combine(work, "Labels"));
+                System.IO.File.WriteAllText(Path.Combine(work, "Labels", "BartenderCsvfile"), "");
+                Start(work, netsuite, "DynamicExtLabelData");
+                Assert.Empty(Flagged(netsuite, "custrecord_wmsse_label_printoption"));
             }
         }
 
