@@ -156,8 +156,8 @@ namespace NetsuiteCarrierIntegrator
                     searchResult.pageIndex += page;
                     if (page >= 1)
                         searchResult = cnw.searchNext();
-                    // A page whose status is not successful is skipped without logging, so its
-                    // records are missing from the output while the run still counts as complete.
+                    // A page whose status is not successful is skipped and logged, so its records
+                    // are missing from the output.
                     if (searchResult.status.isSuccess)
                     {
                         clsLogger.debug("*** Record shipmanifest in Customs record ****   " + searchResult.recordList.Length);
@@ -702,6 +702,8 @@ namespace NetsuiteCarrierIntegrator
                             shipmentTable.Rows.Add(row);
                         }
                     }
+                    else
+                        clsLogger.debug("*** Shipmanifest search page " + (page + 1) + " failed, its records are not exported");
                 }
                 string outputFilePath = ConfigurationManager.AppSettings["OutputFilePath"];
                 string fileName = ConfigurationManager.AppSettings["FileName"];

@@ -156,6 +156,9 @@ namespace NetsuiteCarrierintegrator.Classes
                             for (int q = 0; q < srch.recordList.Length; q++)
                             {
                                 DataRow drs = CSV.NewRow();
+                                // A record that lacks the container field counts as an empty one,
+                                // since a null Containerlp cannot be a key below.
+                                drs["Containerlp"] = " ";
                                 CustomRecord CRST = (CustomRecord)srch.recordList[q];
 
                                 for (int j = 0; j < CRST.customFieldList.Length; j++)
@@ -164,10 +167,9 @@ namespace NetsuiteCarrierintegrator.Classes
                                     if (customfieldtype == "StringCustomFieldRef")
                                     {
                                         String Values = ((StringCustomFieldRef)(CRST.customFieldList[j])).internalId.ToString();
-                                        // A null value in a string field throws here. That ends
-                                        // the whole run through the outer catch before any CSV is
-                                        // written.
-                                        String Values_1 = ((StringCustomFieldRef)(CRST.customFieldList[j])).value.ToString();
+                                        // Convert.ToString turns a null value into "", as in the
+                                        // manifest loop below.
+                                        String Values_1 = Convert.ToString(((StringCustomFieldRef)(CRST.customFieldList[j])).value);
                                         // Commas are removed so this value compares the same way
                                         // as the comma-stripped Package_Reference5 it is matched
                                         // against later.
@@ -200,7 +202,7 @@ namespace NetsuiteCarrierintegrator.Classes
                     DataColumn[] dco =  new DataColumn[1];
                     dco[0] = ds.Tables[0].Columns["Containerlp"];
                     // Keying on Containerlp lets Rows.Find decide whether a manifest row has
-                    // commodity data. Two rows with a null Containerlp would also make this throw.
+                    // commodity data. A null Containerlp would make this throw.
                     ds.Tables[0].PrimaryKey = dco;
                 }
                 // These columns are added after the commodity block, so when commodities are
@@ -309,6 +311,8 @@ namespace NetsuiteCarrierintegrator.Classes
                             // fields only gets an empty row added. Its id is not collected, so it
                             // is never flagged read.
                             DataRow dr1 = table.NewRow();
+                            // A field the record lacks must not keep the previous record's value.
+                            orderid = Containerlp = String.Empty;
                             CustomRecord CRT;
                             CRT = (CustomRecord)result.recordList[q];
                             if (CRT.customFieldList != null)
@@ -324,8 +328,7 @@ namespace NetsuiteCarrierintegrator.Classes
                                             defaultvalue = ((StringCustomFieldRef)(CRT.customFieldList[j])).internalId.ToString();
                                             StringBuilder SBLD = new StringBuilder();
                                             // Convert.ToString turns a null value into "", so an
-                                            // empty field here does not throw as it does in the
-                                            // commodity loops.
+                                            // empty field here does not throw.
                                             col1name = Convert.ToString(((StringCustomFieldRef)(CRT.customFieldList[j])).value);
                                             SBLD.Append(col1name);
                                             // Commas are removed so values do not split CSV
@@ -355,10 +358,9 @@ namespace NetsuiteCarrierintegrator.Classes
                                                 if (col1name != "")
                                                 {
                                                     dr1["OrderId"] = Convert.ToString(col1name);
-                                                    // orderid and Containerlp are method-level values. A
-                                                    // record that lacks the order number or ref5 field
-                                                    // keeps the previous record's value in the commodity
-                                                    // lookup below.
+                                                    // orderid and Containerlp are method-level values,
+                                                    // cleared for each record, for the commodity lookup
+                                                    // below.
                                                     orderid = Convert.ToString(col1name);
 
                                                 }
@@ -1007,10 +1009,12 @@ namespace NetsuiteCarrierintegrator.Classes
         /// <summary>
         /// Searches commodity records matching this order number and container, and adds one row
         /// per record to shiptable. Each row reuses the manifest row's values plus that record's
-        /// commodity fields. Errors are logged, and rows added before the error are kept.
+        /// commodity fields. Errors are logged, and rows added before the error are kept. When no
+        /// row is added, the manifest row is added as it is.
         /// </summary>
         public DataTable CreateInternationalshipment(DataTable shiptable, DataRow dr11, String orderno, String containerlp)
         {
+            int rowsBefore = shiptable.Rows.Count;
             try
             {
                 String customFieldtype = String.Empty;
@@ -1040,14 +1044,12 @@ namespace NetsuiteCarrierintegrator.Classes
                 {
                     if (CommedityShip.recordList.Length != 0)
                     {
-                        // No commodity records, or a failed search, means nothing is added, so the
-                        // manifest row does not appear in the output at all.
                         for (int q = 0; q < CommedityShip.recordList.Length; q++)
                         {
-                            // Commdrs1 points to the same detached manifest row on every pass.
-                            // Commodity fields a later record lacks keep the earlier record's
-                            // values.
-                            DataRow Commdrs1 = dr11;
+                            // Commdrs1 starts as a copy of the manifest row on every pass, so a
+                            // commodity field a record lacks does not keep an earlier record's value.
+                            DataRow Commdrs1 = shiptable.NewRow();
+                            Commdrs1.ItemArray = dr11.ItemArray;
 
                             CustomRecord CRC;
                             CRC = (CustomRecord)CommedityShip.recordList[q];
@@ -1057,9 +1059,7 @@ namespace NetsuiteCarrierintegrator.Classes
                                 if (customFieldtype == "StringCustomFieldRef")
                                 {
                                     String Commvalues = ((StringCustomFieldRef)(CRC.customFieldList[j])).internalId.ToString();
-                                    // A null commodity value throws here. It is caught below,
-                                    // leaving only the lines added so far.
-                                    String Commvalues_1 = ((StringCustomFieldRef)(CRC.customFieldList[j])).value.ToString();
+                                    String Commvalues_1 = Convert.ToString(((StringCustomFieldRef)(CRC.customFieldList[j])).value);
                                     StringBuilder SBLD = new StringBuilder();
                                     SBLD.Append(Commvalues_1);
                                     // Removes hyphens, double quotes and commas from every
@@ -1362,6 +1362,10 @@ namespace NetsuiteCarrierintegrator.Classes
                 errormsg = ex.Message;
                 clsLogger.debug("Execption::" + errormsg);
             }
+            // No commodity line, because none matches or the search failed: the manifest row still
+            // goes out, since the caller flags its record read.
+            if (shiptable.Rows.Count == rowsBefore)
+                shiptable.Rows.Add(dr11);
             return shiptable;
         }
 

@@ -83,9 +83,8 @@ namespace NetsuiteCarrierIntegrator.Classes
 
 
             SearchResult commodityResp = cnw.search(CustomRecordSearch);
-            // Only recordList.Length is checked, so a null recordList on a successful but empty
-            // result would throw here rather than being skipped.
-            if (commodityResp.status.isSuccess && commodityResp.recordList.Length != 0)
+            // A successful search that finds nothing may return no recordList at all.
+            if (commodityResp.status.isSuccess && commodityResp.recordList != null && commodityResp.recordList.Length != 0)
             {
                 clsLogger.debug("Initiate Commodity Records Count"+commodityResp.recordList.Length);
                
@@ -119,9 +118,8 @@ namespace NetsuiteCarrierIntegrator.Classes
                             if (type == "StringCustomFieldRef")
                             {
                                 string columnname = ((com.netsuite.webservices.StringCustomFieldRef)(ShipmanifestCustomRecord.customFieldList[j])).internalId.ToString();
-                                // A string field with a null value would throw here, because
-                                // ToString is called before any check.
-                                string value = ((com.netsuite.webservices.StringCustomFieldRef)(ShipmanifestCustomRecord.customFieldList[j])).value.ToString();
+                                // Convert.ToString turns a null value into "".
+                                string value = Convert.ToString(((com.netsuite.webservices.StringCustomFieldRef)(ShipmanifestCustomRecord.customFieldList[j])).value);
 
                                 StringBuilder sb = new StringBuilder();
                                 sb.Append(value);

@@ -127,5 +127,33 @@ namespace NetsuiteCarrierIntegrator.Tests
                 Assert.False(File.Exists(Path.Combine(work, "ShipManifest.csv")));
             }
         }
+
+        [Fact]
+        public void NewShipmentExportAddsEachManifestsOwnCommodityLinesAndFlagsItRead()
+        {
+            string work = Work("CommedityShipmentRequired", "true");
+            Func<int, string, string> manifest = (id, fields) => "<record internalId=\"" + id + "\">" + fields
+                + "<select id=\"custrecord_ship_location\"><ref internalId=\"1\"/></select></record>";
+            Func<string, string, string> s = (id, value) => "<string id=\"" + id + "\">" + value + "</string>";
+            Func<int, string, string> line = (id, fields) => "<record internalId=\"" + id + "\">" + fields
+                + "<boolean id=\"custrecord_shipment_statusflag\">false</boolean></record>";
+            string records = "<records type=\"101\">"
+                + manifest(1, s("custrecord_ship_orderno", "SO1") + s("custrecord_ship_ref5", "C1"))
+                + manifest(2, s("custrecord_ship_consignee", "Loose box"))
+                + manifest(3, s("custrecord_ship_orderno", "SO2") + s("custrecord_ship_ref5", "C2")) + "</records><records type=\"103\">"
+                + line(11, s("custrecord_shipment_orderno", "SO1") + s("custrecord_shipment_containerlp", "C1") + s("custrecord_shipment_commoditycode", "A") + s("custrecord_shipment_reference1", "R1"))
+                + line(12, s("custrecord_shipment_orderno", "SO1") + s("custrecord_shipment_containerlp", "C1") + s("custrecord_shipment_commoditycode", "B"))
+                + line(13, s("custrecord_shipment_orderno", "SO9") + s("custrecord_shipment_containerlp", "C2") + s("custrecord_shipment_commoditycode", "C"))
+                + line(14, s("custrecord_shipment_orderno", "SO3") + s("custrecord_shipment_commoditycode", "D")) + "</records>";
+            using (StandIn netsuite = StandIn.NetSuite(work, records))
+            {
+                new NetsuiteCarrierintegrator.Classes.NewNSshipmentData().GetNewNSShipMentData();
+                string csv = Path.Combine(work, "ShipManifest.csv");
+                Assert.Equal(new[] { "SO1", "SO1", "", "SO2" }, Column(csv, "OrderId"));
+                Assert.Equal(new[] { "A", "B", "", "" }, Column(csv, "CommidityCode"));
+                Assert.Equal(new[] { "R1", "", "", "" }, Column(csv, "Reference1"));
+                Assert.Equal("true", netsuite.Value("3", "custrecord_ship_readflag"));
+            }
+        }
     }
 }
