@@ -63,7 +63,9 @@ namespace NetsuiteCarrierIntegrator
                 {
                     for (int i = 0; i < response.recordList.Length; i++)
                     {
-                        DataRow row = dr11;
+                        // A field the record lacks must not keep the previous record's value.
+                        DataRow row = shiptable.NewRow();
+                        row.ItemArray = dr11.ItemArray;
                         CustomRecord customer = (CustomRecord)response.recordList[i];
                         for (int j = 0; j < customer.customFieldList.Length; j++)
                         {

@@ -397,6 +397,8 @@ namespace NetsuiteCarrierintegrator.Classes
                     for (int i = 0; i < res.recordList.Length; i++)
                     {
                         DataRow row = AlldetailsShipmanf.NewRow();
+                        // A field the record lacks must not keep the previous record's value.
+                        TransactionID = custrecord_shipmanifest_lp = string.Empty;
                         com.netsuite.webservices.CustomRecord custRcd = (com.netsuite.webservices.CustomRecord)res.recordList[i];
                         row["InternalID"] = custRcd.internalId.ToString();
 
@@ -430,9 +432,8 @@ namespace NetsuiteCarrierintegrator.Classes
                                         if (value != "")
                                         {
                                             row["OrderId"] = Convert.ToString(value);
-                                            // TransactionID is also declared outside the loop. A
-                                            // record with an empty order number keeps the order id
-                                            // of the record before it.
+                                            // TransactionID is also declared outside the loop and
+                                            // is cleared at the start of each record.
                                             TransactionID = Convert.ToString(value);
                                         }
                                         else
@@ -631,8 +632,7 @@ namespace NetsuiteCarrierintegrator.Classes
                                         // Reference 5 is also kept in custrecord_shipmanifest_lp,
                                         // the key used to look the row up in the commodity LP
                                         // table. This variable is declared outside the record
-                                        // loop. A record with no ref5 field keeps the previous
-                                        // record's value.
+                                        // loop and is cleared at the start of each record.
                                         if (value != "")
                                         {
                                             row["Package_Reference5"] = value;
@@ -1107,6 +1107,10 @@ namespace NetsuiteCarrierintegrator.Classes
                     i = i + 1;
                     clsShipManf clsShipManf = new clsShipManf();
                     clsShipManf.internalID = PackageResultds.Rows[k]["InternalID"].ToString();
+                    // A manifest expanded into one row per commodity line is shipped once.
+                    if (arrListStrings.Contains(clsShipManf.internalID))
+                        continue;
+                    arrListStrings.Add(clsShipManf.internalID);
                     clsShipManf.ContLP = PackageResultds.Rows[k]["Package_Reference5"].ToString();
                     clsShipManf.Weight = PackageResultds.Rows[k]["Package_Weight"].ToString();
                     clsShipManf.ActualWeight = PackageResultds.Rows[k]["Ship_ActualWeight"].ToString();
@@ -1860,12 +1864,11 @@ namespace NetsuiteCarrierintegrator.Classes
 
                         // The label file is read back as text and rewritten before printing, so
                         // these replacements only work on text formats such as ZPL. A PDF label
-                        // passes through ReadAllText and WriteAllText as text as well, so its
-                        // bytes are not kept exactly as FedEx sent them.
-                        Text = Text.Replace("Inv", "SO");
-                        Text = Text.Replace("INV", "SO");
+                        // is not written back, so its bytes stay as FedEx sent them.
                         Text = Text.Replace("Invoice", "SO");
                         Text = Text.Replace("INVOICE", "SO");
+                        Text = Text.Replace("Inv", "SO");
+                        Text = Text.Replace("INV", "SO");
                         // The order of the next two replacements matters. "PO:" becomes "SO#"
                         // first, so the later "SO:" to "PO#" swap cannot turn the new text back.
                         // If the two lines are swapped, both captions end up reading the same.
@@ -1886,7 +1889,8 @@ namespace NetsuiteCarrierintegrator.Classes
                         Text = Text.Replace("^FO406,388^A0N,15,15", "^FO406,388^A0N,15,50");
 
 
-                        System.IO.File.WriteAllText(filename, Text);
+                        if (strOutFormat != "PDF")
+                            System.IO.File.WriteAllText(filename, Text);
                         PrintDialog printDialog = new PrintDialog();
                         // The printer named on the manifest is used when present. Otherwise the
                         // configured Zebra printer is used.
@@ -2086,7 +2090,7 @@ namespace NetsuiteCarrierintegrator.Classes
                                     #region Getting Id
                                     // The "name" field replaces the internal id used to clear the
                                     // reprint flag. The update then targets the record by that
-                                    // value.
+                                    // value; an empty one keeps the internal id.
                                     if (scmid == "name")
                                     {
                                         if (value != "")
@@ -2094,7 +2098,7 @@ namespace NetsuiteCarrierintegrator.Classes
                                             Id = value;
                                         }
                                         else
-                                            strPath = "";
+                                            Id = internalIDwmsmanf;
                                     }
                                     #endregion
                                 }
@@ -2559,7 +2563,7 @@ namespace NetsuiteCarrierintegrator.Classes
             System.Drawing.Printing.PrintDocument pd = new System.Drawing.Printing.PrintDocument();
             // The file is reopened each time a page is printed, and the image is drawn at its
             // natural size from the top-left corner.
-            pd.PrintPage += new System.Drawing.Printing.PrintPageEventHandler((thesender, ev) => ev.Graphics.DrawImage(Image.FromFile(fileName), new PointF(0, 0)));
+            pd.PrintPage += new System.Drawing.Printing.PrintPageEventHandler((thesender, ev) => { using (Image labelImage = Image.FromFile(fileName)) ev.Graphics.DrawImage(labelImage, new PointF(0, 0)); });
             pd.PrinterSettings.PrinterName = printername;
             pd.Print();
             pd.Dispose();

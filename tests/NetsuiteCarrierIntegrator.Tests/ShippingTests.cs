@@ -3,6 +3,8 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Reflection;
+using System.Data;
+using System.Text.RegularExpressions;
 using File = System.IO.File;
 using NetsuiteCarrierIntegrator.com.netsuite.webservices;
 using Xunit;
@@ -37,25 +39,26 @@ namespace NetsuiteCarrierIntegrator.Tests
             Env.Ui(() => Env.Call(Activator.CreateInstance(Program.GetType("NetsuiteCarrierintegrator.Classes.clsWebservices")), method));
         }
 
-        // FedEx with COD and a commodity record (CommedityShipmentRequired), UPS and USPS plain, and the international services.
+        // FedEx with COD and two commodity lines (CommedityShipmentRequired), shipped once, and a following manifest with no
+        // container LP (its own label), UPS and USPS plain, the international services, and a FedEx PDF label kept as sent.
         // FedEx and USPS manifests name no printer, so the Zebra printer is used, or the laser printer for Endicia's international
         // label parts; UPS sends its ZPL to the default printer, which SetDefaultPrinter sets from the manifest's printer.
         [Theory]
-        [InlineData("FedEx", "FEDEX_GROUND", "4.5", true, 2, "", "Zebra")]
-        [InlineData("FedEx", "INTERNATIONAL_ECONOMY", "2.0", true, 2, "", "Zebra")]
+        [InlineData("FedEx", "FEDEX_GROUND", "4.5", true, 3, "", "Zebra")]
+        [InlineData("FedEx", "INTERNATIONAL_ECONOMY", "2.0", true, 3, "", "Zebra")]
+        [InlineData("FedEx", "FEDEX_GROUND", "4.5", false, 1, " PDF", "Zebra", "PDF")]
         [InlineData("UPS", "UPS Ground", "7.8", false, 1, "", "Zebra")]
         [InlineData("USPS", "Priority", "3.1", false, 1, " 49.6 oz ", "Zebra")]
         [InlineData("USPS", "PriorityMailInternational", "2.5", false, 2, " 2 parts", "Laser")]
-        public void EachCarrierShipsPrintsAndWritesBack(string carrier, string service, string weight, bool codAndCommodity, int jobs, string sent, string printer)
+        public void EachCarrierShipsPrintsAndWritesBack(string carrier, string service, string weight, bool codAndCommodity, int jobs, string sent, string printer, string format = "ZPL")
         {
             bool endiciaInternational = service == "PriorityMailInternational";
-            string work = Work("CommedityShipmentRequired", codAndCommodity ? "true" : "false",
+            string work = Work("CommedityShipmentRequired", codAndCommodity ? "true" : "false", "LabelOutputFormat", format,
                 "EndiciadomesticLabelGeneration", endiciaInternational ? "false" : "true", "EndiciaInternationalLabelGeneration", endiciaInternational ? "true" : "false");
             string data = "<records type=\"101\">" + Manifest("3201", carrier, service, weight, (carrier == "UPS" ? "<string id=\"custrecord_wmsse_ship_printername\">Zebra</string>" : "")
-                + (codAndCommodity ? "<string id=\"custrecord_wmsse_ship_codflag\">T</string><string id=\"custrecord_wmsse_ship_codamount\">80.00</string>" : "")) + "</records>"
-                + (codAndCommodity ? "<records type=\"103\"><record internalId=\"3301\"><string id=\"custrecord_wmsse_shipment_orderno\">SO3201</string>"
-                + "<string id=\"custrecord_wmsse_shipment_containerlp\">LP3201</string><string id=\"custrecord_wmsse_shipment_item\">Widget</string>"
-                + "<string id=\"custrecord_wmsse_shipment_itemweight\">1.0</string><string id=\"custrecord_wmsse_shipment_unitvalue\">12.50</string></record></records>" : "");
+                + (codAndCommodity ? "<string id=\"custrecord_wmsse_ship_codflag\">T</string><string id=\"custrecord_wmsse_ship_codamount\">80.00</string>" : ""))
+                + (codAndCommodity ? Regex.Replace(Manifest("3202", carrier, service, weight), "<string id=\"custrecord_wmsse_ship_(contlp|ref5)\">LP3202</string>", "") : "") + "</records>"
+                + (codAndCommodity ? "<records type=\"103\">" + Commodity("3301", "Widget", "1.0") + Commodity("3302", "Gadget", "2.0") + "</records>" : "");
             using (StandIn netsuite = StandIn.NetSuite(work, data))
             using (StandIn carriers = StandIn.Carriers(work))
             {
@@ -68,9 +71,37 @@ namespace NetsuiteCarrierIntegrator.Tests
                 Assert.True(File.Exists(label) || endiciaInternational && Directory.GetFiles(label).Length == jobs);
                 Assert.Equal(jobs, Env.Spooled(work, printer).Length);
                 Assert.Empty(Env.Spooled(work, printer == "Zebra" ? "Laser" : "Zebra"));
-                Assert.True(carrier == "USPS" || Env.Spooled(work, "Zebra")[0].Contains(track));
+                string saved = format == "PDF" ? File.ReadAllText(label) : track;
+                Assert.True(carrier == "USPS" || Env.Spooled(work, "Zebra")[0].Contains(saved));
                 Assert.Contains(carriers.Output, l => l.Contains(sent));
                 Assert.Equal("", netsuite.Value("3201", "custrecord_wmsse_ship_exceptiondetail") ?? "");
+                Assert.True(!codAndCommodity || netsuite.Value("3202", "custrecord_wmsse_ship_trackno") != null);
+                Assert.True(format != "PDF" || saved.Substring(int.Parse(saved.Split('\n').Reverse().ElementAt(2))).StartsWith("xref\n"), saved);
+            }
+        }
+
+        static string Commodity(string id, string item, string weight)
+        {
+            return "<record internalId=\"" + id + "\"><string id=\"custrecord_wmsse_shipment_orderno\">SO3201</string><string id=\"custrecord_wmsse_shipment_containerlp\">LP3201</string>"
+                + "<string id=\"custrecord_wmsse_shipment_item\">" + item + "</string>" + (weight == "" ? "" : "<string id=\"custrecord_wmsse_shipment_itemweight\">" + weight + "</string>")
+                + "<string id=\"custrecord_wmsse_shipment_unitvalue\">12.50</string></record>";
+        }
+
+        // Each commodity line of a manifest becomes a row of its own: a field a later line lacks is not taken from the line
+        // before, and the manifest row handed in is left as it was.
+        [Fact]
+        public void CommodityLinesDoNotCarryOverFields()
+        {
+            string work = Work();
+            using (StandIn netsuite = StandIn.NetSuite(work, "<records type=\"103\">" + Commodity("3301", "Widget", "1.0") + Commodity("3302", "Gadget", "") + "</records>"))
+            {
+                DataTable table = new DataTable();
+                foreach (string column in new[] { "OrderId", "ItemName", "Item_Weight", "UnitValue" }) table.Columns.Add(column);
+                DataRow manifest = table.NewRow();
+                manifest["OrderId"] = "SO3201";
+                Env.Ui(() => table = (DataTable)Env.Call(new frmNetsuiteintegrator(), "CreateInternationalshipment", table, manifest, "SO3201", "LP3201"));
+                Assert.Equal(new[] { "SO3201 Widget 1.0", "SO3201 Gadget " }, table.Rows.Cast<DataRow>().Select(r => r["OrderId"] + " " + r["ItemName"] + " " + r["Item_Weight"]));
+                Assert.Equal(DBNull.Value, manifest["ItemName"]);
             }
         }
 
