@@ -596,12 +596,12 @@ namespace NetsuiteCarrierIntegrator
 
                     clsLogger.debug(" AppendTracking Number " + appendtrack);
 
-                    // A zero charge falls back to the shipment total with ".00" appended. For
-                    // example, Charges "12" gives "12.00".
+                    // A zero charge falls back to the shipment total, with ".00" appended when it
+                    // has no decimal part. For example, Charges "12" gives "12.00", "12.5" stays.
                     if (shipcharges == "0")
                     {
                         shipcharges = "0.11";
-                        shipcharges = string.Format("{0}.00", shipmanf.Charges);
+                        shipcharges = shipmanf.Charges.Contains(".") ? shipmanf.Charges : string.Format("{0}.00", shipmanf.Charges);
                     }
 
                     // Maps the carrier void flag to the status sent with the update. 'N' (not
@@ -791,6 +791,7 @@ namespace NetsuiteCarrierIntegrator
                 {
                     OleDbCommand OleDbQuery_cmd = new OleDbCommand(" SELECT siMasterShipmentID FROM ShipmentData where siIsVOID in ('N')and (((ShipmentData.[pkgPackageReference5]) Is Not Null)) and (((ShipmentData.[pkgPackageReference5]) <>'')) order by ShipmentData.[pkgPackageReference5]", OleDbConn);
                     OleDbDataReader OleDbResult1 = OleDbQuery_cmd.ExecuteReader();
+                    OleDbResult1.Close();
                     //Master Tracking#  is exist
                     globalvariables.isFedexMastertrackingcolexist = true;                    
                 }
@@ -819,6 +820,8 @@ namespace NetsuiteCarrierIntegrator
 
                     shipmanf.CarrierNo = "";
                     shipmanf.Carrier = "FEDEX";
+                    // A field the record lacks must not keep the previous record's value.
+                    shipmanf.TrackingNo = string.Empty;
                     if (globalvariables.isFedexMastertrackingcolexist)
                     {
                         // Multi-package shipments use the master shipment ID when the column

@@ -155,8 +155,8 @@ namespace NetsuiteCarrierIntegrator
 
                         if (shipChargeTotal == string.Empty)
                         {
-                            // A blank shipment charge counts as 0.01 instead of zero, so each such
-                            // row still adds a small positive amount to the summed charge.
+                            // A blank shipment charge counts as 0.01 instead of zero, so the
+                            // charge is still a small positive amount.
                             shipChargeTotal = "0.01";
                         }
 
@@ -175,17 +175,16 @@ namespace NetsuiteCarrierIntegrator
                         // whole read through the catch.
                         decimal dectShipChargeTotal = System.Convert.ToDecimal(shipChargeTotal);
 
-                        // Every package row adds the shipment-level total charge again, so a
-                        // shipment with three package rows at 10.00 each reports 30.00.
-                        shipcharge = shipcharge + dectShipChargeTotal;
+                        // Every package row carries the same shipment-level total charge, so it
+                        // is taken once: three package rows at 10.00 each report 10.00.
+                        shipcharge = dectShipChargeTotal;
                         
                     }
                 }
 
-                // Throws when no row had a tracking number: actwt is then empty and Substring(0,
-                // -1) fails, so the catch logs it and appendtrack and shipcharges keep what the
-                // caller passed in.
-                actualweight = actwt.Substring(0, actwt.Length - 1);
+                // Drops the trailing comma; when no row had a tracking number actwt is empty and
+                // appendtrack keeps what the caller passed in.
+                actualweight = actwt.TrimEnd(',');
                 shipcharges = System.Convert.ToString(shipcharge);
 
                 if (trackingnum != string.Empty)
@@ -448,9 +447,8 @@ namespace NetsuiteCarrierIntegrator
             advCustomRecordSearch.basic = advCustomRecordBasic;
             response1 = cnw.search(advCustomRecordSearch);
 
-           // Length is never negative, so this test is always true; a null recordList would throw
-           // here instead.
-           if (response1.recordList.Length >= 0)
+           // A failed search, or one without a match, may bring no recordList.
+           if (response1.recordList != null)
            {
                for (int i = 0; i < response1.recordList.Length; i++)
                {

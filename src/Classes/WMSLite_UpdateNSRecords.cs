@@ -69,8 +69,12 @@ namespace NetsuiteCarrierIntegrator.Classes
 
             SearchResult NSWMSShipmentManifest = cnw.search(CustomRecordSearch);
 
-            // A failed search or empty recordList is not checked; a null recordList would throw
-            // here.
+            // A failed search, or one without a match, may bring no recordList: nothing is
+            // updated and the result is false.
+            if (NSWMSShipmentManifest.recordList == null)
+            {
+                return Boolstatus;
+            }
             for (int i = 0; i < NSWMSShipmentManifest.recordList.Length; i++)
             {
                 CustomRecord ShipmanifestCustomRecord = (CustomRecord)(NSWMSShipmentManifest.recordList[i]);
