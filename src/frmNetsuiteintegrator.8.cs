@@ -380,8 +380,9 @@ namespace NetsuiteCarrierIntegrator
             Classes.clsLogger.debug("Integrated exit by User");
             this.Close();
             // Killing the process ends it at once, even if other forms are open or work is still
-            // running on other threads.
-            Process.GetCurrentProcess().Kill();
+            // running on other threads; a Cancel in the exit question keeps the program running.
+            if (closeeventflag)
+                Process.GetCurrentProcess().Kill();
         }
 
         private void totalSettingsToolStripMenuItem_Click(object sender, EventArgs e)

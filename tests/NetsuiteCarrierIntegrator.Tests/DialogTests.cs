@@ -112,6 +112,16 @@ namespace NetsuiteCarrierIntegrator.Tests
             }
         }
 
+        [Fact]
+        public void QuitAnsweredWithCancelKeepsTheProgramRunning()
+        {
+            Env.NewWork();
+            frmNetsuiteintegrator main = null;
+            Env.Ui(() => { main = new frmNetsuiteintegrator(); main.Show(); });
+            // Ending the process here would end the test host too.
+            Assert.Equal(new[] { "You want exit  Integrator?", "dialog open" }, Click(main, "quitToolStripMenuItem", DialogResult.Cancel));
+        }
+
         static readonly string[] Saving = { "Do you want Save New Configuratoin?", "Details Changed Successfully", "main window back" };
 
         static T Open<T>(string menuHandler) where T : Form
@@ -124,11 +134,11 @@ namespace NetsuiteCarrierIntegrator.Tests
         }
 
         /// <summary>
-        /// Clicks a dialog's button on the UI thread, answering Yes to what it asks (Env.Ui would close the question with
-        /// No); returns the messages shown and whether the dialog closed and a main window is back. All windows are then
-        /// disposed, since closing a main window asks and ends the process.
+        /// Clicks a dialog's button or menu item on the UI thread, answering Yes (or the reply given) to what it asks
+        /// (Env.Ui would close the question with No); returns the messages shown and whether the dialog closed and a main
+        /// window is back. All windows are then disposed, since closing a main window asks and ends the process.
         /// </summary>
-        static List<string> Click(Form dialog, string button)
+        static List<string> Click(Form dialog, string button, DialogResult reply = DialogResult.Yes)
         {
             List<string> shown = new List<string>();
             dialog.Invoke((MethodInvoker)delegate
@@ -140,11 +150,12 @@ namespace NetsuiteCarrierIntegrator.Tests
                         foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
                         {
                             shown.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
-                            box.DialogResult = DialogResult.Yes;
+                            box.DialogResult = reply;
                         }
                     };
                     answer.Start();
-                    Env.Field<Button>(dialog, button).PerformClick();
+                    object item = Env.Field<object>(dialog, button);
+                    if (item is Button) ((Button)item).PerformClick(); else ((ToolStripItem)item).PerformClick();
                 }
                 shown.Add(dialog.IsDisposed && Application.OpenForms.OfType<frmNetsuiteintegrator>().Any(f => f.Visible) ? "main window back" : "dialog open");
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
