@@ -506,15 +506,17 @@ namespace NetsuiteCarrierIntegrator
                     {
                         MessageBox.Show("Please Provide Fedex MDB path only");
                         
-                        // Every branch returns the built string, whether or not the path box was
-                        // updated. The caller stores that return value in the hidden box.
-                        return EnteredConnecStr;
+                        // A rejected file gives no connection string: the caller leaves the hidden
+                        // box as it was, so the rejected path is not saved.
+                        return null;
                     }
                 }
                 else
                 {
                     MessageBox.Show("Please Select MDB File Type only");
                     txtcontrol.Text = string.Empty;
+                    // The path box is emptied, and so is the hidden box the caller fills.
+                    EnteredConnecStr = string.Empty;
                 }
             }
             return EnteredConnecStr;
@@ -572,13 +574,14 @@ namespace NetsuiteCarrierIntegrator
                     else
                     {
                         MessageBox.Show("Please Provide UPS MDB path only");
-                        return EnteredConnecStr;
+                        return null;
                     }
                 }
                 else
                 {
                     MessageBox.Show("Please Select MDB File Type only");
                     txtcontrol.Text = string.Empty;
+                    EnteredConnecStr = string.Empty;
                 }
             }
             return EnteredConnecStr;
@@ -657,8 +660,9 @@ namespace NetsuiteCarrierIntegrator
                     //call the open file function
                     string firstpart = GetFedexMdbfielpath(file, txtControl);
                     // The visible box was already set inside GetFedexMdbfielpath. This stores the
-                    // full connection string that Save prefers.
-                    txtcontrol1.Text = firstpart;
+                    // full connection string that Save prefers; a rejected file (null) leaves it.
+                    if (firstpart != null)
+                        txtcontrol1.Text = firstpart;
                 }
             }
         }
@@ -733,7 +737,8 @@ namespace NetsuiteCarrierIntegrator
                     //call the open file function
                     string firstpart = GetUpsMdbfielpath(file, txtControl);
                     // Stores the full UPS connection string for Save.
-                    txtControl1.Text = firstpart;
+                    if (firstpart != null)
+                        txtControl1.Text = firstpart;
                 }
             }
         }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -64,22 +65,28 @@ namespace NetsuiteCarrierIntegrator.Tests
         }
 
         [Theory]
-        [InlineData(true)]
-        [InlineData(false)]
-        public void DatabaseConnectionsSaveAConnectionAndKeepTheOtherSettings(bool fedExTracking)
+        [InlineData("fedex", true, null)]
+        [InlineData("fedex", false, null)]
+        [InlineData("fedex", true, "Other.mdb")]
+        [InlineData("ups", true, "Other.mdb")]
+        public void DatabaseConnectionsSaveAConnectionAndKeepTheOtherSettings(string carrier, bool tracking, string picked)
         {
-            Env.NewWork();
-            Env.Set("UpdateFedExTrackingNo", fedExTracking ? "true" : "false");
-            const string connection = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=C:\\FedEx2\\FedExOut.mdb";
+            string work = Env.NewWork();
+            string key = carrier == "ups" ? "UPS" : "FedEx";
+            Env.Set("Update" + key + "TrackingNo", tracking ? "true" : "false");
+            string connection = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=C:\\" + key + "2\\" + (carrier == "ups" ? "defOut.mdb" : "FedExOut.mdb");
             DatabaseConnections db = null;
-            Env.Ui(() =>
+            List<string> shown = Env.Ui(() =>
             {
                 db = Open<DatabaseConnections>("databaseConnectionSettingsToolStripMenuItem_Click");
-                Env.Field<TextBox>(db, "txtfedexconenction1").Text = "C:\\FedEx2";
-                Env.Field<TextBox>(db, "txthdnfedexconnection1").Text = connection;
+                Env.Field<TextBox>(db, "txt" + carrier + "conenction1").Text = "C:\\" + key + "2";
+                Env.Field<TextBox>(db, "txthdn" + carrier + "connection1").Text = connection;
+                // A file that is not the carrier's is refused and leaves the connection as it was.
+                if (picked != null) Pick(db, "btn" + carrier + "conn1", Path.Combine(work, picked));
             });
+            Assert.Equal(picked == null ? new string[0] : new[] { ": Please Provide " + (carrier == "ups" ? "UPS" : "Fedex") + " MDB path only" }, shown);
             Assert.Equal(Saving, Click(db, "btndbconnectionsave"));
-            Assert.Equal(fedExTracking ? connection : "", Saved("FedExODBCConnection1"));
+            Assert.Equal(tracking ? connection : "", Saved(key + "ODBCConnection1"));
             Assert.Equal("1234567", Saved("Account"));
         }
 
@@ -161,6 +168,25 @@ namespace NetsuiteCarrierIntegrator.Tests
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
             });
             return shown;
+        }
+
+        /// <summary>Clicks an Upload button and picks a file in its file dialog, as a user types its name and presses Open.</summary>
+        static void Pick(Form dialog, string button, string file)
+        {
+            File.WriteAllText(file, "");
+            OpenFileDialog files = Env.Field<OpenFileDialog>(dialog, "openFileDialog1");
+            using (Timer pick = new Timer { Interval = 100 })
+            {
+                pick.Tick += delegate
+                {
+                    if (!((Form)typeof(CommonDialog).GetField("form", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(files)).Visible) return;
+                    pick.Stop();
+                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(files)).Text = file;
+                    ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(files)).PerformClick();
+                };
+                pick.Start();
+                Env.Field<Button>(dialog, button).PerformClick();
+            }
         }
 
         static string Url(string setting)
