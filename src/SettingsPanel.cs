@@ -271,9 +271,9 @@ namespace NetsuiteCarrierIntegrator
                     string chkdynamicextlabeldata1 = Convert.ToString(rbDynamic.Checked);
                     clsLogger.debug(" chkdynamicextlabeldata " + chkdynamicextlabeldata1.ToLower());
                     config.AppSettings.Settings["DynamicExtLabelData"].Value = chkdynamicextlabeldata1.ToLower();
-                    // The BarTender flag is derived only from rbDynamic. With rbStatic alone
-                    // selected, it is saved as "false".
-                    if (rbDynamic.Checked == true || rbDynamic.Checked == true)
+                    // The BarTender flag is derived from the two label options: either one
+                    // selected saves it as "true".
+                    if (rbDynamic.Checked == true || rbStatic.Checked == true)
                     {
                         config.AppSettings.Settings["BartenderlabelsGeneration"].Value = "true";
                     }

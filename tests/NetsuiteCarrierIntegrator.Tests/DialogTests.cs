@@ -13,7 +13,7 @@ namespace NetsuiteCarrierIntegrator.Tests
     public class DialogTests
     {
         [Fact]
-        public void TotalSettingsSavesTheInterval()
+        public void TotalSettingsSavesTheIntervalAndStaticBarTenderLabels()
         {
             Env.NewWork();
             SettingsPanel panel = null;
@@ -22,9 +22,13 @@ namespace NetsuiteCarrierIntegrator.Tests
                 panel = Open<SettingsPanel>("totalSettingsToolStripMenuItem_Click");
                 Assert.Equal("60000", Env.Field<TextBox>(panel, "txtinterval").Text);
                 Env.Field<TextBox>(panel, "txtinterval").Text = "120000";
+                Env.Field<CheckBox>(panel, "chkbartenderlabelsgeneratrion").Checked = true;
+                Env.Field<RadioButton>(panel, "rbStatic").Checked = true;
             });
             Assert.Equal(Saving, Click(panel, "btnsave"));
             Assert.Equal("120000", Saved("Interval"));
+            Assert.Equal("true", Saved("ExtLabelData"));
+            Assert.Equal("true", Saved("BartenderlabelsGeneration"));
         }
 
         [Fact]
