@@ -497,6 +497,9 @@ namespace NetsuiteCarrierIntegrator
             }
             catch (Exception Ex)
             {
+                // A missing key or setting node or a failed write: the user is told, as the
+                // Database Connections window does, and the details go to the log.
+                MessageBox.Show("Configuration failed");
                 NetsuiteCarrierIntegrator.Classes.clsLogger.debug("Exception in OtherSettings save is:" + Ex.Message);
             }
         }

@@ -49,11 +49,17 @@ namespace NetsuiteCarrierIntegrator.Tests
             Assert.Equal("true", Saved("OtherCarrierIntegration"));
         }
 
-        [Fact]
-        public void OtherSettingsSaveTheFedExAccountAndServiceUrl()
+        [Theory]
+        [InlineData(null)]
+        [InlineData("Multipleshipments")]
+        public void OtherSettingsSaveTheFedExAccountAndServiceUrl(string missingKey)
         {
             Env.NewWork();
             Env.Set("FedExLabelGeneration", "true");
+            // A .config that lacks a key the dialog writes: the save fails and says so.
+            XDocument file = XDocument.Load(Env.ConfigFile);
+            file.Root.Element("appSettings").Elements("add").Where(a => (string)a.Attribute("key") == missingKey).Remove();
+            file.Save(Env.ConfigFile);
             OtherSettings settings = null;
             Env.Ui(() =>
             {
@@ -63,9 +69,9 @@ namespace NetsuiteCarrierIntegrator.Tests
                 Env.Field<TextBox>(settings, "fedexaccount").Text = "510099999";
                 Env.Field<TextBox>(settings, "txtfedexurl").Text = "http://127.0.0.1:9/fedex/ship";
             });
-            Assert.Equal(Saving, Click(settings, "btnsave"));
-            Assert.Equal("510099999", Saved("FedExAccount"));
-            Assert.Equal("http://127.0.0.1:9/fedex/ship", Url("FedExShipServiceWebReference_ShipService"));
+            Assert.Equal(missingKey == null ? Saving : new[] { "Configuration failed", "dialog open" }, Click(settings, "btnsave"));
+            Assert.Equal(missingKey == null ? "510099999" : "510087020", Saved("FedExAccount"));
+            Assert.Equal(missingKey == null ? "http://127.0.0.1:9/fedex/ship" : "http://127.0.0.1:" + Env.CarrierPort + "/fedex/ship", Url("FedExShipServiceWebReference_ShipService"));
         }
 
         [Theory]
