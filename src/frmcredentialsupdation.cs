@@ -172,8 +172,8 @@ namespace NetsuiteCarrierIntegrator
                         xmldoc.Save(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
                         ConfigurationManager.RefreshSection("applicationSettings/NetsuiteCarrierIntegrator.Properties.Settings");
                     }
-                    // Both flags are static, so they keep their values across openings of this
-                    // window within one process.
+                    // Both flags are static; opening this window or selecting sandbox clears the
+                    // production click, so the prompt follows a change to production made here.
                     if (Convert.ToString(sbchecked) == "true" && Convert.ToString(rbchanged) == "true")
                     {
                         {
@@ -295,6 +295,7 @@ namespace NetsuiteCarrierIntegrator
         private void frmcredentialsupdation_Load(object sender, EventArgs e)
         {
             System.Configuration.Configuration configAppValues = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
+            rbchanged = "false";
             if (!configAppValues.AppSettings.IsReadOnly())
             {
                 if (configAppValues.AppSettings.Settings["UserName"].Value != null && configAppValues.AppSettings.Settings["UserName"].Value != string.Empty)
@@ -364,7 +365,7 @@ namespace NetsuiteCarrierIntegrator
 
         /// <summary>
         /// Records that sandbox is selected in the static flag used by the restart prompt on
-        /// submit.
+        /// submit, and clears an earlier click on production.
         /// </summary>
         private void rbsandbox_CheckedChanged(object sender, EventArgs e)
         {
@@ -373,6 +374,7 @@ namespace NetsuiteCarrierIntegrator
             {
                 webservicedomain = webservicedomain.Replace("webservices.netsuite.com", "webservices.sandbox.netsuite.com");
                 sbchecked = "true";
+                rbchanged = "false";
 
             }
 
