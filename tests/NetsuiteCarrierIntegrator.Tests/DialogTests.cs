@@ -51,27 +51,28 @@ namespace NetsuiteCarrierIntegrator.Tests
 
         [Theory]
         [InlineData(null)]
-        [InlineData("Multipleshipments")]
-        public void OtherSettingsSaveTheFedExAccountAndServiceUrl(string missingKey)
+        [InlineData("FedExShipServiceWebReference_ShipService")]
+        public void OtherSettingsSaveTheFedExAccountAndServiceUrl(string missingSetting)
         {
             Env.NewWork();
             Env.Set("FedExLabelGeneration", "true");
-            // A .config that lacks a key the dialog writes: the save fails and says so.
+            // A .config that lacks the FedEx address: the address is typed in, and the save fails after the
+            // appSettings were written and says so.
             XDocument file = XDocument.Load(Env.ConfigFile);
-            file.Root.Element("appSettings").Elements("add").Where(a => (string)a.Attribute("key") == missingKey).Remove();
+            file.Descendants("setting").Where(s => (string)s.Attribute("name") == "NetsuiteCarrierIntegrator_" + missingSetting).Remove();
             file.Save(Env.ConfigFile);
             OtherSettings settings = null;
             Env.Ui(() =>
             {
                 settings = Open<OtherSettings>("otherSettingsToolStripMenuItem_Click");
                 Assert.Equal("510087020", Env.Field<TextBox>(settings, "fedexaccount").Text);
-                Assert.Equal("http://127.0.0.1:" + Env.CarrierPort + "/fedex/ship", Env.Field<TextBox>(settings, "txtfedexurl").Text);
+                Assert.Equal(missingSetting == null ? "http://127.0.0.1:" + Env.CarrierPort + "/fedex/ship" : "", Env.Field<TextBox>(settings, "txtfedexurl").Text);
                 Env.Field<TextBox>(settings, "fedexaccount").Text = "510099999";
                 Env.Field<TextBox>(settings, "txtfedexurl").Text = "http://127.0.0.1:9/fedex/ship";
             });
-            Assert.Equal(missingKey == null ? Saving : new[] { "Configuration failed", "dialog open" }, Click(settings, "btnsave"));
-            Assert.Equal(missingKey == null ? "510099999" : "510087020", Saved("FedExAccount"));
-            Assert.Equal(missingKey == null ? "http://127.0.0.1:9/fedex/ship" : "http://127.0.0.1:" + Env.CarrierPort + "/fedex/ship", Url("FedExShipServiceWebReference_ShipService"));
+            Assert.Equal(missingSetting == null ? Saving : new[] { Saving[0], "Configuration failed", "dialog open" }, Click(settings, "btnsave"));
+            Assert.Equal("510099999", Saved("FedExAccount"));
+            if (missingSetting == null) Assert.Equal("http://127.0.0.1:9/fedex/ship", Url("FedExShipServiceWebReference_ShipService"));
         }
 
         [Theory]
