@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -12,7 +13,7 @@ namespace NetsuiteCarrierIntegrator.Tests
     public class DialogTests
     {
         [Fact]
-        public void TotalSettingsSavesTheInterval()
+        public void TotalSettingsSavesTheIntervalAndStaticBarTenderLabels()
         {
             Env.NewWork();
             SettingsPanel panel = null;
@@ -21,9 +22,13 @@ namespace NetsuiteCarrierIntegrator.Tests
                 panel = Open<SettingsPanel>("totalSettingsToolStripMenuItem_Click");
                 Assert.Equal("60000", Env.Field<TextBox>(panel, "txtinterval").Text);
                 Env.Field<TextBox>(panel, "txtinterval").Text = "120000";
+                Env.Field<CheckBox>(panel, "chkbartenderlabelsgeneratrion").Checked = true;
+                Env.Field<RadioButton>(panel, "rbStatic").Checked = true;
             });
             Assert.Equal(Saving, Click(panel, "btnsave"));
             Assert.Equal("120000", Saved("Interval"));
+            Assert.Equal("true", Saved("ExtLabelData"));
+            Assert.Equal("true", Saved("BartenderlabelsGeneration"));
         }
 
         [Fact]
@@ -44,42 +49,55 @@ namespace NetsuiteCarrierIntegrator.Tests
             Assert.Equal("true", Saved("OtherCarrierIntegration"));
         }
 
-        [Fact]
-        public void OtherSettingsSaveTheFedExAccountAndServiceUrl()
+        [Theory]
+        [InlineData(null)]
+        [InlineData("FedExShipServiceWebReference_ShipService")]
+        public void OtherSettingsSaveTheFedExAccountAndServiceUrl(string missingSetting)
         {
             Env.NewWork();
             Env.Set("FedExLabelGeneration", "true");
+            // A .config that lacks the FedEx address: the address is typed in, and the save fails after the
+            // appSettings were written and says so.
+            XDocument file = XDocument.Load(Env.ConfigFile);
+            file.Descendants("setting").Where(s => (string)s.Attribute("name") == "NetsuiteCarrierIntegrator_" + missingSetting).Remove();
+            file.Save(Env.ConfigFile);
             OtherSettings settings = null;
             Env.Ui(() =>
             {
                 settings = Open<OtherSettings>("otherSettingsToolStripMenuItem_Click");
                 Assert.Equal("510087020", Env.Field<TextBox>(settings, "fedexaccount").Text);
-                Assert.Equal("http://127.0.0.1:" + Env.CarrierPort + "/fedex/ship", Env.Field<TextBox>(settings, "txtfedexurl").Text);
+                Assert.Equal(missingSetting == null ? "http://127.0.0.1:" + Env.CarrierPort + "/fedex/ship" : "", Env.Field<TextBox>(settings, "txtfedexurl").Text);
                 Env.Field<TextBox>(settings, "fedexaccount").Text = "510099999";
                 Env.Field<TextBox>(settings, "txtfedexurl").Text = "http://127.0.0.1:9/fedex/ship";
             });
-            Assert.Equal(Saving, Click(settings, "btnsave"));
+            Assert.Equal(missingSetting == null ? Saving : new[] { Saving[0], "Configuration failed", "dialog open" }, Click(settings, "btnsave"));
             Assert.Equal("510099999", Saved("FedExAccount"));
-            Assert.Equal("http://127.0.0.1:9/fedex/ship", Url("FedExShipServiceWebReference_ShipService"));
+            if (missingSetting == null) Assert.Equal("http://127.0.0.1:9/fedex/ship", Url("FedExShipServiceWebReference_ShipService"));
         }
 
         [Theory]
-        [InlineData(true)]
-        [InlineData(false)]
-        public void DatabaseConnectionsSaveAConnectionAndKeepTheOtherSettings(bool fedExTracking)
+        [InlineData("fedex", true, null)]
+        [InlineData("fedex", false, null)]
+        [InlineData("fedex", true, "Other.mdb")]
+        [InlineData("ups", true, "Other.mdb")]
+        public void DatabaseConnectionsSaveAConnectionAndKeepTheOtherSettings(string carrier, bool tracking, string picked)
         {
-            Env.NewWork();
-            Env.Set("UpdateFedExTrackingNo", fedExTracking ? "true" : "false");
-            const string connection = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=C:\\FedEx2\\FedExOut.mdb";
+            string work = Env.NewWork();
+            string key = carrier == "ups" ? "UPS" : "FedEx";
+            Env.Set("Update" + key + "TrackingNo", tracking ? "true" : "false");
+            string connection = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=C:\\" + key + "2\\" + (carrier == "ups" ? "defOut.mdb" : "FedExOut.mdb");
             DatabaseConnections db = null;
-            Env.Ui(() =>
+            List<string> shown = Env.Ui(() =>
             {
                 db = Open<DatabaseConnections>("databaseConnectionSettingsToolStripMenuItem_Click");
-                Env.Field<TextBox>(db, "txtfedexconenction1").Text = "C:\\FedEx2";
-                Env.Field<TextBox>(db, "txthdnfedexconnection1").Text = connection;
+                Env.Field<TextBox>(db, "txt" + carrier + "conenction1").Text = "C:\\" + key + "2";
+                Env.Field<TextBox>(db, "txthdn" + carrier + "connection1").Text = connection;
+                // A file that is not the carrier's is refused and leaves the connection as it was.
+                if (picked != null) Pick(db, "btn" + carrier + "conn1", Path.Combine(work, picked));
             });
+            Assert.Equal(picked == null ? new string[0] : new[] { ": Please Provide " + (carrier == "ups" ? "UPS" : "Fedex") + " MDB path only" }, shown);
             Assert.Equal(Saving, Click(db, "btndbconnectionsave"));
-            Assert.Equal(fedExTracking ? connection : "", Saved("FedExODBCConnection1"));
+            Assert.Equal(tracking ? connection : "", Saved(key + "ODBCConnection1"));
             Assert.Equal("1234567", Saved("Account"));
         }
 
@@ -112,6 +130,16 @@ namespace NetsuiteCarrierIntegrator.Tests
             }
         }
 
+        [Fact]
+        public void QuitAnsweredWithCancelKeepsTheProgramRunning()
+        {
+            Env.NewWork();
+            frmNetsuiteintegrator main = null;
+            Env.Ui(() => { main = new frmNetsuiteintegrator(); main.Show(); });
+            // Ending the process here would end the test host too.
+            Assert.Equal(new[] { "You want exit  Integrator?", "dialog open" }, Click(main, "quitToolStripMenuItem", DialogResult.Cancel));
+        }
+
         static readonly string[] Saving = { "Do you want Save New Configuratoin?", "Details Changed Successfully", "main window back" };
 
         static T Open<T>(string menuHandler) where T : Form
@@ -124,11 +152,11 @@ namespace NetsuiteCarrierIntegrator.Tests
         }
 
         /// <summary>
-        /// Clicks a dialog's button on the UI thread, answering Yes to what it asks (Env.Ui would close the question with
-        /// No); returns the messages shown and whether the dialog closed and a main window is back. All windows are then
-        /// disposed, since closing a main window asks and ends the process.
+        /// Clicks a dialog's button or menu item on the UI thread, answering Yes (or the reply given) to what it asks
+        /// (Env.Ui would close the question with No); returns the messages shown and whether the dialog closed and a main
+        /// window is back. All windows are then disposed, since closing a main window asks and ends the process.
         /// </summary>
-        static List<string> Click(Form dialog, string button)
+        static List<string> Click(Form dialog, string button, DialogResult reply = DialogResult.Yes)
         {
             List<string> shown = new List<string>();
             dialog.Invoke((MethodInvoker)delegate
@@ -140,16 +168,36 @@ namespace NetsuiteCarrierIntegrator.Tests
                         foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
                         {
                             shown.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
-                            box.DialogResult = DialogResult.Yes;
+                            box.DialogResult = reply;
                         }
                     };
                     answer.Start();
-                    Env.Field<Button>(dialog, button).PerformClick();
+                    object item = Env.Field<object>(dialog, button);
+                    if (item is Button) ((Button)item).PerformClick(); else ((ToolStripItem)item).PerformClick();
                 }
                 shown.Add(dialog.IsDisposed && Application.OpenForms.OfType<frmNetsuiteintegrator>().Any(f => f.Visible) ? "main window back" : "dialog open");
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
             });
             return shown;
+        }
+
+        /// <summary>Clicks an Upload button and picks a file in its file dialog, as a user types its name and presses Open.</summary>
+        static void Pick(Form dialog, string button, string file)
+        {
+            File.WriteAllText(file, "");
+            OpenFileDialog files = Env.Field<OpenFileDialog>(dialog, "openFileDialog1");
+            using (Timer pick = new Timer { Interval = 100 })
+            {
+                pick.Tick += delegate
+                {
+                    if (!((Form)typeof(CommonDialog).GetField("form", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(files)).Visible) return;
+                    pick.Stop();
+                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(files)).Text = file;
+                    ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(files)).PerformClick();
+                };
+                pick.Start();
+                Env.Field<Button>(dialog, button).PerformClick();
+            }
         }
 
         static string Url(string setting)
