@@ -244,6 +244,8 @@ namespace NetsuiteCarrierintegrator.Classes
             catch (Exception ex)
             {
                 clsLogger.debug("Exception in CreateCSVFile method : " + ex.Message);
+                // CreateExtLabelType must not flag records whose command file was not written.
+                throw;
             }
         }
 
