@@ -225,7 +225,7 @@ namespace NetsuiteCarrierIntegrator
                 bool devault = SetDefaultPrinter(printername);
 
                 clsLogger.debug(" PrinterName :     " + printername + " Return DefaultValue :     " + devault.ToString());
-                NetsuiteCarrierintegrator.WebPagePrinter _Printer = new NetsuiteCarrierintegrator.WebPagePrinter();
+                NetsuiteCarrierIntegrator.WebPagePrinter _Printer = new NetsuiteCarrierIntegrator.WebPagePrinter();
                 _Printer.PrintWebPage(strFilePath);
             }
             catch (Exception ex)
@@ -259,7 +259,7 @@ namespace NetsuiteCarrierIntegrator
                     // still returns true.
                     if (printtype == "html")
                     {
-                        NetsuiteCarrierintegrator.WebPagePrinter printer = new NetsuiteCarrierintegrator.WebPagePrinter();
+                        NetsuiteCarrierIntegrator.WebPagePrinter printer = new NetsuiteCarrierIntegrator.WebPagePrinter();
                         printer.PrintWebPage(filename);
                     }
                     else if (printtype == "pdf")

@@ -6,7 +6,6 @@ using System.Configuration;
 using System.IO;
 using System.Data.Sql;
 using System.Data.SqlClient;
-using NetsuiteCarrierintegrator.Classes;
 using SODownload.Classes;
 
 using NetsuiteCarrierIntegrator.Classes;
@@ -263,9 +262,9 @@ namespace NetsuiteCarrierIntegrator
                     pd.PrinterSettings.DefaultPageSettings.Landscape = true;
                     // The file goes to the printer as raw bytes. The landscape setting above does
                     // not change those bytes.
-                    NetsuiteCarrierintegrator.Classes.RawPrinterHelper.SendFileToPrinter(pd.PrinterSettings.PrinterName, strFilePath);
+                    NetsuiteCarrierIntegrator.Classes.RawPrinterHelper.SendFileToPrinter(pd.PrinterSettings.PrinterName, strFilePath);
                     // Sent after the file, as a separate raw job.
-                    NetsuiteCarrierintegrator.Classes.RawPrinterHelper.SendStringToPrinter(pd.PrinterSettings.PrinterName, strCOuntCheckBarCode);
+                    NetsuiteCarrierIntegrator.Classes.RawPrinterHelper.SendStringToPrinter(pd.PrinterSettings.PrinterName, strCOuntCheckBarCode);
                 }
             }
             catch (Exception ex)

@@ -15,7 +15,6 @@ using System.Diagnostics;
 using System.Threading;
 using System.Net.Mail;
 using System.Xml.Schema;
-using NetsuiteCarrierintegrator.Classes;
 using NetsuiteCarrierIntegrator.Classes;
 
 

@@ -14,7 +14,7 @@ using NetsuiteCarrierIntegrator.Classes;
 using NetsuiteCarrierIntegrator.com.netsuite.webservices;
 using SODownload.Classes;
 
-namespace NetsuiteCarrierintegrator.Classes
+namespace NetsuiteCarrierIntegrator.Classes
 {
     /// <summary>
     /// Reads unprinted label records through the NetSuite web service, writes label CSVs and print

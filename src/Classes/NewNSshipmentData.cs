@@ -18,7 +18,7 @@ using DataEncryption;
 
 
 
-namespace NetsuiteCarrierintegrator.Classes
+namespace NetsuiteCarrierIntegrator.Classes
 {
     /// <summary>
     /// Pulls unread manifest records from the ERP web service, flattens each into a DataTable row,

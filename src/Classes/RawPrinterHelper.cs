@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using System.Runtime.InteropServices;
 
-namespace NetsuiteCarrierintegrator.Classes
+namespace NetsuiteCarrierIntegrator.Classes
 {
     /// <summary>
     /// Sends raw bytes (ZPL labels, plain text) straight to a printer through the Windows

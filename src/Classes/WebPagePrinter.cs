@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-namespace NetsuiteCarrierintegrator
+namespace NetsuiteCarrierIntegrator
 {
     /// <summary>
     /// Prints an HTML file on the default printer: the page is loaded into a WebBrowser and

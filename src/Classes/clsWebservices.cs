@@ -9,7 +9,6 @@ using System.Management;
 using System.IO;
 using System.Web.Services;
 using System.Diagnostics;
-using NetsuiteCarrierintegrator.Classes;
 using NetsuiteCarrierIntegrator;
 using NetsuiteCarrierIntegrator.Classes;
 using SODownload.Classes;
@@ -19,7 +18,7 @@ using UPSWebReference = NetsuiteCarrierIntegrator.UPSWebReference;
 
 
 
-namespace NetsuiteCarrierintegrator.Classes
+namespace NetsuiteCarrierIntegrator.Classes
 {
     /// <summary>
     /// Summary description for clsWebservices

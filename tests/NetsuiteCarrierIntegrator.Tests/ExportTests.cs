@@ -147,7 +147,7 @@ namespace NetsuiteCarrierIntegrator.Tests
                 + line(14, s("custrecord_shipment_orderno", "SO3") + s("custrecord_shipment_commoditycode", "D")) + "</records>";
             using (StandIn netsuite = StandIn.NetSuite(work, records))
             {
-                new NetsuiteCarrierintegrator.Classes.NewNSshipmentData().GetNewNSShipMentData();
+                new NetsuiteCarrierIntegrator.Classes.NewNSshipmentData().GetNewNSShipMentData();
                 string csv = Path.Combine(work, "ShipManifest.csv");
                 Assert.Equal(new[] { "SO1", "SO1", "", "SO2" }, Column(csv, "OrderId"));
                 Assert.Equal(new[] { "A", "B", "", "" }, Column(csv, "CommidityCode"));

@@ -17,7 +17,7 @@ namespace NetsuiteCarrierIntegrator.Tests
             Env.Ui(() => new frmNetsuiteintegrator().CreateLabelFile(file, labels, "Zebra"));
             Assert.Equal(new[] { "^XA^FO50,50^FDLP1001^FS^XZ", "" }, Env.Spooled(work, "Zebra"));
             Assert.Empty(Env.Spooled(work, "Laser"));
-            Assert.True(NetsuiteCarrierintegrator.Classes.clsWebservices.SetDefaultPrinter("Laser"));
+            Assert.True(NetsuiteCarrierIntegrator.Classes.clsWebservices.SetDefaultPrinter("Laser"));
             Assert.Equal("Laser", File.ReadAllText(Path.Combine(work, "spool", "default")).Trim());
         }
     }

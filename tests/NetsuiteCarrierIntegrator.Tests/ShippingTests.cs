@@ -36,7 +36,7 @@ namespace NetsuiteCarrierIntegrator.Tests
 
         static void Ship(string method)
         {
-            Env.Ui(() => Env.Call(Activator.CreateInstance(Program.GetType("NetsuiteCarrierintegrator.Classes.clsWebservices")), method));
+            Env.Ui(() => Env.Call(Activator.CreateInstance(Program.GetType("NetsuiteCarrierIntegrator.Classes.clsWebservices")), method));
         }
 
         // FedEx with COD and two commodity lines (CommedityShipmentRequired), shipped once, and a following manifest with no
