@@ -166,19 +166,19 @@ namespace NetsuiteCarrierIntegrator.Classes
                                     customfieldtype = CRST.customFieldList[j].GetType().Name;
                                     if (customfieldtype == "StringCustomFieldRef")
                                     {
-                                        String Values = ((StringCustomFieldRef)(CRST.customFieldList[j])).internalId.ToString();
+                                        String commodityFieldId = ((StringCustomFieldRef)(CRST.customFieldList[j])).internalId.ToString();
                                         // Convert.ToString turns a null value into "", as in the
                                         // manifest loop below.
-                                        String Values_1 = Convert.ToString(((StringCustomFieldRef)(CRST.customFieldList[j])).value);
+                                        String commodityFieldValue = Convert.ToString(((StringCustomFieldRef)(CRST.customFieldList[j])).value);
                                         // Commas are removed so this value compares the same way
                                         // as the comma-stripped Package_Reference5 it is matched
                                         // against later.
-                                        Values_1 = Values_1.Replace(",", "");
-                                        if (Values == "custrecord_shipment_containerlp")
+                                        commodityFieldValue = commodityFieldValue.Replace(",", "");
+                                        if (commodityFieldId == "custrecord_shipment_containerlp")
                                         {
-                                            if (Values_1 != "")
+                                            if (commodityFieldValue != "")
                                             {
-                                                drs["Containerlp"] = Values_1;
+                                                drs["Containerlp"] = commodityFieldValue;
                                             }
                                             else
                                             {
@@ -222,7 +222,7 @@ namespace NetsuiteCarrierIntegrator.Classes
 
                 // Search for Internal Id of over search results
                 ArrayList InternalID = new ArrayList();
-                string defaultvalue = String.Empty;
+                string fieldId = String.Empty;
                 string orderid = String.Empty;
                 string Containerlp = String.Empty;
                 // The search asks only for records whose read flag is false, so records flagged at
@@ -292,9 +292,9 @@ namespace NetsuiteCarrierIntegrator.Classes
                 ((SearchBooleanCustomField)(csrb.customFieldList[4])).searchValueSpecified = true;
                 cs.basic = csrb;
                 SearchResult result = cnw.search(cs);
-                // col1name holds each string field's cleaned value for one pass through the loop.
+                // fieldValue holds each string field's cleaned value for one pass through the loop.
                 // It is overwritten for every field.
-                String col1name = "", recordTypeName1 = "";
+                String fieldValue = "", fieldTypeName = "";
                 for (int x = 0; x < result.totalPages; x++)
                 {
                     result.pageIndex = result.pageIndex + x;
@@ -321,23 +321,23 @@ namespace NetsuiteCarrierIntegrator.Classes
                                 InternalID.Add(InternalValues);
                                 for (int j = 0; j < CRT.customFieldList.Length; j++)
                                 {
-                                    recordTypeName1 = CRT.customFieldList[j].GetType().Name;
-                                    switch (recordTypeName1)
+                                    fieldTypeName = CRT.customFieldList[j].GetType().Name;
+                                    switch (fieldTypeName)
                                     {
                                         case "StringCustomFieldRef":
-                                            defaultvalue = ((StringCustomFieldRef)(CRT.customFieldList[j])).internalId.ToString();
+                                            fieldId = ((StringCustomFieldRef)(CRT.customFieldList[j])).internalId.ToString();
                                             StringBuilder SBLD = new StringBuilder();
                                             // Convert.ToString turns a null value into "", so an
                                             // empty field here does not throw.
-                                            col1name = Convert.ToString(((StringCustomFieldRef)(CRT.customFieldList[j])).value);
-                                            SBLD.Append(col1name);
+                                            fieldValue = Convert.ToString(((StringCustomFieldRef)(CRT.customFieldList[j])).value);
+                                            SBLD.Append(fieldValue);
                                             // Commas are removed so values do not split CSV
                                             // columns. The output writer does no quoting.
                                             SBLD = SBLD.Replace(",", "");
                                             // "@" is kept only in the email field, so notification
                                             // addresses stay valid. It is removed from every other
                                             // field.
-                                            if (defaultvalue != "custrecord_ship_email")
+                                            if (fieldId != "custrecord_ship_email")
                                                 SBLD = SBLD.Replace("@", "");
                                             SBLD = SBLD.Replace("#", "");
                                             SBLD = SBLD.Replace("'", "");
@@ -346,22 +346,22 @@ namespace NetsuiteCarrierIntegrator.Classes
                                             SBLD = SBLD.Replace("!", "");
                                             SBLD = SBLD.Replace("%", "");
                                             SBLD = SBLD.Replace("&", "");
-                                            col1name = Convert.ToString(SBLD);
+                                            fieldValue = Convert.ToString(SBLD);
                                             // Trims the value and collapses any run of whitespace
                                             // into one space. For example, "12  Main\tSt " becomes
                                             // "12 Main St".
-                                            col1name = col1name.Trim();
-                                            col1name = System.Text.RegularExpressions.Regex.Replace(col1name, @"\s+", " ");
+                                            fieldValue = fieldValue.Trim();
+                                            fieldValue = System.Text.RegularExpressions.Regex.Replace(fieldValue, @"\s+", " ");
 
-                                            if (defaultvalue == "custrecord_ship_orderno")
+                                            if (fieldId == "custrecord_ship_orderno")
                                             {
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["OrderId"] = Convert.ToString(col1name);
+                                                    dr1["OrderId"] = Convert.ToString(fieldValue);
                                                     // orderid and Containerlp are method-level values,
                                                     // cleared for each record, for the commodity lookup
                                                     // below.
-                                                    orderid = Convert.ToString(col1name);
+                                                    orderid = Convert.ToString(fieldValue);
 
                                                 }
                                                 else
@@ -370,37 +370,37 @@ namespace NetsuiteCarrierIntegrator.Classes
                                                 }
 
                                             }
-                                            else if (defaultvalue == "custrecord_ship_servicelevel")
+                                            else if (fieldId == "custrecord_ship_servicelevel")
                                             {
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["ShipmentInformation_ServiceType"] = col1name;
+                                                    dr1["ShipmentInformation_ServiceType"] = fieldValue;
                                                 }
                                                 else
                                                 {
                                                     dr1["ShipmentInformation_ServiceType"] = "";
                                                 }
                                             }
-                                            else if (defaultvalue == "custrecord_ship_paymethod")
+                                            else if (fieldId == "custrecord_ship_paymethod")
                                             {
 
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["ShipmentInformation_BillingOption"] = col1name;
+                                                    dr1["ShipmentInformation_BillingOption"] = fieldValue;
                                                 }
                                                 else
                                                 {
                                                     dr1["ShipmentInformation_BillingOption"] = "";
                                                 }
                                             }
-                                            else if (defaultvalue == "custrecord_ship_email")
+                                            else if (fieldId == "custrecord_ship_email")
                                             {
 
 
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
 
-                                                    dr1["ShipmentInformation_NotificationRecipient1FaxorEmail"] = col1name;
+                                                    dr1["ShipmentInformation_NotificationRecipient1FaxorEmail"] = fieldValue;
 
                                                 }
                                                 else
@@ -409,23 +409,23 @@ namespace NetsuiteCarrierIntegrator.Classes
                                                 }
 
                                             }
-                                            else if (defaultvalue == "custrecord_ship_consignee")
+                                            else if (fieldId == "custrecord_ship_consignee")
                                             {
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["ShipTo_CompanyOrName"] = col1name.ToString().Trim();
+                                                    dr1["ShipTo_CompanyOrName"] = fieldValue.ToString().Trim();
                                                 }
                                                 else
                                                 {
                                                     dr1["ShipTo_CompanyOrName"] = "";
                                                 }
                                             }
-                                            else if (defaultvalue == "custrecord_ship_addr1")
+                                            else if (fieldId == "custrecord_ship_addr1")
                                             {
 
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["ShipTo_StreetAddress"] = col1name;
+                                                    dr1["ShipTo_StreetAddress"] = fieldValue;
                                                 }
                                                 else
                                                 {
@@ -433,12 +433,12 @@ namespace NetsuiteCarrierIntegrator.Classes
                                                 }
 
                                             }
-                                            else if (defaultvalue == "custrecord_ship_addr2")
+                                            else if (fieldId == "custrecord_ship_addr2")
                                             {
 
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["ShipTo_RoomFloorAddress2"] = col1name;
+                                                    dr1["ShipTo_RoomFloorAddress2"] = fieldValue;
                                                 }
                                                 else
                                                 {
@@ -446,12 +446,12 @@ namespace NetsuiteCarrierIntegrator.Classes
                                                 }
 
                                             }
-                                            else if (defaultvalue == "custrecord_ship_city")
+                                            else if (fieldId == "custrecord_ship_city")
                                             {
 
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["ShipTo_City"] = col1name;
+                                                    dr1["ShipTo_City"] = fieldValue;
                                                 }
                                                 else
                                                 {
@@ -459,12 +459,12 @@ namespace NetsuiteCarrierIntegrator.Classes
                                                 }
 
                                             }
-                                            else if (defaultvalue == "custrecord_ship_state")
+                                            else if (fieldId == "custrecord_ship_state")
                                             {
 
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["ShipTo_State"] = col1name;
+                                                    dr1["ShipTo_State"] = fieldValue;
                                                 }
                                                 else
                                                 {
@@ -472,36 +472,36 @@ namespace NetsuiteCarrierIntegrator.Classes
                                                 }
 
                                             }
-                                            else if (defaultvalue == "custrecord_ship_country")
+                                            else if (fieldId == "custrecord_ship_country")
                                             {
 
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["ShipTo_Country"] = col1name;
+                                                    dr1["ShipTo_Country"] = fieldValue;
                                                 }
                                                 else
                                                 {
                                                     dr1["ShipTo_Country"] = "";
                                                 }
                                             }
-                                            else if (defaultvalue == "custrecord_ship_zip")
+                                            else if (fieldId == "custrecord_ship_zip")
                                             {
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["ShipTo_ZipCode"] = col1name;
+                                                    dr1["ShipTo_ZipCode"] = fieldValue;
                                                 }
                                                 else
                                                 {
                                                     dr1["ShipTo_ZipCode"] = "";
                                                 }
                                             }
-                                            else if (defaultvalue == "custrecord_ship_residential_flag")
+                                            else if (fieldId == "custrecord_ship_residential_flag")
                                             {
 
                                                 // Boolean flags arrive as "T" or something else.
                                                 // Only "T" maps to "Y". Empty or any other value
                                                 // gives "N".
-                                                if (col1name == "T")
+                                                if (fieldValue == "T")
                                                 {
                                                     dr1["ShipTo_ResidentialIndicator"] = "Y";
                                                 }
@@ -510,34 +510,34 @@ namespace NetsuiteCarrierIntegrator.Classes
                                                     dr1["ShipTo_ResidentialIndicator"] = "N";
                                                 }
                                             }
-                                            else if (defaultvalue == "custrecord_ship_phone")
+                                            else if (fieldId == "custrecord_ship_phone")
                                             {
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["ShipTo_Telephone"] = col1name;
+                                                    dr1["ShipTo_Telephone"] = fieldValue;
                                                 }
                                                 else
                                                 {
                                                     dr1["ShipTo_Telephone"] = "";
                                                 }
                                             }
-                                            else if (defaultvalue == "custrecord_ship_pkgtype")
+                                            else if (fieldId == "custrecord_ship_pkgtype")
                                             {
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["Package_PackageType"] = col1name;
+                                                    dr1["Package_PackageType"] = fieldValue;
                                                 }
                                                 else
                                                 {
                                                     dr1["Package_PackageType"] = "";
                                                 }
                                             }
-                                            else if (defaultvalue == "custrecord_ship_pkgwght")
+                                            else if (fieldId == "custrecord_ship_pkgwght")
                                             {
 
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["Package_Weight"] = col1name;
+                                                    dr1["Package_Weight"] = fieldValue;
                                                 }
                                                 else
                                                 {
@@ -545,22 +545,22 @@ namespace NetsuiteCarrierIntegrator.Classes
                                                 }
 
                                             }
-                                            else if (defaultvalue == "custrecord_ship_ref1")
+                                            else if (fieldId == "custrecord_ship_ref1")
                                             {
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["Package_Reference1"] = col1name;
+                                                    dr1["Package_Reference1"] = fieldValue;
                                                 }
                                                 else
                                                 {
                                                     dr1["Package_Reference1"] = "";
                                                 }
                                             }
-                                            else if (defaultvalue == "custrecord_ship_ref2")
+                                            else if (fieldId == "custrecord_ship_ref2")
                                             {
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["Package_Reference2"] = col1name;
+                                                    dr1["Package_Reference2"] = fieldValue;
 
                                                 }
                                                 else
@@ -568,11 +568,11 @@ namespace NetsuiteCarrierIntegrator.Classes
                                                     dr1["Package_Reference2"] = "";
                                                 }
                                             }
-                                            else if (defaultvalue == "custrecord_ship_ref3")
+                                            else if (fieldId == "custrecord_ship_ref3")
                                             {
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["Package_Reference3"] = col1name;
+                                                    dr1["Package_Reference3"] = fieldValue;
 
                                                 }
                                                 else
@@ -580,27 +580,27 @@ namespace NetsuiteCarrierIntegrator.Classes
                                                     dr1["Package_Reference3"] = "";
                                                 }
                                             }
-                                            else if (defaultvalue == "custrecord_ship_ref4")
+                                            else if (fieldId == "custrecord_ship_ref4")
                                             {
 
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["Package_Reference4"] = col1name;
+                                                    dr1["Package_Reference4"] = fieldValue;
                                                 }
                                                 else
                                                 {
                                                     dr1["Package_Reference4"] = "";
                                                 }
                                             }
-                                            else if (defaultvalue == "custrecord_ship_ref5")
+                                            else if (fieldId == "custrecord_ship_ref5")
                                             {
                                                 // Package_Reference5 holds the container license
                                                 // plate. It is the key used to find commodity data
                                                 // for the package.
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["Package_Reference5"] = col1name;
-                                                    Containerlp = col1name;
+                                                    dr1["Package_Reference5"] = fieldValue;
+                                                    Containerlp = fieldValue;
 
                                                 }
                                                 else
@@ -609,11 +609,11 @@ namespace NetsuiteCarrierIntegrator.Classes
                                                     Containerlp = "";
                                                 }
                                             }
-                                            else if (defaultvalue == "custrecordship_dvflag")
+                                            else if (fieldId == "custrecordship_dvflag")
                                             {
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["Package_DeclaredValueOption"] = col1name;
+                                                    dr1["Package_DeclaredValueOption"] = fieldValue;
 
                                                 }
                                                 else
@@ -622,11 +622,11 @@ namespace NetsuiteCarrierIntegrator.Classes
 
                                                 }
                                             }
-                                            else if (defaultvalue == "custrecord_ship_value")
+                                            else if (fieldId == "custrecord_ship_value")
                                             {
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["Package_DeclaredValueAmount"] = col1name;
+                                                    dr1["Package_DeclaredValueAmount"] = fieldValue;
 
                                                 }
                                                 else
@@ -635,22 +635,22 @@ namespace NetsuiteCarrierIntegrator.Classes
 
                                                 }
                                             }
-                                            else if (defaultvalue == "custrecord_ship_width")
+                                            else if (fieldId == "custrecord_ship_width")
                                             {
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["Width"] = col1name;
+                                                    dr1["Width"] = fieldValue;
                                                 }
                                                 else
                                                 {
                                                     dr1["Width"] = "";
                                                 }
                                             }
-                                            else if (defaultvalue == "custrecord_ship_length")
+                                            else if (fieldId == "custrecord_ship_length")
                                             {
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["Length"] = col1name;
+                                                    dr1["Length"] = fieldValue;
                                                 }
                                                 else
                                                 {
@@ -659,11 +659,11 @@ namespace NetsuiteCarrierIntegrator.Classes
 
 
                                             }
-                                            else if (defaultvalue == "custrecord_ship_height")
+                                            else if (fieldId == "custrecord_ship_height")
                                             {
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["Height"] = col1name;
+                                                    dr1["Height"] = fieldValue;
                                                 }
                                                 else
                                                 {
@@ -671,9 +671,9 @@ namespace NetsuiteCarrierIntegrator.Classes
                                                 }
 
                                             }
-                                            else if (defaultvalue == "custrecord_ship_satflag")
+                                            else if (fieldId == "custrecord_ship_satflag")
                                             {
-                                                if (col1name == "T")
+                                                if (fieldValue == "T")
                                                 {
                                                     dr1["Saturday_Delivery"] = "Y";
                                                 }
@@ -683,9 +683,9 @@ namespace NetsuiteCarrierIntegrator.Classes
                                                 }
 
                                             }
-                                            else if (defaultvalue == "custrecord_ship_codflag")
+                                            else if (fieldId == "custrecord_ship_codflag")
                                             {
-                                                if (col1name == "T")
+                                                if (fieldValue == "T")
                                                 {
 
                                                     dr1["COD"] = "Y";
@@ -696,9 +696,9 @@ namespace NetsuiteCarrierIntegrator.Classes
                                                 }
 
                                             }
-                                            else if (defaultvalue == "custrecord_ship_signature_req")
+                                            else if (fieldId == "custrecord_ship_signature_req")
                                             {
-                                                if (col1name == "T")
+                                                if (fieldValue == "T")
                                                 {
 
                                                     dr1["Sign_Required"] = "Y";
@@ -709,12 +709,12 @@ namespace NetsuiteCarrierIntegrator.Classes
                                                 }
 
                                             }
-                                            else if (defaultvalue == "custrecord_ship_codamount")
+                                            else if (fieldId == "custrecord_ship_codamount")
                                             {
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
 
-                                                    dr1["COD_Amount"] = col1name;
+                                                    dr1["COD_Amount"] = fieldValue;
                                                 }
                                                 else
                                                 {
@@ -722,11 +722,11 @@ namespace NetsuiteCarrierIntegrator.Classes
                                                 }
 
                                             }
-                                            else if (defaultvalue == "custrecord_ship_account")
+                                            else if (fieldId == "custrecord_ship_account")
                                             {
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["Ship_Account"] = col1name;
+                                                    dr1["Ship_Account"] = fieldValue;
                                                 }
                                                 else
                                                 {
@@ -734,113 +734,113 @@ namespace NetsuiteCarrierIntegrator.Classes
                                                 }
 
                                             }
-                                            else if (defaultvalue == "custrecord_ship_contactname")
+                                            else if (fieldId == "custrecord_ship_contactname")
                                             {
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["ShipTo_ContactName"] = col1name;
+                                                    dr1["ShipTo_ContactName"] = fieldValue;
                                                 }
                                                 else
                                                 {
                                                     dr1["ShipTo_ContactName"] = "";
                                                 }
                                             }
-                                            else if (defaultvalue == "custrecord_ship_from_addr1")
+                                            else if (fieldId == "custrecord_ship_from_addr1")
                                             {
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["ShipFrom_addr1"] = col1name;
+                                                    dr1["ShipFrom_addr1"] = fieldValue;
                                                 }
                                                 else
                                                 {
                                                     dr1["ShipFrom_addr1"] = "";
                                                 }
                                             }
-                                            else if (defaultvalue == "custrecord_ship_from_addr2")
+                                            else if (fieldId == "custrecord_ship_from_addr2")
                                             {
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["ShipFrom_addr2"] = col1name;
+                                                    dr1["ShipFrom_addr2"] = fieldValue;
                                                 }
                                                 else
                                                 {
                                                     dr1["ShipFrom_addr2"] = "";
                                                 }
                                             }
-                                            else if (defaultvalue == "custrecord_ship_from_zip")
+                                            else if (fieldId == "custrecord_ship_from_zip")
                                             {
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["ShipFrom_ZipCode"] = col1name;
+                                                    dr1["ShipFrom_ZipCode"] = fieldValue;
                                                 }
                                                 else
                                                 {
                                                     dr1["ShipFrom_ZipCode"] = "";
                                                 }
                                             }
-                                            else if (defaultvalue == "custrecord_ship_from_state")
+                                            else if (fieldId == "custrecord_ship_from_state")
                                             {
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["ShipFrom_State"] = col1name;
+                                                    dr1["ShipFrom_State"] = fieldValue;
                                                 }
                                                 else
                                                 {
                                                     dr1["ShipFrom_State"] = "";
                                                 }
                                             }
-                                            else if (defaultvalue == "custrecord_ship_from_city")
+                                            else if (fieldId == "custrecord_ship_from_city")
                                             {
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["ShipFrom_City"] = col1name;
+                                                    dr1["ShipFrom_City"] = fieldValue;
                                                 }
                                                 else
                                                 {
                                                     dr1["ShipFrom_City"] = "";
                                                 }
                                             }
-                                            else if (defaultvalue == "custrecord_ship_from_phone")
+                                            else if (fieldId == "custrecord_ship_from_phone")
                                             {
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["ShipFrom_Telephone"] = col1name;
+                                                    dr1["ShipFrom_Telephone"] = fieldValue;
                                                 }
                                                 else
                                                 {
                                                     dr1["ShipFrom_Telephone"] = "";
                                                 }
                                             }
-                                            else if (defaultvalue == "custrecord_ship_custom1")
+                                            else if (fieldId == "custrecord_ship_custom1")
                                             {
 
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["custom1"] = col1name;
+                                                    dr1["custom1"] = fieldValue;
                                                 }
                                                 else
                                                 {
                                                     dr1["custom1"] = "";
                                                 }
                                             }
-                                            else if (defaultvalue == "custrecord_ship_custom2")
+                                            else if (fieldId == "custrecord_ship_custom2")
                                             {
 
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["custom2"] = col1name;
+                                                    dr1["custom2"] = fieldValue;
                                                 }
                                                 else
                                                 {
                                                     dr1["custom2"] = "";
                                                 }
                                             }
-                                            else if (defaultvalue == "custrecord_ship_custom3")
+                                            else if (fieldId == "custrecord_ship_custom3")
                                             {
 
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["custom3"] = col1name;
+                                                    dr1["custom3"] = fieldValue;
                                                 }
                                                 else
                                                 {
@@ -848,12 +848,12 @@ namespace NetsuiteCarrierIntegrator.Classes
                                                     dr1["custom3"] = "";
                                                 }
                                             }
-                                            else if (defaultvalue == "custrecord_ship_custom4")
+                                            else if (fieldId == "custrecord_ship_custom4")
                                             {
 
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["custom4"] = col1name;
+                                                    dr1["custom4"] = fieldValue;
                                                 }
                                                 else
                                                 {
@@ -861,11 +861,11 @@ namespace NetsuiteCarrierIntegrator.Classes
                                                     dr1["custom4"] = "";
                                                 }
                                             }
-                                            else if (defaultvalue == "custrecord_ship_act_carrier")
+                                            else if (fieldId == "custrecord_ship_act_carrier")
                                             {
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["ActualCarrier"] = col1name;
+                                                    dr1["ActualCarrier"] = fieldValue;
                                                 }
                                                 else
                                                 {
@@ -879,46 +879,46 @@ namespace NetsuiteCarrierIntegrator.Classes
                                         // and these values are not cleaned.
                                         case "DoubleCustomFieldRef":
                                             {
-                                                var values = ((DoubleCustomFieldRef)(CRT.customFieldList[j])).internalId.ToString();
-                                                var TempValue = Convert.ToString(((DoubleCustomFieldRef)(CRT.customFieldList[j])).value);
-                                                if (values == "custrecord_ship_width")
+                                                var doubleFieldId = ((DoubleCustomFieldRef)(CRT.customFieldList[j])).internalId.ToString();
+                                                var doubleFieldValue = Convert.ToString(((DoubleCustomFieldRef)(CRT.customFieldList[j])).value);
+                                                if (doubleFieldId == "custrecord_ship_width")
                                                 {
-                                                    if (TempValue != "")
+                                                    if (doubleFieldValue != "")
                                                     {
-                                                        dr1["Width"] = TempValue;
+                                                        dr1["Width"] = doubleFieldValue;
                                                     }
                                                     else
                                                     {
                                                         dr1["Width"] = "";
                                                     }
                                                 }
-                                                else if (values == "custrecord_ship_length")
+                                                else if (doubleFieldId == "custrecord_ship_length")
                                                 {
-                                                    if (TempValue != "")
+                                                    if (doubleFieldValue != "")
                                                     {
-                                                        dr1["Length"] = TempValue;
+                                                        dr1["Length"] = doubleFieldValue;
                                                     }
                                                     else
                                                     {
                                                         dr1["Length"] = "";
                                                     }
                                                 }
-                                                else if (values == "custrecord_ship_height")
+                                                else if (doubleFieldId == "custrecord_ship_height")
                                                 {
-                                                    if (TempValue != "")
+                                                    if (doubleFieldValue != "")
                                                     {
-                                                        dr1["Height"] = TempValue;
+                                                        dr1["Height"] = doubleFieldValue;
                                                     }
                                                     else
                                                     {
                                                         dr1["Height"] = "";
                                                     }
                                                 }
-                                                else if (values == "custrecord_ship_pkgwght")
+                                                else if (doubleFieldId == "custrecord_ship_pkgwght")
                                                 {
-                                                    if (TempValue != "")
+                                                    if (doubleFieldValue != "")
                                                     {
-                                                        dr1["Package_Weight"] = TempValue;
+                                                        dr1["Package_Weight"] = doubleFieldValue;
                                                     }
                                                     else
                                                     {
@@ -1058,19 +1058,19 @@ namespace NetsuiteCarrierIntegrator.Classes
                                 customFieldtype = CRC.customFieldList[j].GetType().Name;
                                 if (customFieldtype == "StringCustomFieldRef")
                                 {
-                                    String Commvalues = ((StringCustomFieldRef)(CRC.customFieldList[j])).internalId.ToString();
-                                    String Commvalues_1 = Convert.ToString(((StringCustomFieldRef)(CRC.customFieldList[j])).value);
+                                    String fieldId = ((StringCustomFieldRef)(CRC.customFieldList[j])).internalId.ToString();
+                                    String rawValue = Convert.ToString(((StringCustomFieldRef)(CRC.customFieldList[j])).value);
                                     StringBuilder SBLD = new StringBuilder();
-                                    SBLD.Append(Commvalues_1);
+                                    SBLD.Append(rawValue);
                                     // Removes hyphens, double quotes and commas from every
                                     // commodity value. For example, "Cotton-blend, \"XL\"" becomes
                                     // "Cottonblend XL".
-                                    String VFdescp = Convert.ToString(SBLD.Replace("-", "").Replace("\"", "").Replace(",", "")).Trim();
-                                    if (Commvalues == "custrecord_shipment_commoditycode")
+                                    String fieldValue = Convert.ToString(SBLD.Replace("-", "").Replace("\"", "").Replace(",", "")).Trim();
+                                    if (fieldId == "custrecord_shipment_commoditycode")
                                     {
-                                        if (VFdescp != "")
+                                        if (fieldValue != "")
                                         {
-                                            Commdrs1["CommidityCode"] = VFdescp;
+                                            Commdrs1["CommidityCode"] = fieldValue;
 
                                         }
                                         else
@@ -1078,11 +1078,11 @@ namespace NetsuiteCarrierIntegrator.Classes
                                             Commdrs1["CommidityCode"] = "";
                                         }
                                     }
-                                    else if (Commvalues == "custrecord_shipment_commoditydescription")
+                                    else if (fieldId == "custrecord_shipment_commoditydescription")
                                     {
-                                        if (VFdescp != "")
+                                        if (fieldValue != "")
                                         {
-                                            Commdrs1["CommidityDescription"] = VFdescp;
+                                            Commdrs1["CommidityDescription"] = fieldValue;
 
                                         }
                                         else
@@ -1090,11 +1090,11 @@ namespace NetsuiteCarrierIntegrator.Classes
                                             Commdrs1["CommidityDescription"] = "";
                                         }
                                     }
-                                    else if (Commvalues == "custrecord_shipment_countryofmanufacture")
+                                    else if (fieldId == "custrecord_shipment_countryofmanufacture")
                                     {
-                                        if (VFdescp != "")
+                                        if (fieldValue != "")
                                         {
-                                            Commdrs1["CountryManuFacture"] = VFdescp;
+                                            Commdrs1["CountryManuFacture"] = fieldValue;
 
                                         }
                                         else
@@ -1102,11 +1102,11 @@ namespace NetsuiteCarrierIntegrator.Classes
                                             Commdrs1["CountryManuFacture"] = "";
                                         }
                                     }
-                                    else if (Commvalues == "custrecord_shipment_unitofmeasure")
+                                    else if (fieldId == "custrecord_shipment_unitofmeasure")
                                     {
-                                        if (VFdescp != "")
+                                        if (fieldValue != "")
                                         {
-                                            Commdrs1["UnitofMeasure"] = VFdescp;
+                                            Commdrs1["UnitofMeasure"] = fieldValue;
 
                                         }
                                         else
@@ -1114,11 +1114,11 @@ namespace NetsuiteCarrierIntegrator.Classes
                                             Commdrs1["UnitofMeasure"] = "";
                                         }
                                     }
-                                    else if (Commvalues == "custrecord_shipment_totalcustomsvalue")
+                                    else if (fieldId == "custrecord_shipment_totalcustomsvalue")
                                     {
-                                        if (VFdescp != "")
+                                        if (fieldValue != "")
                                         {
-                                            Commdrs1["TotalUnitvalue"] = VFdescp;
+                                            Commdrs1["TotalUnitvalue"] = fieldValue;
 
                                         }
                                         else
@@ -1126,11 +1126,11 @@ namespace NetsuiteCarrierIntegrator.Classes
                                             Commdrs1["TotalUnitvalue"] = "";
                                         }
                                     }
-                                    else if (Commvalues == "custrecord_shipment_totalcommodityweight")
+                                    else if (fieldId == "custrecord_shipment_totalcommodityweight")
                                     {
-                                        if (VFdescp != "")
+                                        if (fieldValue != "")
                                         {
-                                            Commdrs1["TotalCommidityWeight"] = VFdescp;
+                                            Commdrs1["TotalCommidityWeight"] = fieldValue;
 
                                         }
                                         else
@@ -1138,11 +1138,11 @@ namespace NetsuiteCarrierIntegrator.Classes
                                             Commdrs1["TotalCommidityWeight"] = "";
                                         }
                                     }
-                                    else if (Commvalues == "custrecord_shipment_qty")
+                                    else if (fieldId == "custrecord_shipment_qty")
                                     {
-                                        if (VFdescp != "")
+                                        if (fieldValue != "")
                                         {
-                                            Commdrs1["ShipmentQty"] = VFdescp;
+                                            Commdrs1["ShipmentQty"] = fieldValue;
 
                                         }
                                         else
@@ -1150,11 +1150,11 @@ namespace NetsuiteCarrierIntegrator.Classes
                                             Commdrs1["ShipmentQty"] = "";
                                         }
                                     }
-                                    else if (Commvalues == "custrecord_shipment_unitvalue")
+                                    else if (fieldId == "custrecord_shipment_unitvalue")
                                     {
-                                        if (VFdescp != "")
+                                        if (fieldValue != "")
                                         {
-                                            Commdrs1["UnitValue"] = VFdescp;
+                                            Commdrs1["UnitValue"] = fieldValue;
 
                                         }
                                         else
@@ -1162,11 +1162,11 @@ namespace NetsuiteCarrierIntegrator.Classes
                                             Commdrs1["UnitValue"] = "";
                                         }
                                     }
-                                    else if (Commvalues == "custrecord_shipment_harmonizedcode")
+                                    else if (fieldId == "custrecord_shipment_harmonizedcode")
                                     {
-                                        if (VFdescp != "")
+                                        if (fieldValue != "")
                                         {
-                                            Commdrs1["HarmonizedCode"] = VFdescp;
+                                            Commdrs1["HarmonizedCode"] = fieldValue;
 
                                         }
                                         else
@@ -1174,11 +1174,11 @@ namespace NetsuiteCarrierIntegrator.Classes
                                             Commdrs1["HarmonizedCode"] = "";
                                         }
                                     }
-                                    else if (Commvalues == "custrecord_shipment_numbers")
+                                    else if (fieldId == "custrecord_shipment_numbers")
                                     {
-                                        if (VFdescp != "")
+                                        if (fieldValue != "")
                                         {
-                                            Commdrs1["Shipment_Number"] = VFdescp;
+                                            Commdrs1["Shipment_Number"] = fieldValue;
 
                                         }
                                         else
@@ -1186,11 +1186,11 @@ namespace NetsuiteCarrierIntegrator.Classes
                                             Commdrs1["Shipment_Number"] = "";
                                         }
                                     }
-                                    else if (Commvalues == "custrecord_shipment_exportlicense")
+                                    else if (fieldId == "custrecord_shipment_exportlicense")
                                     {
-                                        if (VFdescp != "")
+                                        if (fieldValue != "")
                                         {
-                                            Commdrs1["Export_License"] = VFdescp;
+                                            Commdrs1["Export_License"] = fieldValue;
 
                                         }
                                         else
@@ -1198,11 +1198,11 @@ namespace NetsuiteCarrierIntegrator.Classes
                                             Commdrs1["Export_License"] = "";
                                         }
                                     }
-                                    else if (Commvalues == "custrecord_shipment_skuupccode")
+                                    else if (fieldId == "custrecord_shipment_skuupccode")
                                     {
-                                        if (VFdescp != "")
+                                        if (fieldValue != "")
                                         {
-                                            Commdrs1["UPCCODE"] = VFdescp;
+                                            Commdrs1["UPCCODE"] = fieldValue;
 
                                         }
                                         else
@@ -1210,11 +1210,11 @@ namespace NetsuiteCarrierIntegrator.Classes
                                             Commdrs1["UPCCODE"] = "";
                                         }
                                     }
-                                    else if (Commvalues == "custrecord_shipment_partnumber")
+                                    else if (fieldId == "custrecord_shipment_partnumber")
                                     {
-                                        if (VFdescp != "")
+                                        if (fieldValue != "")
                                         {
-                                            Commdrs1["PartNumber"] = VFdescp;
+                                            Commdrs1["PartNumber"] = fieldValue;
 
                                         }
                                         else
@@ -1222,11 +1222,11 @@ namespace NetsuiteCarrierIntegrator.Classes
                                             Commdrs1["PartNumber"] = "";
                                         }
                                     }
-                                    else if (Commvalues == "custrecord_shipment_item")
+                                    else if (fieldId == "custrecord_shipment_item")
                                     {
-                                        if (VFdescp != "")
+                                        if (fieldValue != "")
                                         {
-                                            Commdrs1["ItemName"] = VFdescp;
+                                            Commdrs1["ItemName"] = fieldValue;
 
                                         }
                                         else
@@ -1234,11 +1234,11 @@ namespace NetsuiteCarrierIntegrator.Classes
                                             Commdrs1["ItemName"] = "";
                                         }
                                     }
-                                    else if (Commvalues == "custrecord_shipment_itemheight")
+                                    else if (fieldId == "custrecord_shipment_itemheight")
                                     {
-                                        if (VFdescp != "")
+                                        if (fieldValue != "")
                                         {
-                                            Commdrs1["Item_Height"] = VFdescp;
+                                            Commdrs1["Item_Height"] = fieldValue;
 
                                         }
                                         else
@@ -1246,11 +1246,11 @@ namespace NetsuiteCarrierIntegrator.Classes
                                             Commdrs1["Item_Height"] = "";
                                         }
                                     }
-                                    else if (Commvalues == "custrecord_shipment_itemlength")
+                                    else if (fieldId == "custrecord_shipment_itemlength")
                                     {
-                                        if (VFdescp != "")
+                                        if (fieldValue != "")
                                         {
-                                            Commdrs1["Item_Length"] = VFdescp;
+                                            Commdrs1["Item_Length"] = fieldValue;
 
                                         }
                                         else
@@ -1258,11 +1258,11 @@ namespace NetsuiteCarrierIntegrator.Classes
                                             Commdrs1["Item_Length"] = "";
                                         }
                                     }
-                                    else if (Commvalues == "custrecord_shipment_itemwidth")
+                                    else if (fieldId == "custrecord_shipment_itemwidth")
                                     {
-                                        if (VFdescp != "")
+                                        if (fieldValue != "")
                                         {
-                                            Commdrs1["Item_Width"] = VFdescp;
+                                            Commdrs1["Item_Width"] = fieldValue;
 
                                         }
                                         else
@@ -1270,11 +1270,11 @@ namespace NetsuiteCarrierIntegrator.Classes
                                             Commdrs1["Item_Width"] = "";
                                         }
                                     }
-                                    else if (Commvalues == "custrecord_shipment_itemweight")
+                                    else if (fieldId == "custrecord_shipment_itemweight")
                                     {
-                                        if (VFdescp != "")
+                                        if (fieldValue != "")
                                         {
-                                            Commdrs1["Item_Weight"] = VFdescp;
+                                            Commdrs1["Item_Weight"] = fieldValue;
 
                                         }
                                         else
@@ -1282,11 +1282,11 @@ namespace NetsuiteCarrierIntegrator.Classes
                                             Commdrs1["Item_Weight"] = "";
                                         }
                                     }
-                                    else if (Commvalues == "custrecord_shipment_reference1")
+                                    else if (fieldId == "custrecord_shipment_reference1")
                                     {
-                                        if (VFdescp != "")
+                                        if (fieldValue != "")
                                         {
-                                            Commdrs1["Reference1"] = VFdescp;
+                                            Commdrs1["Reference1"] = fieldValue;
 
                                         }
                                         else
@@ -1294,11 +1294,11 @@ namespace NetsuiteCarrierIntegrator.Classes
                                             Commdrs1["Reference1"] = "";
                                         }
                                     }
-                                    else if (Commvalues == "custrecord_shipment_reference2")
+                                    else if (fieldId == "custrecord_shipment_reference2")
                                     {
-                                        if (VFdescp != "")
+                                        if (fieldValue != "")
                                         {
-                                            Commdrs1["Reference2"] = VFdescp;
+                                            Commdrs1["Reference2"] = fieldValue;
 
                                         }
                                         else
@@ -1306,11 +1306,11 @@ namespace NetsuiteCarrierIntegrator.Classes
                                             Commdrs1["Reference2"] = "";
                                         }
                                     }
-                                    else if (Commvalues == "custrecord_shipment_reference3")
+                                    else if (fieldId == "custrecord_shipment_reference3")
                                     {
-                                        if (VFdescp != "")
+                                        if (fieldValue != "")
                                         {
-                                            Commdrs1["Reference3"] = VFdescp;
+                                            Commdrs1["Reference3"] = fieldValue;
 
                                         }
                                         else
@@ -1318,11 +1318,11 @@ namespace NetsuiteCarrierIntegrator.Classes
                                             Commdrs1["Reference3"] = "";
                                         }
                                     }
-                                    else if (Commvalues == "custrecord_shipment_reference4")
+                                    else if (fieldId == "custrecord_shipment_reference4")
                                     {
-                                        if (VFdescp != "")
+                                        if (fieldValue != "")
                                         {
-                                            Commdrs1["Reference4"] = VFdescp;
+                                            Commdrs1["Reference4"] = fieldValue;
 
                                         }
                                         else
@@ -1330,11 +1330,11 @@ namespace NetsuiteCarrierIntegrator.Classes
                                             Commdrs1["Reference4"] = "";
                                         }
                                     }
-                                    else if (Commvalues == "custrecord_shipment_reference5")
+                                    else if (fieldId == "custrecord_shipment_reference5")
                                     {
-                                        if (VFdescp != "")
+                                        if (fieldValue != "")
                                         {
-                                            Commdrs1["Reference5"] = VFdescp;
+                                            Commdrs1["Reference5"] = fieldValue;
 
                                         }
                                         else
