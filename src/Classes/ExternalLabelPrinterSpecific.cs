@@ -332,7 +332,7 @@ namespace NetsuiteCarrierIntegrator.Classes
         public void GetExtLabelData(NetSuiteService cnw)
         {
 
-            string strNewString = string.Empty;
+            string fieldTypeName = string.Empty;
             string oldstring = string.Empty;
             string strExtLabel_UpdateInternalID = string.Empty;
             string strRowValues = string.Empty;
@@ -424,11 +424,11 @@ namespace NetsuiteCarrierIntegrator.Classes
                 ((SearchBooleanCustomField)basicCustomSearch.customFieldList[0]).searchValue = result;
                 ((SearchBooleanCustomField)basicCustomSearch.customFieldList[0]).searchValueSpecified = true;
 
-                string sitemid = ConfigurationManager.AppSettings["SiteID"];
-                if (sitemid != string.Empty || sitemid != "")
+                string siteid = ConfigurationManager.AppSettings["SiteID"];
+                if (siteid != string.Empty || siteid != "")
                 {
                     ListOrRecordRef listRef = new ListOrRecordRef();
-                    listRef.internalId = sitemid;
+                    listRef.internalId = siteid;
                     basicCustomSearch.customFieldList[1] = new SearchMultiSelectCustomField();
                     ((SearchMultiSelectCustomField)basicCustomSearch.customFieldList[1]).internalId = "custrecord_wmsse_ext_location";
                     ((SearchMultiSelectCustomField)basicCustomSearch.customFieldList[1]).operatorSpecified = true;
@@ -459,8 +459,8 @@ namespace NetsuiteCarrierIntegrator.Classes
                         {
                             // Only string custom fields are copied. Fields of any other type are
                             // skipped, and their columns stay DBNull.
-                            strNewString = rec.customFieldList[idxCustCount].GetType().Name;
-                            if (strNewString == "StringCustomFieldRef")
+                            fieldTypeName = rec.customFieldList[idxCustCount].GetType().Name;
+                            if (fieldTypeName == "StringCustomFieldRef")
                             {
                                 string fieldid = ((StringCustomFieldRef)rec.customFieldList[idxCustCount]).internalId.ToString();
                                 // Calling ToString on a null value throws. The outer catch then
@@ -1232,10 +1232,10 @@ namespace NetsuiteCarrierIntegrator.Classes
                     #region Start of NS Update
                     CustomFieldRef[] customvalues1 = new CustomFieldRef[1]; 
 
-                    BooleanCustomFieldRef boolFieldpickopt = new BooleanCustomFieldRef();
-                    boolFieldpickopt.value = true;
-                    boolFieldpickopt.internalId = "custrecord_wmsse_label_printoption";
-                    customvalues1[0] = boolFieldpickopt;
+                    BooleanCustomFieldRef printOptionFlag = new BooleanCustomFieldRef();
+                    printOptionFlag.value = true;
+                    printOptionFlag.internalId = "custrecord_wmsse_label_printoption";
+                    customvalues1[0] = printOptionFlag;
 
                     customRecord.customFieldList = customvalues1;
                     // One update call is made per record. Only the print option field is sent, so

@@ -38,7 +38,7 @@ namespace NetsuiteCarrierIntegrator.Classes
         {
 
             DataSet ds = new DataSet();
-            DataTable CSV = new DataTable();
+            DataTable containerLpTable = new DataTable();
             DataTable ShipTabel = new DataTable();
             DataTable table = new DataTable();
 
@@ -118,9 +118,9 @@ namespace NetsuiteCarrierIntegrator.Classes
                     table.Columns.Add(new DataColumn("Reference4", typeof(string)));
                     table.Columns.Add(new DataColumn("Reference5", typeof(string)));
                     clsLogger.debug("InternationalShipement");
-                    // CSV here is a scratch table that holds only container license plate values
+                    // containerLpTable is a scratch table that holds only container license plate values
                     // from the commodity records. It is not the output file.
-                    CSV.Columns.Add(new DataColumn("Containerlp", typeof(string)));
+                    containerLpTable.Columns.Add(new DataColumn("Containerlp", typeof(string)));
                     CustomRecordSearch CommedityshipRecord = new CustomRecordSearch();
                     CustomRecordSearchBasic CshipCustomRcord = new CustomRecordSearchBasic();
                     RecordRef CRF = new RecordRef();
@@ -155,7 +155,7 @@ namespace NetsuiteCarrierIntegrator.Classes
                             clsLogger.debug("Record Count in Customs record" + srch.recordList.Length);
                             for (int q = 0; q < srch.recordList.Length; q++)
                             {
-                                DataRow drs = CSV.NewRow();
+                                DataRow drs = containerLpTable.NewRow();
                                 // A record that lacks the container field counts as an empty one,
                                 // since a null Containerlp cannot be a key below.
                                 drs["Containerlp"] = " ";
@@ -190,14 +190,14 @@ namespace NetsuiteCarrierIntegrator.Classes
                                         }
                                     }
                                 }
-                                CSV.Rows.Add(drs);
+                                containerLpTable.Rows.Add(drs);
                             }
                         }
                     }
                     // ToTable(true) removes duplicate rows, so each container value appears once.
                     // That is needed before the next step, because setting a primary key on
                     // duplicate values throws.
-                    ShipTabel = CSV.DefaultView.ToTable(true);
+                    ShipTabel = containerLpTable.DefaultView.ToTable(true);
                     ds.Tables.Add(ShipTabel);
                     DataColumn[] dco =  new DataColumn[1];
                     dco[0] = ds.Tables[0].Columns["Containerlp"];
@@ -985,7 +985,7 @@ namespace NetsuiteCarrierIntegrator.Classes
                     }
                 }
                 //Update ReadFlag to Custom Field
-                UpdateLabelPrintFlagByID(InternalID);
+                UpdateReadFlagByID(InternalID);
                 return;
             }
             catch (Exception ex)
@@ -999,7 +999,7 @@ namespace NetsuiteCarrierIntegrator.Classes
             {
                 ds = null;
                 ShipTabel = null;
-                CSV = null;
+                containerLpTable = null;
                 table = null;
                 // Logout runs on both success and failure. Its own errors are only logged.
                 logout();
@@ -1012,7 +1012,7 @@ namespace NetsuiteCarrierIntegrator.Classes
         /// commodity fields. Errors are logged, and rows added before the error are kept. When no
         /// row is added, the manifest row is added as it is.
         /// </summary>
-        public DataTable CreateInternationalshipment(DataTable shiptable, DataRow dr11, String orderno, String containerlp)
+        public DataTable CreateInternationalshipment(DataTable shiptable, DataRow manifestRow, String orderno, String containerlp)
         {
             int rowsBefore = shiptable.Rows.Count;
             try
@@ -1049,7 +1049,7 @@ namespace NetsuiteCarrierIntegrator.Classes
                             // Commdrs1 starts as a copy of the manifest row on every pass, so a
                             // commodity field a record lacks does not keep an earlier record's value.
                             DataRow Commdrs1 = shiptable.NewRow();
-                            Commdrs1.ItemArray = dr11.ItemArray;
+                            Commdrs1.ItemArray = manifestRow.ItemArray;
 
                             CustomRecord CRC;
                             CRC = (CustomRecord)CommedityShip.recordList[q];
@@ -1365,7 +1365,7 @@ namespace NetsuiteCarrierIntegrator.Classes
             // No commodity line, because none matches or the search failed: the manifest row still
             // goes out, since the caller flags its record read.
             if (shiptable.Rows.Count == rowsBefore)
-                shiptable.Rows.Add(dr11);
+                shiptable.Rows.Add(manifestRow);
             return shiptable;
         }
 
@@ -1565,7 +1565,7 @@ namespace NetsuiteCarrierIntegrator.Classes
         /// record. The update result is not checked, so a record that fails to update is picked up
         /// again next run.
         /// </summary>
-        public void UpdateLabelPrintFlagByID(ArrayList InternalID)
+        public void UpdateReadFlagByID(ArrayList InternalID)
         {
             clsLogger.debug("Updatationtimestart : " + DateTime.Now.ToShortTimeString());
             SODownload.Classes.clsError objerror = new clsError();

@@ -79,15 +79,15 @@ namespace NetsuiteCarrierIntegrator.Classes
             {
                 CustomRecord ShipmanifestCustomRecord = (CustomRecord)(NSWMSShipmentManifest.recordList[i]);
 
-                CustomRecord nsResp = new CustomRecord();
+                CustomRecord nsRecord = new CustomRecord();
 
                 RecordRef rf = new RecordRef();
                 rf.internalId = ConfigurationManager.AppSettings["InternalId"];
                 rf.type = RecordType.customRecord;
                 rf.typeSpecified = true;
-                nsResp.recType = rf;
+                nsRecord.recType = rf;
 
-                nsResp.internalId = ShipmanifestCustomRecord.internalId.ToString();
+                nsRecord.internalId = ShipmanifestCustomRecord.internalId.ToString();
 
                 CustomFieldRef[] customFieldRef = new CustomFieldRef[8];
 
@@ -194,13 +194,13 @@ namespace NetsuiteCarrierIntegrator.Classes
                     nsReprint.value = false;
                     nsReprint.internalId = "custrecord_wmsse_ship_reprint";
                     customFieldRef[7] = nsReprint;
-                    nsResp.customFieldList = customFieldRef;
+                    nsRecord.customFieldList = customFieldRef;
                 }
                
-                nsResp.customFieldList = customFieldRef;
+                nsRecord.customFieldList = customFieldRef;
                 // Each record is updated separately; a failure is logged and the loop continues,
                 // but a later success overwrites the result.
-                WriteResponse nsupdateWriteResponse = cnw.update(nsResp);
+                WriteResponse nsupdateWriteResponse = cnw.update(nsRecord);
               
                 if (nsupdateWriteResponse.status.isSuccess)
                 {

@@ -300,7 +300,7 @@ namespace NetsuiteCarrierIntegrator.Classes
                 string ship_printername = string.Empty, ShipFromName = string.Empty, ShipFromCompany = string.Empty, ShipFromAddr1 = string.Empty, ShipFromAddr2 = string.Empty;
                 string ShipFromCity = string.Empty, ShipFromState = string.Empty, ShipFromZip = string.Empty;
                 string ShipFromPhone = string.Empty, ShipFromCountry = string.Empty, custrecord_shipmanifest_lp = string.Empty;
-                string PickSequence = string.Empty, customRecordType = string.Empty, OrderType = string.Empty, DistributionCenter = string.Empty;
+                string PickSequence = string.Empty, fieldTypeName = string.Empty, OrderType = string.Empty, DistributionCenter = string.Empty;
                 string custom1 = string.Empty, custom2 = string.Empty, custom3 = string.Empty, custom4 = string.Empty, wmsseWaveno = string.Empty, ExpectedShipdate = string.Empty; ;
                 clsError objError = new clsError();
                 #endregion
@@ -407,12 +407,12 @@ namespace NetsuiteCarrierIntegrator.Classes
                         // DBNull into "".
                         for (int j = 0; j < custRcd.customFieldList.Length; j++)
                         {
-                            customRecordType = custRcd.customFieldList[j].GetType().Name;
+                            fieldTypeName = custRcd.customFieldList[j].GetType().Name;
                             // The same field id can arrive as a string, double or long field,
                             // depending on how it is defined in NetSuite. Width, length, height,
                             // weights and pick sequence are therefore handled in more than one
                             // case.
-                            switch (customRecordType)
+                            switch (fieldTypeName)
                             {
                                 case "StringCustomFieldRef":
                                     string scmid = ((com.netsuite.webservices.StringCustomFieldRef)custRcd.customFieldList[j]).internalId;
@@ -1700,7 +1700,7 @@ namespace NetsuiteCarrierIntegrator.Classes
                     // item weight defaults to 0.1 lb.
                     DataTable CustomsITEMSds = objfrmintegrator.CreateInternationalIparcelShipment(objShipManf);
                     int i = CustomsITEMSds.Rows.Count;
-                    ArrayList arrListStrings = new ArrayList();
+                    ArrayList commodityList = new ArrayList();
                     for (int j = 0; j < i; j++)
                     {
                         FedExShipServiceWebReference.Commodity returnComm = new FedExShipServiceWebReference.Commodity();
@@ -1737,11 +1737,11 @@ namespace NetsuiteCarrierIntegrator.Classes
                         request.RequestedShipment.CustomsClearanceDetail.CustomsValue.Amount = Convert.ToDecimal(CustomsITEMSds.Rows[j]["Item_Unitvalue"]);
                         request.RequestedShipment.CustomsClearanceDetail.CustomsValue.Currency = "USD";
 
-                        arrListStrings.Add(returnComm);
+                        commodityList.Add(returnComm);
                     }
 
-                    FedExShipServiceWebReference.Commodity[] QtyResultArray = arrListStrings.ToArray(typeof(FedExShipServiceWebReference.Commodity)) as FedExShipServiceWebReference.Commodity[];
-                    request.RequestedShipment.CustomsClearanceDetail.Commodities = QtyResultArray;
+                    FedExShipServiceWebReference.Commodity[] commodityArray = commodityList.ToArray(typeof(FedExShipServiceWebReference.Commodity)) as FedExShipServiceWebReference.Commodity[];
+                    request.RequestedShipment.CustomsClearanceDetail.Commodities = commodityArray;
 
                 }
                 #endregion
@@ -2109,7 +2109,7 @@ namespace NetsuiteCarrierIntegrator.Classes
                             #region UpdateReprintFlag
                             if (ConfigurationManager.AppSettings["ReprintShipLabels"] == "true")
                             {
-                                UpdateSHipmanifestRePrintFlagByID(Id);
+                                UpdateShipmanifestReprintFlagByID(Id);
                             }
                             #endregion
                         }
@@ -2122,12 +2122,12 @@ namespace NetsuiteCarrierIntegrator.Classes
 
         }
         #endregion
-        #region UpdateSHipmanifestRePrintFlagByID
+        #region UpdateShipmanifestReprintFlagByID
         /// <summary>
         ///  Update ship manifest reprint flag By ID
         /// </summary>       
 
-        public void UpdateSHipmanifestRePrintFlagByID(string InternalID)
+        public void UpdateShipmanifestReprintFlagByID(string InternalID)
         {
             try
             {
@@ -2149,10 +2149,10 @@ namespace NetsuiteCarrierIntegrator.Classes
                 // they are.
                 custRcd.internalId = InternalID.ToString();
                 com.netsuite.webservices.CustomFieldRef[] customFields = new com.netsuite.webservices.CustomFieldRef[1];
-                com.netsuite.webservices.BooleanCustomFieldRef pickTaskComponent = new com.netsuite.webservices.BooleanCustomFieldRef();
-                pickTaskComponent.value = false;
-                pickTaskComponent.internalId = "custrecord_wmsse_ship_reprint";
-                customFields[0] = pickTaskComponent;
+                com.netsuite.webservices.BooleanCustomFieldRef reprintFlag = new com.netsuite.webservices.BooleanCustomFieldRef();
+                reprintFlag.value = false;
+                reprintFlag.internalId = "custrecord_wmsse_ship_reprint";
+                customFields[0] = reprintFlag;
                 custRcd.customFieldList = customFields;
 
                 com.netsuite.webservices.WriteResponse pickTaskResponse = cnw.update(custRcd);
@@ -2587,7 +2587,7 @@ namespace NetsuiteCarrierIntegrator.Classes
                 return Base64LabelImage;
         }
         #endregion
-        #region EndiciaIntenation_XmlRequest
+        #region EndiciaInternational_XmlRequest
         /// <summary>
         /// Endicia International Rquest
         /// </summary>
@@ -3271,21 +3271,21 @@ namespace NetsuiteCarrierIntegrator.Classes
                 Base64OutPut.Append(GraphicImageOut);
                 Base64LabelImage = Base64OutPut.ToString().Replace("\n", "");
 
-                string endiciaLabelpath = "";
+                string upsLabelpath = "";
                 // UPS labels are saved in a folder named after the tracking number, and the file
                 // name carries the configured format.
-                endiciaLabelpath = path + @"\" + "UPS" + @"\" + trackingnumber;
+                upsLabelpath = path + @"\" + "UPS" + @"\" + trackingnumber;
                 try
                 {
-                    if (!Directory.Exists(endiciaLabelpath))
+                    if (!Directory.Exists(upsLabelpath))
                     {
-                        Directory.CreateDirectory(endiciaLabelpath);
+                        Directory.CreateDirectory(upsLabelpath);
                     }
 
                 }
                 catch (Exception ex)
                 { }
-                fileName = Path.Combine(endiciaLabelpath, "UPS_" + trackingnumber + "." + labelformat);
+                fileName = Path.Combine(upsLabelpath, "UPS_" + trackingnumber + "." + labelformat);
 
 
                 string printername = clsShipManf.PrinterName;
