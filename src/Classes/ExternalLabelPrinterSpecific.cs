@@ -142,7 +142,7 @@ namespace NetsuiteCarrierIntegrator.Classes
             // the timestamped name built in CreateExtLabelType.
             string csvcommand = " /P " + "/D=\"" + strPathToSave + "\\BartenderCsvfile\\" + timestamp + "\"";
 
-            System.Text.StringBuilder builder = new StringBuilder();
+            StringBuilder builder = new StringBuilder();
             string CommanderText = "";
             // Append the name to the string builder. 
             builder.Append(command);
@@ -164,7 +164,7 @@ namespace NetsuiteCarrierIntegrator.Classes
         {
             // This file holds only the header row of all label columns. It is overwritten on every
             // run (append is false).
-            StreamWriter sw = new StreamWriter(strFilePath, false, System.Text.Encoding.Default);
+            StreamWriter sw = new StreamWriter(strFilePath, false, Encoding.Default);
             try
             {
 
@@ -199,7 +199,7 @@ namespace NetsuiteCarrierIntegrator.Classes
             // 14:05:09.123 the result is "Pallet" followed by the year, month and day, then
             // "_14_05_09_123.csv", all joined with underscores.
             return Path.GetFileNameWithoutExtension(fileName)
-                   + System.DateTime.Now.ToString("yyyy_MM_dd_HH_mm_ss_fff")
+                   + DateTime.Now.ToString("yyyy_MM_dd_HH_mm_ss_fff")
                    + Path.GetExtension(fileName);
 
         }
@@ -215,7 +215,7 @@ namespace NetsuiteCarrierIntegrator.Classes
             string command = "%BTW% /AF=" + strPathToSave + "\"" + labelName + " /PRN=\"" + strprinter + "\"";
             string csvcommand = " /P " + "/D=" + strPathToSave + "\"" + "Labeldata.csv";
 
-            System.Text.StringBuilder builder = new StringBuilder();
+            StringBuilder builder = new StringBuilder();
             // Append the name to the string builder. 
             builder.Append(command);
             builder.Append(csvcommand);
@@ -276,7 +276,7 @@ namespace NetsuiteCarrierIntegrator.Classes
                     var proxy = new WebProxy(ConfigurationManager.AppSettings["Proxy"], true);
                     proxy.Credentials = new NetworkCredential(ConfigurationManager.AppSettings["ProxyUser"],
                         ConfigurationManager.AppSettings["ProxyPswd"], ConfigurationManager.AppSettings["Proxy"]);
-                    cnw.Proxy = (IWebProxy)proxy;
+                    cnw.Proxy = proxy;
                 }
 
                 // A new cookie container holds the session cookie from login, so later calls on

@@ -228,7 +228,7 @@ namespace NetsuiteCarrierIntegrator.Classes
                 // The search asks only for records whose read flag is false, so records flagged at
                 // the end of a run are not picked up by the next run.
                 bool shipflag = false;
-                SODownload.Classes.clsError objerror = new clsError();
+                clsError objerror = new clsError();
                 // Sets the page size from the PageSize setting. It must run before the search
                 // below, or the search uses the service default.
                 Configure_SearchPreferences();
@@ -1568,7 +1568,7 @@ namespace NetsuiteCarrierIntegrator.Classes
         public void UpdateReadFlagByID(ArrayList InternalID)
         {
             clsLogger.debug("Updatationtimestart : " + DateTime.Now.ToShortTimeString());
-            SODownload.Classes.clsError objerror = new clsError();
+            clsError objerror = new clsError();
             for (int t = 0; t < InternalID.Count; t++)
             {
                 CustomRecord crst = new CustomRecord();

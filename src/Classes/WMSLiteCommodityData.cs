@@ -23,7 +23,7 @@ namespace NetsuiteCarrierIntegrator.Classes
             string type = string.Empty;
        
             clsLogger.debug("Initiate Commodity Generation");
-            System.Data.DataTable CommodityTable = new System.Data.DataTable();
+            DataTable CommodityTable = new DataTable();
             CommodityTable.Columns.Add(new DataColumn("OrderNo", typeof(string)));
             CommodityTable.Columns.Add(new DataColumn("ContainerLp", typeof(string)));
             // The status flag value searched for; false selects the records not yet processed.
@@ -117,9 +117,9 @@ namespace NetsuiteCarrierIntegrator.Classes
                             type = ShipmanifestCustomRecord.customFieldList[j].GetType().Name;
                             if (type == "StringCustomFieldRef")
                             {
-                                string columnname = ((com.netsuite.webservices.StringCustomFieldRef)(ShipmanifestCustomRecord.customFieldList[j])).internalId.ToString();
+                                string columnname = ((StringCustomFieldRef)(ShipmanifestCustomRecord.customFieldList[j])).internalId.ToString();
                                 // Convert.ToString turns a null value into "".
-                                string value = Convert.ToString(((com.netsuite.webservices.StringCustomFieldRef)(ShipmanifestCustomRecord.customFieldList[j])).value);
+                                string value = Convert.ToString(((StringCustomFieldRef)(ShipmanifestCustomRecord.customFieldList[j])).value);
 
                                 StringBuilder sb = new StringBuilder();
                                 sb.Append(value);

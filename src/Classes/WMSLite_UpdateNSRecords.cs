@@ -37,7 +37,7 @@ namespace NetsuiteCarrierIntegrator.Classes
             // Filter slot 0 is set only when KeyField is CONTLP or ORDER; with any other value it
             // stays null next to the void filter.
             basicCustomRecord.customFieldList = new SearchStringCustomField[2];
-            if (System.Configuration.ConfigurationManager.AppSettings["KeyField"] == "CONTLP")
+            if (ConfigurationManager.AppSettings["KeyField"] == "CONTLP")
             {
                 basicCustomRecord.customFieldList[0] = new SearchStringCustomField();
                 ((SearchStringCustomField)(basicCustomRecord.customFieldList[0])).internalId = "custrecord_wmsse_ship_contlp";
@@ -45,7 +45,7 @@ namespace NetsuiteCarrierIntegrator.Classes
                 ((SearchStringCustomField)(basicCustomRecord.customFieldList[0])).@operator = SearchStringFieldOperator.@is;
                 ((SearchStringCustomField)(basicCustomRecord.customFieldList[0])).searchValue = strCntLP;
             }
-            else if (System.Configuration.ConfigurationManager.AppSettings["KeyField"] == "ORDER")
+            else if (ConfigurationManager.AppSettings["KeyField"] == "ORDER")
             {
                 basicCustomRecord.customFieldList[0] = new SearchStringCustomField();
                 ((SearchStringCustomField)(basicCustomRecord.customFieldList[0])).internalId = "custrecord_wmsse_ship_orderno";

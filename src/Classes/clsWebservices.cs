@@ -88,7 +88,7 @@ namespace NetsuiteCarrierIntegrator.Classes
             Spref.pageSizeSpecified = true;
             // The page size is fixed at 1000. Only the first page of a search is read anywhere in
             // this class, so matches past 1000 are not processed in one run.
-            Spref.pageSize = Convert.ToInt32("1000");
+            Spref.pageSize = 1000;
             cnw.preferences = Pref;
             cnw.searchPreferences = Spref;
         }
@@ -177,7 +177,7 @@ namespace NetsuiteCarrierIntegrator.Classes
                 #endregion
                 #endregion
                 #region Commidity Details
-                if (System.Configuration.ConfigurationManager.AppSettings["CommedityShipmentRequired"] == "true")
+                if (ConfigurationManager.AppSettings["CommedityShipmentRequired"] == "true")
                 {
                     AlldetailsShipmanf.Columns.Add(new DataColumn("CommidityCode", typeof(System.String)));
                     AlldetailsShipmanf.Columns.Add(new DataColumn("CommidityDescription", typeof(System.String)));
@@ -1272,12 +1272,12 @@ namespace NetsuiteCarrierIntegrator.Classes
                 if ((email == null) || (Pass == null))
                 {
                     clsLogger.debug("Exception in Login: There is no Username/Password in config file");
-                    System.Windows.Forms.MessageBox.Show("Please enter Username/Password");
+                    MessageBox.Show("Please enter Username/Password");
                 }
                 NetSuitepassport.email = email;
                 NetSuitepassport.password = Pass;
                 com.netsuite.webservices.RecordRef roleref = new com.netsuite.webservices.RecordRef();
-                roleref.internalId = System.Configuration.ConfigurationManager.AppSettings["Role"];
+                roleref.internalId = ConfigurationManager.AppSettings["Role"];
                 NetSuitepassport.role = roleref;
                 // The timeout is 7,200,000 ms, which is two hours, so large searches are not cut
                 // off.
@@ -1859,7 +1859,7 @@ namespace NetsuiteCarrierIntegrator.Classes
                         fs.Write(completedPackageDetail.Label.Parts[0].Image, 0, completedPackageDetail.Label.Parts[0].Image.Length);
                         fs.Close();
 
-                        string Text = System.IO.File.ReadAllText(filename);
+                        string Text = File.ReadAllText(filename);
 
                         // The label file is read back as text and rewritten before printing, so
                         // these replacements only work on text formats such as ZPL. A PDF label
@@ -1889,7 +1889,7 @@ namespace NetsuiteCarrierIntegrator.Classes
 
 
                         if (strOutFormat != "PDF")
-                            System.IO.File.WriteAllText(filename, Text);
+                            File.WriteAllText(filename, Text);
                         PrintDialog printDialog = new PrintDialog();
                         // The printer named on the manifest is used when present. Otherwise the
                         // configured Zebra printer is used.
@@ -2198,7 +2198,7 @@ namespace NetsuiteCarrierIntegrator.Classes
                     {
                         // The config key here is all lower-case. AppSettings lookups ignore case,
                         // so it reads the same ZebraPrinter setting.
-                        printername = System.Configuration.ConfigurationManager.AppSettings["zebraprinter"];
+                        printername = ConfigurationManager.AppSettings["zebraprinter"];
                     }
                     if (File.Exists(labelpath))
                     {
@@ -2208,7 +2208,7 @@ namespace NetsuiteCarrierIntegrator.Classes
                         info.Arguments = printername;
                         info.FileName = labelpath;
                         info.CreateNoWindow = true;
-                        info.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
+                        info.WindowStyle = ProcessWindowStyle.Hidden;
                         Process p = new Process();
                         p.StartInfo = info;
                         p.Start();
@@ -2223,7 +2223,7 @@ namespace NetsuiteCarrierIntegrator.Classes
                 {
                     if (printername == string.Empty)
                     {
-                        printername = System.Configuration.ConfigurationManager.AppSettings["zebraprinter"];
+                        printername = ConfigurationManager.AppSettings["zebraprinter"];
                     }
                     // A missing label file is skipped without any message.
                     if (File.Exists(labelpath))
@@ -2239,7 +2239,7 @@ namespace NetsuiteCarrierIntegrator.Classes
                     {
                         // A UPS reprint with no printer name falls back to the laser printer, not
                         // the Zebra.
-                        printername = System.Configuration.ConfigurationManager.AppSettings["LaserPrinter"];
+                        printername = ConfigurationManager.AppSettings["LaserPrinter"];
                     }
                     if (File.Exists(labelpath))
                     {
@@ -2249,7 +2249,7 @@ namespace NetsuiteCarrierIntegrator.Classes
                         info.Arguments = printername;
                         info.FileName = labelpath;
                         info.CreateNoWindow = true;
-                        info.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
+                        info.WindowStyle = ProcessWindowStyle.Hidden;
                         Process p = new Process();
                         p.StartInfo = info;
                         p.Start();
@@ -2545,7 +2545,7 @@ namespace NetsuiteCarrierIntegrator.Classes
                 }
                 else
                 {
-                    printername = System.Configuration.ConfigurationManager.AppSettings["ZebraPrinter"].ToString();
+                    printername = ConfigurationManager.AppSettings["ZebraPrinter"].ToString();
                 }
             }
             else
@@ -2556,7 +2556,7 @@ namespace NetsuiteCarrierIntegrator.Classes
                 }
                 else
                 {
-                    printername = System.Configuration.ConfigurationManager.AppSettings["LaserPrinter"].ToString();
+                    printername = ConfigurationManager.AppSettings["LaserPrinter"].ToString();
                 }
             }
             System.Drawing.Printing.PrintDocument pd = new System.Drawing.Printing.PrintDocument();
@@ -3295,7 +3295,7 @@ namespace NetsuiteCarrierIntegrator.Classes
                 }
                 else
                 {
-                    printername = System.Configuration.ConfigurationManager.AppSettings["ZebraPrinter"].ToString();
+                    printername = ConfigurationManager.AppSettings["ZebraPrinter"].ToString();
                 }
 
                 
@@ -3333,7 +3333,7 @@ namespace NetsuiteCarrierIntegrator.Classes
                 }
                 if (labelformat == "ZPL")
                 {
-                    byte[] ZPLbyte = System.Convert.FromBase64String(Base64LabelImage);
+                    byte[] ZPLbyte = Convert.FromBase64String(Base64LabelImage);
                     PrintDialog printDialog = new PrintDialog();
                     FileStream fs = new FileStream(fileName, FileMode.Create);
                     fs.Write(ZPLbyte, 0, ZPLbyte.Length);
