@@ -1567,7 +1567,6 @@ namespace NetsuiteCarrierIntegrator.Classes
                     request.RequestedShipment.RequestedPackageLineItems[0].SequenceNumber = objShipManf.PkgNo.ToString();
 
                     
-                    Convert.ToString(objShipManf.Weight);
                }
                 // SmartPost is always sent as one package, and its weight is raised to at least 1
                 // lb. For example, 0.4 becomes "1.0".
@@ -2155,7 +2154,7 @@ namespace NetsuiteCarrierIntegrator.Classes
                 customFields[0] = reprintFlag;
                 custRcd.customFieldList = customFields;
 
-                com.netsuite.webservices.WriteResponse pickTaskResponse = cnw.update(custRcd);
+                cnw.update(custRcd);
                 clsLogger.debug("updationstoptime For ShipManifest Reprint: " + DateTime.Now.ToShortTimeString());
             }
             catch (Exception ex)
@@ -2418,7 +2417,6 @@ namespace NetsuiteCarrierIntegrator.Classes
                 // its response wins.
                 if (ConfigurationManager.AppSettings["EndiciaInternationalLabelGeneration"] == "true" && sbrequest.Length > 0)
                 {
-                    sbrequest.ToString();
                     StringBuilder requestparameter = new StringBuilder();
                     // StringBuilder.Replace changes sbrequest in place and returns the same
                     // instance, so requestparameter and sbrequest are the same object.
@@ -2427,7 +2425,6 @@ namespace NetsuiteCarrierIntegrator.Classes
                 }
                 if (ConfigurationManager.AppSettings["EndiciadomesticLabelGeneration"] == "true" && sbrequest.Length > 0)
                 {
-                    sbrequest.ToString();
                     StringBuilder requestparameter = new StringBuilder();
                     requestparameter = sbrequest.Replace("\n", "");
                     objLabelResponse = objWebcall.GetPostageLabelXML(requestparameter.ToString());
