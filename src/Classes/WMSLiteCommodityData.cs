@@ -20,7 +20,7 @@ namespace NetsuiteCarrierIntegrator.Classes
         /// </summary>
         public void CreateCommodityInternationalShipment(NetSuiteService cnw)
         {
-            string type = string.Empty;
+            string fieldTypeName = string.Empty;
        
             clsLogger.debug("Initiate Commodity Generation");
             DataTable CommodityTable = new DataTable();
@@ -64,14 +64,14 @@ namespace NetsuiteCarrierIntegrator.Classes
             CustomRecordSearchBasic basicRecord = new CustomRecordSearchBasic();
             CustomRecordSearchRow CustomRecordSearchRow = new CustomRecordSearchRow();
             CustomRecordSearchRowBasic CustomRecordSearchRowBasic = new CustomRecordSearchRowBasic();
-            RecordRef ShipmanifestReCord = new RecordRef();
-            ShipmanifestReCord.name = "Ship Manifest";
-            ShipmanifestReCord.externalId = "customrecord_wmsse_commodity_shipmentdetails";
-            ShipmanifestReCord.type = RecordType.customRecord;
+            RecordRef commodityRecordType = new RecordRef();
+            commodityRecordType.name = "Ship Manifest";
+            commodityRecordType.externalId = "customrecord_wmsse_commodity_shipmentdetails";
+            commodityRecordType.type = RecordType.customRecord;
             // The custom record type is taken from configuration, so the same code can point at a
             // different record type per account.
-            ShipmanifestReCord.internalId = ConfigurationManager.AppSettings["CommedityshipmentInternalId"];
-            basicRecord.recType = ShipmanifestReCord;
+            commodityRecordType.internalId = ConfigurationManager.AppSettings["CommedityshipmentInternalId"];
+            basicRecord.recType = commodityRecordType;
             // Exactly one filter: the boolean status flag must equal CommBoolValue, and
             // searchValueSpecified must be true or the value is not sent.
             basicRecord.customFieldList = new SearchCustomField[1];
@@ -108,18 +108,18 @@ namespace NetsuiteCarrierIntegrator.Classes
                     {
                         DataRow dr = CommodityTable.NewRow();
 
-                        CustomRecord ShipmanifestCustomRecord = (CustomRecord)(commodityResp.recordList[i]);
-                        for (int j = 0; j < ShipmanifestCustomRecord.customFieldList.Length; j++)
+                        CustomRecord commodityRecord = (CustomRecord)(commodityResp.recordList[i]);
+                        for (int j = 0; j < commodityRecord.customFieldList.Length; j++)
                         {
 
                             // Only string custom fields are copied; fields of any other type are
                             // ignored even when their internal ID matches a column.
-                            type = ShipmanifestCustomRecord.customFieldList[j].GetType().Name;
-                            if (type == "StringCustomFieldRef")
+                            fieldTypeName = commodityRecord.customFieldList[j].GetType().Name;
+                            if (fieldTypeName == "StringCustomFieldRef")
                             {
-                                string columnname = ((StringCustomFieldRef)(ShipmanifestCustomRecord.customFieldList[j])).internalId.ToString();
+                                string fieldId = ((StringCustomFieldRef)(commodityRecord.customFieldList[j])).internalId.ToString();
                                 // Convert.ToString turns a null value into "".
-                                string value = Convert.ToString(((StringCustomFieldRef)(ShipmanifestCustomRecord.customFieldList[j])).value);
+                                string value = Convert.ToString(((StringCustomFieldRef)(commodityRecord.customFieldList[j])).value);
 
                                 StringBuilder sb = new StringBuilder();
                                 sb.Append(value);
@@ -135,7 +135,7 @@ namespace NetsuiteCarrierIntegrator.Classes
                                 // while the rest form one else-if chain beginning at the container
                                 // field; each field ID matches at most one branch, so the result
                                 // is the same.
-                                if (columnname == "custrecord_wmsse_shipment_commoditycode")
+                                if (fieldId == "custrecord_wmsse_shipment_commoditycode")
                                 {
                                     // Both branches store val, which is already trimmed, so an
                                     // empty value becomes an empty string instead of DBNull.
@@ -149,7 +149,7 @@ namespace NetsuiteCarrierIntegrator.Classes
                                     }
                                 }
                                 
-                                if (columnname == "custrecord_wmsse_shipment_orderno")
+                                if (fieldId == "custrecord_wmsse_shipment_orderno")
                                 {
                                     if (val != "")
                                     {
@@ -161,7 +161,7 @@ namespace NetsuiteCarrierIntegrator.Classes
                                     }
                                 }
 
-                                if (columnname == "custrecord_wmsse_shipment_containerlp")
+                                if (fieldId == "custrecord_wmsse_shipment_containerlp")
                                 {
                                     if (val != "")
                                     {
@@ -172,7 +172,7 @@ namespace NetsuiteCarrierIntegrator.Classes
                                         dr["ContainerLp"] = "";
                                     }
                                 }
-                               else if (columnname == "custrecord_wmsse_shipment_commoditydesp")
+                               else if (fieldId == "custrecord_wmsse_shipment_commoditydesp")
                                 {
                                     if (val != "")
                                     {
@@ -183,7 +183,7 @@ namespace NetsuiteCarrierIntegrator.Classes
                                         dr["CommidityDescription"] = "";
                                     }
                                 }
-                                else if (columnname == "custrecord_wmsse_shipment_contrymanufact")
+                                else if (fieldId == "custrecord_wmsse_shipment_contrymanufact")
                                 {
                                     if (val != "")
                                     {
@@ -195,7 +195,7 @@ namespace NetsuiteCarrierIntegrator.Classes
                                     }
                                     
                                 }
-                                else if (columnname == "custrecord_wmsse_shipment_unitofmeasure")
+                                else if (fieldId == "custrecord_wmsse_shipment_unitofmeasure")
                                 {
                                     if (val != "")
                                     {
@@ -206,7 +206,7 @@ namespace NetsuiteCarrierIntegrator.Classes
                                         dr["UnitofMeasure"] = "";
                                     }
                                 }
-                                else if (columnname == "custrecord_wmsse_shipment_totalcustomval")
+                                else if (fieldId == "custrecord_wmsse_shipment_totalcustomval")
                                 {
                                     if (val != "")
                                     {
@@ -217,7 +217,7 @@ namespace NetsuiteCarrierIntegrator.Classes
                                         dr["TotalUnitvalue"] = "";
                                     }
                                 }
-                                else if (columnname == "custrecord_wmss_shipment_totalcomoditywt")
+                                else if (fieldId == "custrecord_wmss_shipment_totalcomoditywt")
                                 {
                                     if (val != "")
                                     {
@@ -228,7 +228,7 @@ namespace NetsuiteCarrierIntegrator.Classes
                                         dr["TotalCommidityWeight"] = "";
                                     }
                                 }
-                                else if (columnname == "custrecord_wmsse_shipment_qty")
+                                else if (fieldId == "custrecord_wmsse_shipment_qty")
                                 {
                                     if (val != "")
                                     {
@@ -239,7 +239,7 @@ namespace NetsuiteCarrierIntegrator.Classes
                                         dr["ShipmentQty"] = "";
                                     }
                                 }
-                                else if (columnname == "custrecord_wmsse_shipment_unitvalue")
+                                else if (fieldId == "custrecord_wmsse_shipment_unitvalue")
                                 {
                                     if (val != "")
                                     {
@@ -250,7 +250,7 @@ namespace NetsuiteCarrierIntegrator.Classes
                                         dr["UnitValue"] = "";
                                     }
                                 }
-                                else if (columnname == "custrecord_wmsse_shipment_harmonizedcode")
+                                else if (fieldId == "custrecord_wmsse_shipment_harmonizedcode")
                                 {
                                     if (val != "")
                                     {
@@ -261,7 +261,7 @@ namespace NetsuiteCarrierIntegrator.Classes
                                         dr["HarmonizedCode"] = "";
                                     }
                                 }
-                                else if (columnname == "custrecord_wmsse_shipment_numbers")
+                                else if (fieldId == "custrecord_wmsse_shipment_numbers")
                                 {
                                     if (val != "")
                                     {
@@ -272,7 +272,7 @@ namespace NetsuiteCarrierIntegrator.Classes
                                         dr["Shipment_Number"] = "";
                                     }
                                 }
-                                else if (columnname == "custrecord_wmsse_shipment_exportlicense")
+                                else if (fieldId == "custrecord_wmsse_shipment_exportlicense")
                                 {
                                     if (val != "")
                                     {
@@ -283,7 +283,7 @@ namespace NetsuiteCarrierIntegrator.Classes
                                         dr["Export_License"] = "";
                                     }
                                 }
-                                else if (columnname == "custrecord_wmsse_shipment_skuupccode")
+                                else if (fieldId == "custrecord_wmsse_shipment_skuupccode")
                                 {
                                     if (val != "")
                                     {
@@ -294,7 +294,7 @@ namespace NetsuiteCarrierIntegrator.Classes
                                         dr["UPCCODE"] = "";
                                     }
                                 }
-                                else if (columnname == "custrecord_wmsse_shipment_partnumber")
+                                else if (fieldId == "custrecord_wmsse_shipment_partnumber")
                                 {
                                     if (val != "")
                                     {
@@ -305,7 +305,7 @@ namespace NetsuiteCarrierIntegrator.Classes
                                         dr["PartNumber"] = "";
                                     }
                                 }
-                                else if (columnname == "custrecord_wmsse_shipment_item")
+                                else if (fieldId == "custrecord_wmsse_shipment_item")
                                 {
                                     if (val != "")
                                     {
@@ -316,7 +316,7 @@ namespace NetsuiteCarrierIntegrator.Classes
                                         dr["ItemName"] = "";
                                     }
                                 }
-                                else if (columnname == "custrecord_wmsse_shipment_itemheight")
+                                else if (fieldId == "custrecord_wmsse_shipment_itemheight")
                                 {
                                     if (val != "")
                                     {
@@ -327,7 +327,7 @@ namespace NetsuiteCarrierIntegrator.Classes
                                         dr["Item_Height"] = "";
                                     }
                                 }
-                                else if (columnname == "custrecord_wmsse_shipment_itemlength")
+                                else if (fieldId == "custrecord_wmsse_shipment_itemlength")
                                 {
                                     if (val != "")
                                     {
@@ -338,7 +338,7 @@ namespace NetsuiteCarrierIntegrator.Classes
                                         dr["Item_Length"] = "";
                                     }
                                 }
-                                else if (columnname == "custrecord_wmsse_shipment_itemwidth")
+                                else if (fieldId == "custrecord_wmsse_shipment_itemwidth")
                                 {
                                     if (val != "")
                                     {
@@ -349,7 +349,7 @@ namespace NetsuiteCarrierIntegrator.Classes
                                         dr["Item_Width"] = "";
                                     }
                                 }
-                                else if (columnname == "custrecord_wmsse_shipment_itemweight")
+                                else if (fieldId == "custrecord_wmsse_shipment_itemweight")
                                 {
                                     if (val != "")
                                     {
@@ -360,7 +360,7 @@ namespace NetsuiteCarrierIntegrator.Classes
                                         dr["Item_Weight"] = "";
                                     }
                                 }
-                                else if (columnname == "custrecord_wmsse_shipment_reference1")
+                                else if (fieldId == "custrecord_wmsse_shipment_reference1")
                                 {
                                     if (val != "")
                                     {
@@ -371,7 +371,7 @@ namespace NetsuiteCarrierIntegrator.Classes
                                         dr["Reference1"] = "";
                                     }
                                 }
-                                else if (columnname == "custrecord_wmsse_shipment_reference2")
+                                else if (fieldId == "custrecord_wmsse_shipment_reference2")
                                 {
                                     if (val != "")
                                     {
@@ -382,7 +382,7 @@ namespace NetsuiteCarrierIntegrator.Classes
                                         dr["Reference2"] = "";
                                     }
                                 }
-                                else if (columnname == "custrecord_wmsse_shipment_reference3")
+                                else if (fieldId == "custrecord_wmsse_shipment_reference3")
                                 {
                                     if (val != "")
                                     {
@@ -393,7 +393,7 @@ namespace NetsuiteCarrierIntegrator.Classes
                                         dr["Reference3"] = "";
                                     }
                                 }
-                                else if (columnname == "custrecord_wmsse_shipment_reference4")
+                                else if (fieldId == "custrecord_wmsse_shipment_reference4")
                                 {
                                     if (val != "")
                                     {
@@ -404,7 +404,7 @@ namespace NetsuiteCarrierIntegrator.Classes
                                         dr["Reference4"] = "";
                                     }
                                 }
-                                else if (columnname == "custrecord_wmsse_shipment_reference5")
+                                else if (fieldId == "custrecord_wmsse_shipment_reference5")
                                 {
                                     if (val != "")
                                     {

@@ -25,15 +25,15 @@ namespace NetsuiteCarrierIntegrator.Classes
             CustomRecordSearchBasic basicCustomRecord = new CustomRecordSearchBasic();
             CustomRecordSearchRow CustomRecordSearchRow = new CustomRecordSearchRow();
             CustomRecordSearchRowBasic CustomRecordSearchRowBasic = new CustomRecordSearchRowBasic();
-            RecordRef ShipmanifestReCord = new RecordRef();
+            RecordRef shipManifestRecordType = new RecordRef();
             // The record type here is bin while the update below uses customRecord; the search
             // type is decided by the internal ID taken from configuration.
-            ShipmanifestReCord.type = RecordType.bin;
-            ShipmanifestReCord.typeSpecified = true;
-            ShipmanifestReCord.internalId = ConfigurationManager.AppSettings["InternalId"];
-            ShipmanifestReCord.externalId = "customrecord_wmsse_ship_manifest";
-            ShipmanifestReCord.name = "Ship Manifest";
-            basicCustomRecord.recType = ShipmanifestReCord;
+            shipManifestRecordType.type = RecordType.bin;
+            shipManifestRecordType.typeSpecified = true;
+            shipManifestRecordType.internalId = ConfigurationManager.AppSettings["InternalId"];
+            shipManifestRecordType.externalId = "customrecord_wmsse_ship_manifest";
+            shipManifestRecordType.name = "Ship Manifest";
+            basicCustomRecord.recType = shipManifestRecordType;
             // Filter slot 0 is set only when KeyField is CONTLP or ORDER; with any other value it
             // stays null next to the void filter.
             basicCustomRecord.customFieldList = new SearchStringCustomField[2];

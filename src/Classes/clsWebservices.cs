@@ -222,7 +222,7 @@ namespace NetsuiteCarrierIntegrator.Classes
                     com.netsuite.webservices.CustomRecordSearch ccsr = new com.netsuite.webservices.CustomRecordSearch();
                     ccsr.basic = crshcc;
                     com.netsuite.webservices.SearchResult result = cnw.search(ccsr);
-                    string Inttype = string.Empty;
+                    string commodityFieldType = string.Empty;
                     if (result.status.isSuccess)
                     {
                         clsLogger.debug("Record Count in Customs record" + result.recordList.Length);
@@ -232,10 +232,10 @@ namespace NetsuiteCarrierIntegrator.Classes
                             com.netsuite.webservices.CustomRecord custRcd = (com.netsuite.webservices.CustomRecord)result.recordList[i];
                             for (int j = 0; j < custRcd.customFieldList.Length; j++)
                             {
-                                Inttype = custRcd.customFieldList[j].GetType().Name;
+                                commodityFieldType = custRcd.customFieldList[j].GetType().Name;
                                 #region ContainerLp 
                                 //Container LP                            
-                                if (Inttype == "StringCustomFieldRef")
+                                if (commodityFieldType == "StringCustomFieldRef")
                                 {
                                     string internalId = ((com.netsuite.webservices.StringCustomFieldRef)custRcd.customFieldList[j]).internalId;
                                     string value = ((com.netsuite.webservices.StringCustomFieldRef)custRcd.customFieldList[j]).value;
