@@ -42,7 +42,7 @@ namespace NetsuiteCarrierIntegrator.Classes
          * The function is used to loop through the templates and its associated printers and then create the Commander link and the
          * csv file for every printer and the template file respectively.
          * ***/
-        public void CreateExtLabelType(DataTable eXtlabeldata, DataTable printertable)
+        public void CreateExtLabelType(DataTable extLabelData, DataTable printertable)
         {
             try
             {
@@ -61,7 +61,7 @@ namespace NetsuiteCarrierIntegrator.Classes
                 }
 
                 //creating label data file once 
-                CreateheaderCSVFile(eXtlabeldata, strPathToSave + "\\" + "LabelData" + ".csv");
+                CreateheaderCSVFile(extLabelData, strPathToSave + "\\" + "LabelData" + ".csv");
 
 
                 //looping the printer table for printers and labels
@@ -79,19 +79,19 @@ namespace NetsuiteCarrierIntegrator.Classes
                         string Textfiletimestamp = i + "_" + AppendTimeStamp(template + ".txt");
 
 
-                        DataView dv = new DataView(eXtlabeldata);
-                        //this is used sort the eXtlabeldata and create the csv in same order. 
+                        DataView dv = new DataView(extLabelData);
+                        //this is used sort the extLabelData and create the csv in same order. 
                         //It is a dataview and needs to be used in toTable to get back in datatable
                         dv.Sort = "Reference1 ASC";
                         //The data view to datatable
-                        eXtlabeldata = dv.ToTable();
+                        extLabelData = dv.ToTable();
 
 
                         // Only rows whose PrinterName and Template both equal this pair go into
                         // this pair's CSV. The values sit inside single quotes, which the
                         // character stripping during reading keeps out of the data.
                         string filter = "[PrinterName]='" + strprinter + "'  AND [Template]='" + template + "'";
-                        DataRow[] foundLabelRows = eXtlabeldata.Select(filter);
+                        DataRow[] foundLabelRows = extLabelData.Select(filter);
 
                         // No files are written for a pair with no matching rows.
                         if (foundLabelRows.Length > 0)
@@ -110,7 +110,7 @@ namespace NetsuiteCarrierIntegrator.Classes
                             string commandtext = createCommanderText(LabelName, strprinter, timestamp);
 
                             //This is used the copy the sorted table having the same row order from data view
-                            CreateExtlabelCSVFile(foundLabelRows, strPathToSave + "\\" + "BartenderCsvfile" + "\\" + timestamp, eXtlabeldata);
+                            CreateExtlabelCSVFile(foundLabelRows, strPathToSave + "\\" + "BartenderCsvfile" + "\\" + timestamp, extLabelData);
 
                             //Function creating the text file
                             CreateTextFile(BartenderTextPath + "\\" + Textfiletimestamp, commandtext);
@@ -344,65 +344,65 @@ namespace NetsuiteCarrierIntegrator.Classes
                 proxy.Credentials = new NetworkCredential(ConfigurationManager.AppSettings["ProxyUser"],
                     ConfigurationManager.AppSettings["ProxyPswd"], "");
             }
-            DataTable dataeXtlabeldata = new DataTable();
-            DataTable dataeXtColumnTable = new DataTable();
-            DataTable dataeXPrintertable = new DataTable();
+            DataTable dataExtLabelData = new DataTable();
+            DataTable dataExtColumnTable = new DataTable();
+            DataTable dataExtPrinterTable = new DataTable();
             try
             {
                 clsLogger.debug("Generate Dynamic ExtLabels");
 
-                dataeXtlabeldata.Columns.Add(new DataColumn("ShipFromAddressee", typeof(System.String)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("ShipFromAddress1", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("ShipFromCity", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("ShipFromState", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("ShipFromZip", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("ShipAddressee", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("ShipAddr1", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("ShipAddr2", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("ShipCity", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("ShipState", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("ShipCountry", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("ShipZip", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("Item", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("ItemDesc", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("ItemQty", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("OrderNumber", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("CODFLAG", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("Reference1", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("Reference2", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("OrderNo", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("Print", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("ShipFromCountry", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("LabelType", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("PrinterName", typeof(string)));
-                dataeXPrintertable.Columns.Add(new DataColumn("PrinterName", typeof(string)));
-                dataeXPrintertable.Columns.Add(new DataColumn("Template", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("LicenseplateNumber", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("ReceivedDate", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("ItemLotNumber", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("ItemPullDate", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("User", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("ItemStatus", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("ShipAttention", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("CustomField1", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("CustomField2", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("CustomField3", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("CustomField4", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("CustomField5", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("CustomField6", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("CustomField7", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("CustomField8", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("CustomField9", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("CustomField10", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("Reference3", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("Reference4", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("Reference5", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("Reference6", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("Reference7", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("Reference8", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("Reference9", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("Reference10", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("Template", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("ShipFromAddressee", typeof(System.String)));
+                dataExtLabelData.Columns.Add(new DataColumn("ShipFromAddress1", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("ShipFromCity", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("ShipFromState", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("ShipFromZip", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("ShipAddressee", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("ShipAddr1", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("ShipAddr2", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("ShipCity", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("ShipState", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("ShipCountry", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("ShipZip", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("Item", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("ItemDesc", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("ItemQty", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("OrderNumber", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("CODFLAG", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("Reference1", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("Reference2", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("OrderNo", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("Print", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("ShipFromCountry", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("LabelType", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("PrinterName", typeof(string)));
+                dataExtPrinterTable.Columns.Add(new DataColumn("PrinterName", typeof(string)));
+                dataExtPrinterTable.Columns.Add(new DataColumn("Template", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("LicenseplateNumber", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("ReceivedDate", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("ItemLotNumber", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("ItemPullDate", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("User", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("ItemStatus", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("ShipAttention", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("CustomField1", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("CustomField2", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("CustomField3", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("CustomField4", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("CustomField5", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("CustomField6", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("CustomField7", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("CustomField8", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("CustomField9", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("CustomField10", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("Reference3", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("Reference4", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("Reference5", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("Reference6", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("Reference7", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("Reference8", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("Reference9", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("Reference10", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("Template", typeof(string)));
 
             
                 CustomRecordSearch searchcustomRec = new CustomRecordSearch();
@@ -447,8 +447,8 @@ namespace NetsuiteCarrierIntegrator.Classes
                     // are requested here.
                     for (int iCount = 0; iCount < response.recordList.Length; iCount++)
                     {
-                        DataRow drExtLabelRow = dataeXtlabeldata.NewRow();
-                        DataRow drPrinterRow = dataeXPrintertable.NewRow();
+                        DataRow drExtLabelRow = dataExtLabelData.NewRow();
+                        DataRow drPrinterRow = dataExtPrinterTable.NewRow();
                         CustomRecord rec = (CustomRecord)response.recordList[iCount];
                         string strexid = rec.internalId.ToString();
                         // The internal ids are collected for every record fetched, including
@@ -1132,18 +1132,18 @@ namespace NetsuiteCarrierIntegrator.Classes
                         }
                         // A row is added for every record, even one with no string fields, so the
                         // label table and printer table stay one-to-one.
-                        dataeXtlabeldata.Rows.Add(drExtLabelRow);
-                        dataeXPrintertable.Rows.Add(drPrinterRow);
+                        dataExtLabelData.Rows.Add(drExtLabelRow);
+                        dataExtPrinterTable.Rows.Add(drPrinterRow);
                     }
 
                     }
-                if (dataeXtlabeldata.Rows.Count>0)
+                if (dataExtLabelData.Rows.Count>0)
                 {
                     // ToTable(true) keeps only distinct PrinterName and Template pairs. Ten
                     // records for one printer and one template therefore give a single row, and so
                     // one CSV and one command file rather than ten.
-                    DataTable printertable = dataeXPrintertable.DefaultView.ToTable(true);
-                    CreateExtLabelType(dataeXtlabeldata, printertable);
+                    DataTable printertable = dataExtPrinterTable.DefaultView.ToTable(true);
+                    CreateExtLabelType(dataExtLabelData, printertable);
                 }
                //This function is used to update the ext labels so the check box Print label is true.
                 if (extrecinternalids.Count > 0)
@@ -1164,7 +1164,7 @@ namespace NetsuiteCarrierIntegrator.Classes
             {
                 // Setting the local to null does not affect the table already passed on to
                 // CreateExtLabelType.
-                dataeXtlabeldata = null;
+                dataExtLabelData = null;
 
 
             }
@@ -1254,19 +1254,19 @@ namespace NetsuiteCarrierIntegrator.Classes
         }
 
         /**This is used to get the values for label in syn of column table. Since the label data may be more than column the syn is important**/
-        public void CreateExtlabelCSVFile(DataRow[] dt, string strFilePath, DataTable dataeXtColumnTable)
+        public void CreateExtlabelCSVFile(DataRow[] dt, string strFilePath, DataTable dataExtColumnTable)
         {
             // This writer uses the StreamWriter default UTF-8 encoding. The header-only
             // LabelData.csv is written with the system ANSI code page (Encoding.Default), so the
             // two files can differ for non-ASCII text.
             StreamWriter sw = new StreamWriter(strFilePath, false);
             // adding the csv headers
-            int iColCount = dataeXtColumnTable.Columns.Count;
+            int iColCount = dataExtColumnTable.Columns.Count;
             for (int i = 0; i < iColCount; i++)
             {
                 // The header is written outside the try, so an exception there escapes to the
                 // caller and leaves the writer unclosed.
-                sw.Write(dataeXtColumnTable.Columns[i]);
+                sw.Write(dataExtColumnTable.Columns[i]);
                 if (i < iColCount - 1)
                 {
                     sw.Write(",");
