@@ -1046,10 +1046,10 @@ namespace NetsuiteCarrierIntegrator.Classes
                     {
                         for (int q = 0; q < CommedityShip.recordList.Length; q++)
                         {
-                            // Commdrs1 starts as a copy of the manifest row on every pass, so a
+                            // commodityRow starts as a copy of the manifest row on every pass, so a
                             // commodity field a record lacks does not keep an earlier record's value.
-                            DataRow Commdrs1 = shiptable.NewRow();
-                            Commdrs1.ItemArray = manifestRow.ItemArray;
+                            DataRow commodityRow = shiptable.NewRow();
+                            commodityRow.ItemArray = manifestRow.ItemArray;
 
                             CustomRecord CRC;
                             CRC = (CustomRecord)CommedityShip.recordList[q];
@@ -1070,286 +1070,286 @@ namespace NetsuiteCarrierIntegrator.Classes
                                     {
                                         if (fieldValue != "")
                                         {
-                                            Commdrs1["CommidityCode"] = fieldValue;
+                                            commodityRow["CommidityCode"] = fieldValue;
 
                                         }
                                         else
                                         {
-                                            Commdrs1["CommidityCode"] = "";
+                                            commodityRow["CommidityCode"] = "";
                                         }
                                     }
                                     else if (fieldId == "custrecord_shipment_commoditydescription")
                                     {
                                         if (fieldValue != "")
                                         {
-                                            Commdrs1["CommidityDescription"] = fieldValue;
+                                            commodityRow["CommidityDescription"] = fieldValue;
 
                                         }
                                         else
                                         {
-                                            Commdrs1["CommidityDescription"] = "";
+                                            commodityRow["CommidityDescription"] = "";
                                         }
                                     }
                                     else if (fieldId == "custrecord_shipment_countryofmanufacture")
                                     {
                                         if (fieldValue != "")
                                         {
-                                            Commdrs1["CountryManuFacture"] = fieldValue;
+                                            commodityRow["CountryManuFacture"] = fieldValue;
 
                                         }
                                         else
                                         {
-                                            Commdrs1["CountryManuFacture"] = "";
+                                            commodityRow["CountryManuFacture"] = "";
                                         }
                                     }
                                     else if (fieldId == "custrecord_shipment_unitofmeasure")
                                     {
                                         if (fieldValue != "")
                                         {
-                                            Commdrs1["UnitofMeasure"] = fieldValue;
+                                            commodityRow["UnitofMeasure"] = fieldValue;
 
                                         }
                                         else
                                         {
-                                            Commdrs1["UnitofMeasure"] = "";
+                                            commodityRow["UnitofMeasure"] = "";
                                         }
                                     }
                                     else if (fieldId == "custrecord_shipment_totalcustomsvalue")
                                     {
                                         if (fieldValue != "")
                                         {
-                                            Commdrs1["TotalUnitvalue"] = fieldValue;
+                                            commodityRow["TotalUnitvalue"] = fieldValue;
 
                                         }
                                         else
                                         {
-                                            Commdrs1["TotalUnitvalue"] = "";
+                                            commodityRow["TotalUnitvalue"] = "";
                                         }
                                     }
                                     else if (fieldId == "custrecord_shipment_totalcommodityweight")
                                     {
                                         if (fieldValue != "")
                                         {
-                                            Commdrs1["TotalCommidityWeight"] = fieldValue;
+                                            commodityRow["TotalCommidityWeight"] = fieldValue;
 
                                         }
                                         else
                                         {
-                                            Commdrs1["TotalCommidityWeight"] = "";
+                                            commodityRow["TotalCommidityWeight"] = "";
                                         }
                                     }
                                     else if (fieldId == "custrecord_shipment_qty")
                                     {
                                         if (fieldValue != "")
                                         {
-                                            Commdrs1["ShipmentQty"] = fieldValue;
+                                            commodityRow["ShipmentQty"] = fieldValue;
 
                                         }
                                         else
                                         {
-                                            Commdrs1["ShipmentQty"] = "";
+                                            commodityRow["ShipmentQty"] = "";
                                         }
                                     }
                                     else if (fieldId == "custrecord_shipment_unitvalue")
                                     {
                                         if (fieldValue != "")
                                         {
-                                            Commdrs1["UnitValue"] = fieldValue;
+                                            commodityRow["UnitValue"] = fieldValue;
 
                                         }
                                         else
                                         {
-                                            Commdrs1["UnitValue"] = "";
+                                            commodityRow["UnitValue"] = "";
                                         }
                                     }
                                     else if (fieldId == "custrecord_shipment_harmonizedcode")
                                     {
                                         if (fieldValue != "")
                                         {
-                                            Commdrs1["HarmonizedCode"] = fieldValue;
+                                            commodityRow["HarmonizedCode"] = fieldValue;
 
                                         }
                                         else
                                         {
-                                            Commdrs1["HarmonizedCode"] = "";
+                                            commodityRow["HarmonizedCode"] = "";
                                         }
                                     }
                                     else if (fieldId == "custrecord_shipment_numbers")
                                     {
                                         if (fieldValue != "")
                                         {
-                                            Commdrs1["Shipment_Number"] = fieldValue;
+                                            commodityRow["Shipment_Number"] = fieldValue;
 
                                         }
                                         else
                                         {
-                                            Commdrs1["Shipment_Number"] = "";
+                                            commodityRow["Shipment_Number"] = "";
                                         }
                                     }
                                     else if (fieldId == "custrecord_shipment_exportlicense")
                                     {
                                         if (fieldValue != "")
                                         {
-                                            Commdrs1["Export_License"] = fieldValue;
+                                            commodityRow["Export_License"] = fieldValue;
 
                                         }
                                         else
                                         {
-                                            Commdrs1["Export_License"] = "";
+                                            commodityRow["Export_License"] = "";
                                         }
                                     }
                                     else if (fieldId == "custrecord_shipment_skuupccode")
                                     {
                                         if (fieldValue != "")
                                         {
-                                            Commdrs1["UPCCODE"] = fieldValue;
+                                            commodityRow["UPCCODE"] = fieldValue;
 
                                         }
                                         else
                                         {
-                                            Commdrs1["UPCCODE"] = "";
+                                            commodityRow["UPCCODE"] = "";
                                         }
                                     }
                                     else if (fieldId == "custrecord_shipment_partnumber")
                                     {
                                         if (fieldValue != "")
                                         {
-                                            Commdrs1["PartNumber"] = fieldValue;
+                                            commodityRow["PartNumber"] = fieldValue;
 
                                         }
                                         else
                                         {
-                                            Commdrs1["PartNumber"] = "";
+                                            commodityRow["PartNumber"] = "";
                                         }
                                     }
                                     else if (fieldId == "custrecord_shipment_item")
                                     {
                                         if (fieldValue != "")
                                         {
-                                            Commdrs1["ItemName"] = fieldValue;
+                                            commodityRow["ItemName"] = fieldValue;
 
                                         }
                                         else
                                         {
-                                            Commdrs1["ItemName"] = "";
+                                            commodityRow["ItemName"] = "";
                                         }
                                     }
                                     else if (fieldId == "custrecord_shipment_itemheight")
                                     {
                                         if (fieldValue != "")
                                         {
-                                            Commdrs1["Item_Height"] = fieldValue;
+                                            commodityRow["Item_Height"] = fieldValue;
 
                                         }
                                         else
                                         {
-                                            Commdrs1["Item_Height"] = "";
+                                            commodityRow["Item_Height"] = "";
                                         }
                                     }
                                     else if (fieldId == "custrecord_shipment_itemlength")
                                     {
                                         if (fieldValue != "")
                                         {
-                                            Commdrs1["Item_Length"] = fieldValue;
+                                            commodityRow["Item_Length"] = fieldValue;
 
                                         }
                                         else
                                         {
-                                            Commdrs1["Item_Length"] = "";
+                                            commodityRow["Item_Length"] = "";
                                         }
                                     }
                                     else if (fieldId == "custrecord_shipment_itemwidth")
                                     {
                                         if (fieldValue != "")
                                         {
-                                            Commdrs1["Item_Width"] = fieldValue;
+                                            commodityRow["Item_Width"] = fieldValue;
 
                                         }
                                         else
                                         {
-                                            Commdrs1["Item_Width"] = "";
+                                            commodityRow["Item_Width"] = "";
                                         }
                                     }
                                     else if (fieldId == "custrecord_shipment_itemweight")
                                     {
                                         if (fieldValue != "")
                                         {
-                                            Commdrs1["Item_Weight"] = fieldValue;
+                                            commodityRow["Item_Weight"] = fieldValue;
 
                                         }
                                         else
                                         {
-                                            Commdrs1["Item_Weight"] = "";
+                                            commodityRow["Item_Weight"] = "";
                                         }
                                     }
                                     else if (fieldId == "custrecord_shipment_reference1")
                                     {
                                         if (fieldValue != "")
                                         {
-                                            Commdrs1["Reference1"] = fieldValue;
+                                            commodityRow["Reference1"] = fieldValue;
 
                                         }
                                         else
                                         {
-                                            Commdrs1["Reference1"] = "";
+                                            commodityRow["Reference1"] = "";
                                         }
                                     }
                                     else if (fieldId == "custrecord_shipment_reference2")
                                     {
                                         if (fieldValue != "")
                                         {
-                                            Commdrs1["Reference2"] = fieldValue;
+                                            commodityRow["Reference2"] = fieldValue;
 
                                         }
                                         else
                                         {
-                                            Commdrs1["Reference2"] = "";
+                                            commodityRow["Reference2"] = "";
                                         }
                                     }
                                     else if (fieldId == "custrecord_shipment_reference3")
                                     {
                                         if (fieldValue != "")
                                         {
-                                            Commdrs1["Reference3"] = fieldValue;
+                                            commodityRow["Reference3"] = fieldValue;
 
                                         }
                                         else
                                         {
-                                            Commdrs1["Reference3"] = "";
+                                            commodityRow["Reference3"] = "";
                                         }
                                     }
                                     else if (fieldId == "custrecord_shipment_reference4")
                                     {
                                         if (fieldValue != "")
                                         {
-                                            Commdrs1["Reference4"] = fieldValue;
+                                            commodityRow["Reference4"] = fieldValue;
 
                                         }
                                         else
                                         {
-                                            Commdrs1["Reference4"] = "";
+                                            commodityRow["Reference4"] = "";
                                         }
                                     }
                                     else if (fieldId == "custrecord_shipment_reference5")
                                     {
                                         if (fieldValue != "")
                                         {
-                                            Commdrs1["Reference5"] = fieldValue;
+                                            commodityRow["Reference5"] = fieldValue;
 
                                         }
                                         else
                                         {
-                                            Commdrs1["Reference5"] = "";
+                                            commodityRow["Reference5"] = "";
                                         }
                                     } 
                                 }
                             }
                             // ItemArray copies the values into a new row, so later changes to the
                             // shared source row do not alter rows already added.
-                            shiptable.Rows.Add(Commdrs1.ItemArray);
+                            shiptable.Rows.Add(commodityRow.ItemArray);
 
                             // This new row is reassigned on the next pass, so it is never used.
-                            Commdrs1 = shiptable.NewRow();
+                            commodityRow = shiptable.NewRow();
 
 
                         }
