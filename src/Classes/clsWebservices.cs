@@ -1702,33 +1702,33 @@ namespace NetsuiteCarrierIntegrator.Classes
                     ArrayList commodityList = new ArrayList();
                     for (int j = 0; j < i; j++)
                     {
-                        FedExShipServiceWebReference.Commodity returnComm = new FedExShipServiceWebReference.Commodity();
+                        FedExShipServiceWebReference.Commodity commodity = new FedExShipServiceWebReference.Commodity();
                         string s = Convert.ToString(CustomsITEMSds.Rows[j]["Item_Weight"]);
                         if ((s == null) || (s == ""))
                         {
                             s = "0.1";
                         }
-                        returnComm.NumberOfPieces = "1";
+                        commodity.NumberOfPieces = "1";
                         // Only the first commodity carries the configured description. The others
                         // send "Not Required".
                         if (j == 0)
                         {
-                            returnComm.Description = (ConfigurationManager.AppSettings["EndiciaInternationalDescription"].ToString());
+                            commodity.Description = (ConfigurationManager.AppSettings["EndiciaInternationalDescription"].ToString());
                         }
                         else
                         {
-                            returnComm.Description = "Not Required";
+                            commodity.Description = "Not Required";
                         }
 
-                        returnComm.CountryOfManufacture = CustomsITEMSds.Rows[j]["Ship_Country"].ToString();
-                        returnComm.Weight = new FedExShipServiceWebReference.Weight();
-                        returnComm.Weight.Value = Convert.ToDecimal(s);
-                        returnComm.Weight.Units = FedExShipServiceWebReference.WeightUnits.LB;
-                        returnComm.Quantity = CustomsITEMSds.Rows[j]["ShipmentQty"].ToString();
-                        returnComm.QuantityUnits = "EA";
-                        returnComm.UnitPrice = new FedExShipServiceWebReference.Money();
-                        returnComm.UnitPrice.Amount = Convert.ToDecimal(CustomsITEMSds.Rows[j]["Item_Unitvalue"]);
-                        returnComm.UnitPrice.Currency = "USD";
+                        commodity.CountryOfManufacture = CustomsITEMSds.Rows[j]["Ship_Country"].ToString();
+                        commodity.Weight = new FedExShipServiceWebReference.Weight();
+                        commodity.Weight.Value = Convert.ToDecimal(s);
+                        commodity.Weight.Units = FedExShipServiceWebReference.WeightUnits.LB;
+                        commodity.Quantity = CustomsITEMSds.Rows[j]["ShipmentQty"].ToString();
+                        commodity.QuantityUnits = "EA";
+                        commodity.UnitPrice = new FedExShipServiceWebReference.Money();
+                        commodity.UnitPrice.Amount = Convert.ToDecimal(CustomsITEMSds.Rows[j]["Item_Unitvalue"]);
+                        commodity.UnitPrice.Currency = "USD";
 
                         // CustomsValue is replaced on each pass, so the customs value sent is the
                         // last commodity's unit value, not a total.
@@ -1736,7 +1736,7 @@ namespace NetsuiteCarrierIntegrator.Classes
                         request.RequestedShipment.CustomsClearanceDetail.CustomsValue.Amount = Convert.ToDecimal(CustomsITEMSds.Rows[j]["Item_Unitvalue"]);
                         request.RequestedShipment.CustomsClearanceDetail.CustomsValue.Currency = "USD";
 
-                        commodityList.Add(returnComm);
+                        commodityList.Add(commodity);
                     }
 
                     FedExShipServiceWebReference.Commodity[] commodityArray = commodityList.ToArray(typeof(FedExShipServiceWebReference.Commodity)) as FedExShipServiceWebReference.Commodity[];
@@ -2806,18 +2806,18 @@ namespace NetsuiteCarrierIntegrator.Classes
         /// <returns></returns>
         public DataTable CreateInternationalIparcelShipment(clsShipManf clsShipmanf)
         {
-            DataTable r = new DataTable();
+            DataTable commodityTable = new DataTable();
 
             string strType = string.Empty;
-            r.Columns.Add(new DataColumn("CommidityDescription", typeof(System.String)));
-            r.Columns.Add(new DataColumn("ShipmentQty", typeof(System.String)));
-            r.Columns.Add(new DataColumn("Item_Weight", typeof(System.String)));
-            r.Columns.Add(new DataColumn("Item_HarmonizedCode", typeof(System.String)));
-            r.Columns.Add(new DataColumn("Item_Totalvalue", typeof(System.String)));
-            r.Columns.Add(new DataColumn("Item_Unitvalue", typeof(System.String)));
-            r.Columns.Add(new DataColumn("Ship_Country", typeof(System.String)));
-            r.Columns.Add(new DataColumn("Item_Name", typeof(System.String)));
-            r.Columns.Add(new DataColumn("UPCCODE", typeof(System.String)));
+            commodityTable.Columns.Add(new DataColumn("CommidityDescription", typeof(System.String)));
+            commodityTable.Columns.Add(new DataColumn("ShipmentQty", typeof(System.String)));
+            commodityTable.Columns.Add(new DataColumn("Item_Weight", typeof(System.String)));
+            commodityTable.Columns.Add(new DataColumn("Item_HarmonizedCode", typeof(System.String)));
+            commodityTable.Columns.Add(new DataColumn("Item_Totalvalue", typeof(System.String)));
+            commodityTable.Columns.Add(new DataColumn("Item_Unitvalue", typeof(System.String)));
+            commodityTable.Columns.Add(new DataColumn("Ship_Country", typeof(System.String)));
+            commodityTable.Columns.Add(new DataColumn("Item_Name", typeof(System.String)));
+            commodityTable.Columns.Add(new DataColumn("UPCCODE", typeof(System.String)));
             com.netsuite.webservices.CustomRecordSearch rs = new com.netsuite.webservices.CustomRecordSearch();
             com.netsuite.webservices.CustomRecordSearchAdvanced csr = new com.netsuite.webservices.CustomRecordSearchAdvanced();
             com.netsuite.webservices.CustomRecordSearchBasic crsh = new com.netsuite.webservices.CustomRecordSearchBasic();
@@ -2851,7 +2851,7 @@ namespace NetsuiteCarrierIntegrator.Classes
                 {
                     for (int i = 0; i < res.recordList.Length; i++)
                     {
-                        DataRow row = r.NewRow();
+                        DataRow row = commodityTable.NewRow();
                         com.netsuite.webservices.CustomRecord custRcd = (com.netsuite.webservices.CustomRecord)res.recordList[i];
 
                         for (int j = 0; j < custRcd.customFieldList.Length; j++)
@@ -3002,11 +3002,11 @@ namespace NetsuiteCarrierIntegrator.Classes
                         }
                         // The row's values are copied into a new row. Columns never set stay
                         // DBNull.
-                        r.Rows.Add(row.ItemArray);
+                        commodityTable.Rows.Add(row.ItemArray);
                     }
                 }
             }
-            return r;
+            return commodityTable;
 
         }
 
