@@ -14,7 +14,7 @@ using NetsuiteCarrierIntegrator.Classes;
 using NetsuiteCarrierIntegrator.com.netsuite.webservices;
 using SODownload.Classes;
 
-namespace NetsuiteCarrierintegrator.Classes
+namespace NetsuiteCarrierIntegrator.Classes
 {
     /// <summary>
     /// Reads unprinted label records through the NetSuite web service, writes label CSVs and print
@@ -42,7 +42,7 @@ namespace NetsuiteCarrierintegrator.Classes
          * The function is used to loop through the templates and its associated printers and then create the Commander link and the
          * csv file for every printer and the template file respectively.
          * ***/
-        public void CreateExtLabelType(DataTable eXtlabeldata, DataTable printertable)
+        public void CreateExtLabelType(DataTable extLabelData, DataTable printertable)
         {
             try
             {
@@ -61,7 +61,7 @@ namespace NetsuiteCarrierintegrator.Classes
                 }
 
                 //creating label data file once 
-                CreateheaderCSVFile(eXtlabeldata, strPathToSave + "\\" + "LabelData" + ".csv");
+                CreateheaderCSVFile(extLabelData, strPathToSave + "\\" + "LabelData" + ".csv");
 
 
                 //looping the printer table for printers and labels
@@ -79,19 +79,19 @@ namespace NetsuiteCarrierintegrator.Classes
                         string Textfiletimestamp = i + "_" + AppendTimeStamp(template + ".txt");
 
 
-                        DataView dv = new DataView(eXtlabeldata);
-                        //this is used sort the eXtlabeldata and create the csv in same order. 
+                        DataView dv = new DataView(extLabelData);
+                        //this is used sort the extLabelData and create the csv in same order. 
                         //It is a dataview and needs to be used in toTable to get back in datatable
                         dv.Sort = "Reference1 ASC";
                         //The data view to datatable
-                        eXtlabeldata = dv.ToTable();
+                        extLabelData = dv.ToTable();
 
 
                         // Only rows whose PrinterName and Template both equal this pair go into
                         // this pair's CSV. The values sit inside single quotes, which the
                         // character stripping during reading keeps out of the data.
                         string filter = "[PrinterName]='" + strprinter + "'  AND [Template]='" + template + "'";
-                        DataRow[] foundLabelRows = eXtlabeldata.Select(filter);
+                        DataRow[] foundLabelRows = extLabelData.Select(filter);
 
                         // No files are written for a pair with no matching rows.
                         if (foundLabelRows.Length > 0)
@@ -110,7 +110,7 @@ namespace NetsuiteCarrierintegrator.Classes
                             string commandtext = createCommanderText(LabelName, strprinter, timestamp);
 
                             //This is used the copy the sorted table having the same row order from data view
-                            CreateExtlabelCSVFile(foundLabelRows, strPathToSave + "\\" + "BartenderCsvfile" + "\\" + timestamp, eXtlabeldata);
+                            CreateExtlabelCSVFile(foundLabelRows, strPathToSave + "\\" + "BartenderCsvfile" + "\\" + timestamp, extLabelData);
 
                             //Function creating the text file
                             CreateTextFile(BartenderTextPath + "\\" + Textfiletimestamp, commandtext);
@@ -142,7 +142,7 @@ namespace NetsuiteCarrierintegrator.Classes
             // the timestamped name built in CreateExtLabelType.
             string csvcommand = " /P " + "/D=\"" + strPathToSave + "\\BartenderCsvfile\\" + timestamp + "\"";
 
-            System.Text.StringBuilder builder = new StringBuilder();
+            StringBuilder builder = new StringBuilder();
             string CommanderText = "";
             // Append the name to the string builder. 
             builder.Append(command);
@@ -164,7 +164,7 @@ namespace NetsuiteCarrierintegrator.Classes
         {
             // This file holds only the header row of all label columns. It is overwritten on every
             // run (append is false).
-            StreamWriter sw = new StreamWriter(strFilePath, false, System.Text.Encoding.Default);
+            StreamWriter sw = new StreamWriter(strFilePath, false, Encoding.Default);
             try
             {
 
@@ -199,7 +199,7 @@ namespace NetsuiteCarrierintegrator.Classes
             // 14:05:09.123 the result is "Pallet" followed by the year, month and day, then
             // "_14_05_09_123.csv", all joined with underscores.
             return Path.GetFileNameWithoutExtension(fileName)
-                   + System.DateTime.Now.ToString("yyyy_MM_dd_HH_mm_ss_fff")
+                   + DateTime.Now.ToString("yyyy_MM_dd_HH_mm_ss_fff")
                    + Path.GetExtension(fileName);
 
         }
@@ -215,7 +215,7 @@ namespace NetsuiteCarrierintegrator.Classes
             string command = "%BTW% /AF=" + strPathToSave + "\"" + labelName + " /PRN=\"" + strprinter + "\"";
             string csvcommand = " /P " + "/D=" + strPathToSave + "\"" + "Labeldata.csv";
 
-            System.Text.StringBuilder builder = new StringBuilder();
+            StringBuilder builder = new StringBuilder();
             // Append the name to the string builder. 
             builder.Append(command);
             builder.Append(csvcommand);
@@ -276,7 +276,7 @@ namespace NetsuiteCarrierintegrator.Classes
                     var proxy = new WebProxy(ConfigurationManager.AppSettings["Proxy"], true);
                     proxy.Credentials = new NetworkCredential(ConfigurationManager.AppSettings["ProxyUser"],
                         ConfigurationManager.AppSettings["ProxyPswd"], ConfigurationManager.AppSettings["Proxy"]);
-                    cnw.Proxy = (IWebProxy)proxy;
+                    cnw.Proxy = proxy;
                 }
 
                 // A new cookie container holds the session cookie from login, so later calls on
@@ -332,7 +332,7 @@ namespace NetsuiteCarrierintegrator.Classes
         public void GetExtLabelData(NetSuiteService cnw)
         {
 
-            string strNewString = string.Empty;
+            string fieldTypeName = string.Empty;
             string oldstring = string.Empty;
             string strExtLabel_UpdateInternalID = string.Empty;
             string strRowValues = string.Empty;
@@ -344,65 +344,65 @@ namespace NetsuiteCarrierintegrator.Classes
                 proxy.Credentials = new NetworkCredential(ConfigurationManager.AppSettings["ProxyUser"],
                     ConfigurationManager.AppSettings["ProxyPswd"], "");
             }
-            DataTable dataeXtlabeldata = new DataTable();
-            DataTable dataeXtColumnTable = new DataTable();
-            DataTable dataeXPrintertable = new DataTable();
+            DataTable dataExtLabelData = new DataTable();
+            DataTable dataExtColumnTable = new DataTable();
+            DataTable dataExtPrinterTable = new DataTable();
             try
             {
                 clsLogger.debug("Generate Dynamic ExtLabels");
 
-                dataeXtlabeldata.Columns.Add(new DataColumn("ShipFromAddressee", typeof(System.String)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("ShipFromAddress1", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("ShipFromCity", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("ShipFromState", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("ShipFromZip", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("ShipAddressee", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("ShipAddr1", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("ShipAddr2", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("ShipCity", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("ShipState", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("ShipCountry", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("ShipZip", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("Item", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("ItemDesc", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("ItemQty", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("OrderNumber", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("CODFLAG", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("Reference1", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("Reference2", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("OrderNo", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("Print", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("ShipFromCountry", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("LabelType", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("PrinterName", typeof(string)));
-                dataeXPrintertable.Columns.Add(new DataColumn("PrinterName", typeof(string)));
-                dataeXPrintertable.Columns.Add(new DataColumn("Template", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("LicenseplateNumber", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("ReceivedDate", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("ItemLotNumber", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("ItemPullDate", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("User", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("ItemStatus", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("ShipAttention", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("CustomField1", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("CustomField2", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("CustomField3", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("CustomField4", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("CustomField5", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("CustomField6", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("CustomField7", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("CustomField8", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("CustomField9", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("CustomField10", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("Reference3", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("Reference4", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("Reference5", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("Reference6", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("Reference7", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("Reference8", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("Reference9", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("Reference10", typeof(string)));
-                dataeXtlabeldata.Columns.Add(new DataColumn("Template", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("ShipFromAddressee", typeof(System.String)));
+                dataExtLabelData.Columns.Add(new DataColumn("ShipFromAddress1", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("ShipFromCity", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("ShipFromState", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("ShipFromZip", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("ShipAddressee", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("ShipAddr1", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("ShipAddr2", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("ShipCity", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("ShipState", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("ShipCountry", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("ShipZip", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("Item", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("ItemDesc", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("ItemQty", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("OrderNumber", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("CODFLAG", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("Reference1", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("Reference2", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("OrderNo", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("Print", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("ShipFromCountry", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("LabelType", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("PrinterName", typeof(string)));
+                dataExtPrinterTable.Columns.Add(new DataColumn("PrinterName", typeof(string)));
+                dataExtPrinterTable.Columns.Add(new DataColumn("Template", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("LicenseplateNumber", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("ReceivedDate", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("ItemLotNumber", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("ItemPullDate", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("User", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("ItemStatus", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("ShipAttention", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("CustomField1", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("CustomField2", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("CustomField3", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("CustomField4", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("CustomField5", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("CustomField6", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("CustomField7", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("CustomField8", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("CustomField9", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("CustomField10", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("Reference3", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("Reference4", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("Reference5", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("Reference6", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("Reference7", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("Reference8", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("Reference9", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("Reference10", typeof(string)));
+                dataExtLabelData.Columns.Add(new DataColumn("Template", typeof(string)));
 
             
                 CustomRecordSearch searchcustomRec = new CustomRecordSearch();
@@ -424,11 +424,11 @@ namespace NetsuiteCarrierintegrator.Classes
                 ((SearchBooleanCustomField)basicCustomSearch.customFieldList[0]).searchValue = result;
                 ((SearchBooleanCustomField)basicCustomSearch.customFieldList[0]).searchValueSpecified = true;
 
-                string sitemid = ConfigurationManager.AppSettings["SiteID"];
-                if (sitemid != string.Empty || sitemid != "")
+                string siteid = ConfigurationManager.AppSettings["SiteID"];
+                if (siteid != string.Empty || siteid != "")
                 {
                     ListOrRecordRef listRef = new ListOrRecordRef();
-                    listRef.internalId = sitemid;
+                    listRef.internalId = siteid;
                     basicCustomSearch.customFieldList[1] = new SearchMultiSelectCustomField();
                     ((SearchMultiSelectCustomField)basicCustomSearch.customFieldList[1]).internalId = "custrecord_wmsse_ext_location";
                     ((SearchMultiSelectCustomField)basicCustomSearch.customFieldList[1]).operatorSpecified = true;
@@ -447,8 +447,8 @@ namespace NetsuiteCarrierintegrator.Classes
                     // are requested here.
                     for (int iCount = 0; iCount < response.recordList.Length; iCount++)
                     {
-                        DataRow drExtLabelRow = dataeXtlabeldata.NewRow();
-                        DataRow drPrinterRow = dataeXPrintertable.NewRow();
+                        DataRow drExtLabelRow = dataExtLabelData.NewRow();
+                        DataRow drPrinterRow = dataExtPrinterTable.NewRow();
                         CustomRecord rec = (CustomRecord)response.recordList[iCount];
                         string strexid = rec.internalId.ToString();
                         // The internal ids are collected for every record fetched, including
@@ -459,8 +459,8 @@ namespace NetsuiteCarrierintegrator.Classes
                         {
                             // Only string custom fields are copied. Fields of any other type are
                             // skipped, and their columns stay DBNull.
-                            strNewString = rec.customFieldList[idxCustCount].GetType().Name;
-                            if (strNewString == "StringCustomFieldRef")
+                            fieldTypeName = rec.customFieldList[idxCustCount].GetType().Name;
+                            if (fieldTypeName == "StringCustomFieldRef")
                             {
                                 string fieldid = ((StringCustomFieldRef)rec.customFieldList[idxCustCount]).internalId.ToString();
                                 // Calling ToString on a null value throws. The outer catch then
@@ -1132,18 +1132,18 @@ namespace NetsuiteCarrierintegrator.Classes
                         }
                         // A row is added for every record, even one with no string fields, so the
                         // label table and printer table stay one-to-one.
-                        dataeXtlabeldata.Rows.Add(drExtLabelRow);
-                        dataeXPrintertable.Rows.Add(drPrinterRow);
+                        dataExtLabelData.Rows.Add(drExtLabelRow);
+                        dataExtPrinterTable.Rows.Add(drPrinterRow);
                     }
 
                     }
-                if (dataeXtlabeldata.Rows.Count>0)
+                if (dataExtLabelData.Rows.Count>0)
                 {
                     // ToTable(true) keeps only distinct PrinterName and Template pairs. Ten
                     // records for one printer and one template therefore give a single row, and so
                     // one CSV and one command file rather than ten.
-                    DataTable printertable = dataeXPrintertable.DefaultView.ToTable(true);
-                    CreateExtLabelType(dataeXtlabeldata, printertable);
+                    DataTable printertable = dataExtPrinterTable.DefaultView.ToTable(true);
+                    CreateExtLabelType(dataExtLabelData, printertable);
                 }
                //This function is used to update the ext labels so the check box Print label is true.
                 if (extrecinternalids.Count > 0)
@@ -1164,7 +1164,7 @@ namespace NetsuiteCarrierintegrator.Classes
             {
                 // Setting the local to null does not affect the table already passed on to
                 // CreateExtLabelType.
-                dataeXtlabeldata = null;
+                dataExtLabelData = null;
 
 
             }
@@ -1232,10 +1232,10 @@ namespace NetsuiteCarrierintegrator.Classes
                     #region Start of NS Update
                     CustomFieldRef[] customvalues1 = new CustomFieldRef[1]; 
 
-                    BooleanCustomFieldRef boolFieldpickopt = new BooleanCustomFieldRef();
-                    boolFieldpickopt.value = true;
-                    boolFieldpickopt.internalId = "custrecord_wmsse_label_printoption";
-                    customvalues1[0] = boolFieldpickopt;
+                    BooleanCustomFieldRef printOptionFlag = new BooleanCustomFieldRef();
+                    printOptionFlag.value = true;
+                    printOptionFlag.internalId = "custrecord_wmsse_label_printoption";
+                    customvalues1[0] = printOptionFlag;
 
                     customRecord.customFieldList = customvalues1;
                     // One update call is made per record. Only the print option field is sent, so
@@ -1254,19 +1254,19 @@ namespace NetsuiteCarrierintegrator.Classes
         }
 
         /**This is used to get the values for label in syn of column table. Since the label data may be more than column the syn is important**/
-        public void CreateExtlabelCSVFile(DataRow[] dt, string strFilePath, DataTable dataeXtColumnTable)
+        public void CreateExtlabelCSVFile(DataRow[] dt, string strFilePath, DataTable dataExtColumnTable)
         {
             // This writer uses the StreamWriter default UTF-8 encoding. The header-only
             // LabelData.csv is written with the system ANSI code page (Encoding.Default), so the
             // two files can differ for non-ASCII text.
             StreamWriter sw = new StreamWriter(strFilePath, false);
             // adding the csv headers
-            int iColCount = dataeXtColumnTable.Columns.Count;
+            int iColCount = dataExtColumnTable.Columns.Count;
             for (int i = 0; i < iColCount; i++)
             {
                 // The header is written outside the try, so an exception there escapes to the
                 // caller and leaves the writer unclosed.
-                sw.Write(dataeXtColumnTable.Columns[i]);
+                sw.Write(dataExtColumnTable.Columns[i]);
                 if (i < iColCount - 1)
                 {
                     sw.Write(",");

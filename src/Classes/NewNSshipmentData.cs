@@ -18,7 +18,7 @@ using DataEncryption;
 
 
 
-namespace NetsuiteCarrierintegrator.Classes
+namespace NetsuiteCarrierIntegrator.Classes
 {
     /// <summary>
     /// Pulls unread manifest records from the ERP web service, flattens each into a DataTable row,
@@ -38,7 +38,7 @@ namespace NetsuiteCarrierintegrator.Classes
         {
 
             DataSet ds = new DataSet();
-            DataTable CSV = new DataTable();
+            DataTable containerLpTable = new DataTable();
             DataTable ShipTabel = new DataTable();
             DataTable table = new DataTable();
 
@@ -118,9 +118,9 @@ namespace NetsuiteCarrierintegrator.Classes
                     table.Columns.Add(new DataColumn("Reference4", typeof(string)));
                     table.Columns.Add(new DataColumn("Reference5", typeof(string)));
                     clsLogger.debug("InternationalShipement");
-                    // CSV here is a scratch table that holds only container license plate values
+                    // containerLpTable is a scratch table that holds only container license plate values
                     // from the commodity records. It is not the output file.
-                    CSV.Columns.Add(new DataColumn("Containerlp", typeof(string)));
+                    containerLpTable.Columns.Add(new DataColumn("Containerlp", typeof(string)));
                     CustomRecordSearch CommedityshipRecord = new CustomRecordSearch();
                     CustomRecordSearchBasic CshipCustomRcord = new CustomRecordSearchBasic();
                     RecordRef CRF = new RecordRef();
@@ -155,7 +155,7 @@ namespace NetsuiteCarrierintegrator.Classes
                             clsLogger.debug("Record Count in Customs record" + srch.recordList.Length);
                             for (int q = 0; q < srch.recordList.Length; q++)
                             {
-                                DataRow drs = CSV.NewRow();
+                                DataRow drs = containerLpTable.NewRow();
                                 // A record that lacks the container field counts as an empty one,
                                 // since a null Containerlp cannot be a key below.
                                 drs["Containerlp"] = " ";
@@ -166,19 +166,19 @@ namespace NetsuiteCarrierintegrator.Classes
                                     customfieldtype = CRST.customFieldList[j].GetType().Name;
                                     if (customfieldtype == "StringCustomFieldRef")
                                     {
-                                        String Values = ((StringCustomFieldRef)(CRST.customFieldList[j])).internalId.ToString();
+                                        String commodityFieldId = ((StringCustomFieldRef)(CRST.customFieldList[j])).internalId.ToString();
                                         // Convert.ToString turns a null value into "", as in the
                                         // manifest loop below.
-                                        String Values_1 = Convert.ToString(((StringCustomFieldRef)(CRST.customFieldList[j])).value);
+                                        String commodityFieldValue = Convert.ToString(((StringCustomFieldRef)(CRST.customFieldList[j])).value);
                                         // Commas are removed so this value compares the same way
                                         // as the comma-stripped Package_Reference5 it is matched
                                         // against later.
-                                        Values_1 = Values_1.Replace(",", "");
-                                        if (Values == "custrecord_shipment_containerlp")
+                                        commodityFieldValue = commodityFieldValue.Replace(",", "");
+                                        if (commodityFieldId == "custrecord_shipment_containerlp")
                                         {
-                                            if (Values_1 != "")
+                                            if (commodityFieldValue != "")
                                             {
-                                                drs["Containerlp"] = Values_1;
+                                                drs["Containerlp"] = commodityFieldValue;
                                             }
                                             else
                                             {
@@ -190,14 +190,14 @@ namespace NetsuiteCarrierintegrator.Classes
                                         }
                                     }
                                 }
-                                CSV.Rows.Add(drs);
+                                containerLpTable.Rows.Add(drs);
                             }
                         }
                     }
                     // ToTable(true) removes duplicate rows, so each container value appears once.
                     // That is needed before the next step, because setting a primary key on
                     // duplicate values throws.
-                    ShipTabel = CSV.DefaultView.ToTable(true);
+                    ShipTabel = containerLpTable.DefaultView.ToTable(true);
                     ds.Tables.Add(ShipTabel);
                     DataColumn[] dco =  new DataColumn[1];
                     dco[0] = ds.Tables[0].Columns["Containerlp"];
@@ -222,13 +222,13 @@ namespace NetsuiteCarrierintegrator.Classes
 
                 // Search for Internal Id of over search results
                 ArrayList InternalID = new ArrayList();
-                string defaultvalue = String.Empty;
+                string fieldId = String.Empty;
                 string orderid = String.Empty;
                 string Containerlp = String.Empty;
                 // The search asks only for records whose read flag is false, so records flagged at
                 // the end of a run are not picked up by the next run.
                 bool shipflag = false;
-                SODownload.Classes.clsError objerror = new clsError();
+                clsError objerror = new clsError();
                 // Sets the page size from the PageSize setting. It must run before the search
                 // below, or the search uses the service default.
                 Configure_SearchPreferences();
@@ -292,9 +292,9 @@ namespace NetsuiteCarrierintegrator.Classes
                 ((SearchBooleanCustomField)(csrb.customFieldList[4])).searchValueSpecified = true;
                 cs.basic = csrb;
                 SearchResult result = cnw.search(cs);
-                // col1name holds each string field's cleaned value for one pass through the loop.
+                // fieldValue holds each string field's cleaned value for one pass through the loop.
                 // It is overwritten for every field.
-                String col1name = "", recordTypeName1 = "";
+                String fieldValue = "", fieldTypeName = "";
                 for (int x = 0; x < result.totalPages; x++)
                 {
                     result.pageIndex = result.pageIndex + x;
@@ -321,23 +321,23 @@ namespace NetsuiteCarrierintegrator.Classes
                                 InternalID.Add(InternalValues);
                                 for (int j = 0; j < CRT.customFieldList.Length; j++)
                                 {
-                                    recordTypeName1 = CRT.customFieldList[j].GetType().Name;
-                                    switch (recordTypeName1)
+                                    fieldTypeName = CRT.customFieldList[j].GetType().Name;
+                                    switch (fieldTypeName)
                                     {
                                         case "StringCustomFieldRef":
-                                            defaultvalue = ((StringCustomFieldRef)(CRT.customFieldList[j])).internalId.ToString();
+                                            fieldId = ((StringCustomFieldRef)(CRT.customFieldList[j])).internalId.ToString();
                                             StringBuilder SBLD = new StringBuilder();
                                             // Convert.ToString turns a null value into "", so an
                                             // empty field here does not throw.
-                                            col1name = Convert.ToString(((StringCustomFieldRef)(CRT.customFieldList[j])).value);
-                                            SBLD.Append(col1name);
+                                            fieldValue = Convert.ToString(((StringCustomFieldRef)(CRT.customFieldList[j])).value);
+                                            SBLD.Append(fieldValue);
                                             // Commas are removed so values do not split CSV
                                             // columns. The output writer does no quoting.
                                             SBLD = SBLD.Replace(",", "");
                                             // "@" is kept only in the email field, so notification
                                             // addresses stay valid. It is removed from every other
                                             // field.
-                                            if (defaultvalue != "custrecord_ship_email")
+                                            if (fieldId != "custrecord_ship_email")
                                                 SBLD = SBLD.Replace("@", "");
                                             SBLD = SBLD.Replace("#", "");
                                             SBLD = SBLD.Replace("'", "");
@@ -346,22 +346,22 @@ namespace NetsuiteCarrierintegrator.Classes
                                             SBLD = SBLD.Replace("!", "");
                                             SBLD = SBLD.Replace("%", "");
                                             SBLD = SBLD.Replace("&", "");
-                                            col1name = Convert.ToString(SBLD);
+                                            fieldValue = Convert.ToString(SBLD);
                                             // Trims the value and collapses any run of whitespace
                                             // into one space. For example, "12  Main\tSt " becomes
                                             // "12 Main St".
-                                            col1name = col1name.Trim();
-                                            col1name = System.Text.RegularExpressions.Regex.Replace(col1name, @"\s+", " ");
+                                            fieldValue = fieldValue.Trim();
+                                            fieldValue = System.Text.RegularExpressions.Regex.Replace(fieldValue, @"\s+", " ");
 
-                                            if (defaultvalue == "custrecord_ship_orderno")
+                                            if (fieldId == "custrecord_ship_orderno")
                                             {
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["OrderId"] = Convert.ToString(col1name);
+                                                    dr1["OrderId"] = Convert.ToString(fieldValue);
                                                     // orderid and Containerlp are method-level values,
                                                     // cleared for each record, for the commodity lookup
                                                     // below.
-                                                    orderid = Convert.ToString(col1name);
+                                                    orderid = Convert.ToString(fieldValue);
 
                                                 }
                                                 else
@@ -370,37 +370,37 @@ namespace NetsuiteCarrierintegrator.Classes
                                                 }
 
                                             }
-                                            else if (defaultvalue == "custrecord_ship_servicelevel")
+                                            else if (fieldId == "custrecord_ship_servicelevel")
                                             {
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["ShipmentInformation_ServiceType"] = col1name;
+                                                    dr1["ShipmentInformation_ServiceType"] = fieldValue;
                                                 }
                                                 else
                                                 {
                                                     dr1["ShipmentInformation_ServiceType"] = "";
                                                 }
                                             }
-                                            else if (defaultvalue == "custrecord_ship_paymethod")
+                                            else if (fieldId == "custrecord_ship_paymethod")
                                             {
 
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["ShipmentInformation_BillingOption"] = col1name;
+                                                    dr1["ShipmentInformation_BillingOption"] = fieldValue;
                                                 }
                                                 else
                                                 {
                                                     dr1["ShipmentInformation_BillingOption"] = "";
                                                 }
                                             }
-                                            else if (defaultvalue == "custrecord_ship_email")
+                                            else if (fieldId == "custrecord_ship_email")
                                             {
 
 
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
 
-                                                    dr1["ShipmentInformation_NotificationRecipient1FaxorEmail"] = col1name;
+                                                    dr1["ShipmentInformation_NotificationRecipient1FaxorEmail"] = fieldValue;
 
                                                 }
                                                 else
@@ -409,23 +409,23 @@ namespace NetsuiteCarrierintegrator.Classes
                                                 }
 
                                             }
-                                            else if (defaultvalue == "custrecord_ship_consignee")
+                                            else if (fieldId == "custrecord_ship_consignee")
                                             {
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["ShipTo_CompanyOrName"] = col1name.ToString().Trim();
+                                                    dr1["ShipTo_CompanyOrName"] = fieldValue.ToString().Trim();
                                                 }
                                                 else
                                                 {
                                                     dr1["ShipTo_CompanyOrName"] = "";
                                                 }
                                             }
-                                            else if (defaultvalue == "custrecord_ship_addr1")
+                                            else if (fieldId == "custrecord_ship_addr1")
                                             {
 
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["ShipTo_StreetAddress"] = col1name;
+                                                    dr1["ShipTo_StreetAddress"] = fieldValue;
                                                 }
                                                 else
                                                 {
@@ -433,12 +433,12 @@ namespace NetsuiteCarrierintegrator.Classes
                                                 }
 
                                             }
-                                            else if (defaultvalue == "custrecord_ship_addr2")
+                                            else if (fieldId == "custrecord_ship_addr2")
                                             {
 
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["ShipTo_RoomFloorAddress2"] = col1name;
+                                                    dr1["ShipTo_RoomFloorAddress2"] = fieldValue;
                                                 }
                                                 else
                                                 {
@@ -446,12 +446,12 @@ namespace NetsuiteCarrierintegrator.Classes
                                                 }
 
                                             }
-                                            else if (defaultvalue == "custrecord_ship_city")
+                                            else if (fieldId == "custrecord_ship_city")
                                             {
 
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["ShipTo_City"] = col1name;
+                                                    dr1["ShipTo_City"] = fieldValue;
                                                 }
                                                 else
                                                 {
@@ -459,12 +459,12 @@ namespace NetsuiteCarrierintegrator.Classes
                                                 }
 
                                             }
-                                            else if (defaultvalue == "custrecord_ship_state")
+                                            else if (fieldId == "custrecord_ship_state")
                                             {
 
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["ShipTo_State"] = col1name;
+                                                    dr1["ShipTo_State"] = fieldValue;
                                                 }
                                                 else
                                                 {
@@ -472,36 +472,36 @@ namespace NetsuiteCarrierintegrator.Classes
                                                 }
 
                                             }
-                                            else if (defaultvalue == "custrecord_ship_country")
+                                            else if (fieldId == "custrecord_ship_country")
                                             {
 
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["ShipTo_Country"] = col1name;
+                                                    dr1["ShipTo_Country"] = fieldValue;
                                                 }
                                                 else
                                                 {
                                                     dr1["ShipTo_Country"] = "";
                                                 }
                                             }
-                                            else if (defaultvalue == "custrecord_ship_zip")
+                                            else if (fieldId == "custrecord_ship_zip")
                                             {
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["ShipTo_ZipCode"] = col1name;
+                                                    dr1["ShipTo_ZipCode"] = fieldValue;
                                                 }
                                                 else
                                                 {
                                                     dr1["ShipTo_ZipCode"] = "";
                                                 }
                                             }
-                                            else if (defaultvalue == "custrecord_ship_residential_flag")
+                                            else if (fieldId == "custrecord_ship_residential_flag")
                                             {
 
                                                 // Boolean flags arrive as "T" or something else.
                                                 // Only "T" maps to "Y". Empty or any other value
                                                 // gives "N".
-                                                if (col1name == "T")
+                                                if (fieldValue == "T")
                                                 {
                                                     dr1["ShipTo_ResidentialIndicator"] = "Y";
                                                 }
@@ -510,34 +510,34 @@ namespace NetsuiteCarrierintegrator.Classes
                                                     dr1["ShipTo_ResidentialIndicator"] = "N";
                                                 }
                                             }
-                                            else if (defaultvalue == "custrecord_ship_phone")
+                                            else if (fieldId == "custrecord_ship_phone")
                                             {
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["ShipTo_Telephone"] = col1name;
+                                                    dr1["ShipTo_Telephone"] = fieldValue;
                                                 }
                                                 else
                                                 {
                                                     dr1["ShipTo_Telephone"] = "";
                                                 }
                                             }
-                                            else if (defaultvalue == "custrecord_ship_pkgtype")
+                                            else if (fieldId == "custrecord_ship_pkgtype")
                                             {
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["Package_PackageType"] = col1name;
+                                                    dr1["Package_PackageType"] = fieldValue;
                                                 }
                                                 else
                                                 {
                                                     dr1["Package_PackageType"] = "";
                                                 }
                                             }
-                                            else if (defaultvalue == "custrecord_ship_pkgwght")
+                                            else if (fieldId == "custrecord_ship_pkgwght")
                                             {
 
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["Package_Weight"] = col1name;
+                                                    dr1["Package_Weight"] = fieldValue;
                                                 }
                                                 else
                                                 {
@@ -545,22 +545,22 @@ namespace NetsuiteCarrierintegrator.Classes
                                                 }
 
                                             }
-                                            else if (defaultvalue == "custrecord_ship_ref1")
+                                            else if (fieldId == "custrecord_ship_ref1")
                                             {
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["Package_Reference1"] = col1name;
+                                                    dr1["Package_Reference1"] = fieldValue;
                                                 }
                                                 else
                                                 {
                                                     dr1["Package_Reference1"] = "";
                                                 }
                                             }
-                                            else if (defaultvalue == "custrecord_ship_ref2")
+                                            else if (fieldId == "custrecord_ship_ref2")
                                             {
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["Package_Reference2"] = col1name;
+                                                    dr1["Package_Reference2"] = fieldValue;
 
                                                 }
                                                 else
@@ -568,11 +568,11 @@ namespace NetsuiteCarrierintegrator.Classes
                                                     dr1["Package_Reference2"] = "";
                                                 }
                                             }
-                                            else if (defaultvalue == "custrecord_ship_ref3")
+                                            else if (fieldId == "custrecord_ship_ref3")
                                             {
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["Package_Reference3"] = col1name;
+                                                    dr1["Package_Reference3"] = fieldValue;
 
                                                 }
                                                 else
@@ -580,27 +580,27 @@ namespace NetsuiteCarrierintegrator.Classes
                                                     dr1["Package_Reference3"] = "";
                                                 }
                                             }
-                                            else if (defaultvalue == "custrecord_ship_ref4")
+                                            else if (fieldId == "custrecord_ship_ref4")
                                             {
 
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["Package_Reference4"] = col1name;
+                                                    dr1["Package_Reference4"] = fieldValue;
                                                 }
                                                 else
                                                 {
                                                     dr1["Package_Reference4"] = "";
                                                 }
                                             }
-                                            else if (defaultvalue == "custrecord_ship_ref5")
+                                            else if (fieldId == "custrecord_ship_ref5")
                                             {
                                                 // Package_Reference5 holds the container license
                                                 // plate. It is the key used to find commodity data
                                                 // for the package.
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["Package_Reference5"] = col1name;
-                                                    Containerlp = col1name;
+                                                    dr1["Package_Reference5"] = fieldValue;
+                                                    Containerlp = fieldValue;
 
                                                 }
                                                 else
@@ -609,11 +609,11 @@ namespace NetsuiteCarrierintegrator.Classes
                                                     Containerlp = "";
                                                 }
                                             }
-                                            else if (defaultvalue == "custrecordship_dvflag")
+                                            else if (fieldId == "custrecordship_dvflag")
                                             {
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["Package_DeclaredValueOption"] = col1name;
+                                                    dr1["Package_DeclaredValueOption"] = fieldValue;
 
                                                 }
                                                 else
@@ -622,11 +622,11 @@ namespace NetsuiteCarrierintegrator.Classes
 
                                                 }
                                             }
-                                            else if (defaultvalue == "custrecord_ship_value")
+                                            else if (fieldId == "custrecord_ship_value")
                                             {
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["Package_DeclaredValueAmount"] = col1name;
+                                                    dr1["Package_DeclaredValueAmount"] = fieldValue;
 
                                                 }
                                                 else
@@ -635,22 +635,22 @@ namespace NetsuiteCarrierintegrator.Classes
 
                                                 }
                                             }
-                                            else if (defaultvalue == "custrecord_ship_width")
+                                            else if (fieldId == "custrecord_ship_width")
                                             {
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["Width"] = col1name;
+                                                    dr1["Width"] = fieldValue;
                                                 }
                                                 else
                                                 {
                                                     dr1["Width"] = "";
                                                 }
                                             }
-                                            else if (defaultvalue == "custrecord_ship_length")
+                                            else if (fieldId == "custrecord_ship_length")
                                             {
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["Length"] = col1name;
+                                                    dr1["Length"] = fieldValue;
                                                 }
                                                 else
                                                 {
@@ -659,11 +659,11 @@ namespace NetsuiteCarrierintegrator.Classes
 
 
                                             }
-                                            else if (defaultvalue == "custrecord_ship_height")
+                                            else if (fieldId == "custrecord_ship_height")
                                             {
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["Height"] = col1name;
+                                                    dr1["Height"] = fieldValue;
                                                 }
                                                 else
                                                 {
@@ -671,9 +671,9 @@ namespace NetsuiteCarrierintegrator.Classes
                                                 }
 
                                             }
-                                            else if (defaultvalue == "custrecord_ship_satflag")
+                                            else if (fieldId == "custrecord_ship_satflag")
                                             {
-                                                if (col1name == "T")
+                                                if (fieldValue == "T")
                                                 {
                                                     dr1["Saturday_Delivery"] = "Y";
                                                 }
@@ -683,9 +683,9 @@ namespace NetsuiteCarrierintegrator.Classes
                                                 }
 
                                             }
-                                            else if (defaultvalue == "custrecord_ship_codflag")
+                                            else if (fieldId == "custrecord_ship_codflag")
                                             {
-                                                if (col1name == "T")
+                                                if (fieldValue == "T")
                                                 {
 
                                                     dr1["COD"] = "Y";
@@ -696,9 +696,9 @@ namespace NetsuiteCarrierintegrator.Classes
                                                 }
 
                                             }
-                                            else if (defaultvalue == "custrecord_ship_signature_req")
+                                            else if (fieldId == "custrecord_ship_signature_req")
                                             {
-                                                if (col1name == "T")
+                                                if (fieldValue == "T")
                                                 {
 
                                                     dr1["Sign_Required"] = "Y";
@@ -709,12 +709,12 @@ namespace NetsuiteCarrierintegrator.Classes
                                                 }
 
                                             }
-                                            else if (defaultvalue == "custrecord_ship_codamount")
+                                            else if (fieldId == "custrecord_ship_codamount")
                                             {
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
 
-                                                    dr1["COD_Amount"] = col1name;
+                                                    dr1["COD_Amount"] = fieldValue;
                                                 }
                                                 else
                                                 {
@@ -722,11 +722,11 @@ namespace NetsuiteCarrierintegrator.Classes
                                                 }
 
                                             }
-                                            else if (defaultvalue == "custrecord_ship_account")
+                                            else if (fieldId == "custrecord_ship_account")
                                             {
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["Ship_Account"] = col1name;
+                                                    dr1["Ship_Account"] = fieldValue;
                                                 }
                                                 else
                                                 {
@@ -734,113 +734,113 @@ namespace NetsuiteCarrierintegrator.Classes
                                                 }
 
                                             }
-                                            else if (defaultvalue == "custrecord_ship_contactname")
+                                            else if (fieldId == "custrecord_ship_contactname")
                                             {
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["ShipTo_ContactName"] = col1name;
+                                                    dr1["ShipTo_ContactName"] = fieldValue;
                                                 }
                                                 else
                                                 {
                                                     dr1["ShipTo_ContactName"] = "";
                                                 }
                                             }
-                                            else if (defaultvalue == "custrecord_ship_from_addr1")
+                                            else if (fieldId == "custrecord_ship_from_addr1")
                                             {
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["ShipFrom_addr1"] = col1name;
+                                                    dr1["ShipFrom_addr1"] = fieldValue;
                                                 }
                                                 else
                                                 {
                                                     dr1["ShipFrom_addr1"] = "";
                                                 }
                                             }
-                                            else if (defaultvalue == "custrecord_ship_from_addr2")
+                                            else if (fieldId == "custrecord_ship_from_addr2")
                                             {
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["ShipFrom_addr2"] = col1name;
+                                                    dr1["ShipFrom_addr2"] = fieldValue;
                                                 }
                                                 else
                                                 {
                                                     dr1["ShipFrom_addr2"] = "";
                                                 }
                                             }
-                                            else if (defaultvalue == "custrecord_ship_from_zip")
+                                            else if (fieldId == "custrecord_ship_from_zip")
                                             {
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["ShipFrom_ZipCode"] = col1name;
+                                                    dr1["ShipFrom_ZipCode"] = fieldValue;
                                                 }
                                                 else
                                                 {
                                                     dr1["ShipFrom_ZipCode"] = "";
                                                 }
                                             }
-                                            else if (defaultvalue == "custrecord_ship_from_state")
+                                            else if (fieldId == "custrecord_ship_from_state")
                                             {
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["ShipFrom_State"] = col1name;
+                                                    dr1["ShipFrom_State"] = fieldValue;
                                                 }
                                                 else
                                                 {
                                                     dr1["ShipFrom_State"] = "";
                                                 }
                                             }
-                                            else if (defaultvalue == "custrecord_ship_from_city")
+                                            else if (fieldId == "custrecord_ship_from_city")
                                             {
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["ShipFrom_City"] = col1name;
+                                                    dr1["ShipFrom_City"] = fieldValue;
                                                 }
                                                 else
                                                 {
                                                     dr1["ShipFrom_City"] = "";
                                                 }
                                             }
-                                            else if (defaultvalue == "custrecord_ship_from_phone")
+                                            else if (fieldId == "custrecord_ship_from_phone")
                                             {
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["ShipFrom_Telephone"] = col1name;
+                                                    dr1["ShipFrom_Telephone"] = fieldValue;
                                                 }
                                                 else
                                                 {
                                                     dr1["ShipFrom_Telephone"] = "";
                                                 }
                                             }
-                                            else if (defaultvalue == "custrecord_ship_custom1")
+                                            else if (fieldId == "custrecord_ship_custom1")
                                             {
 
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["custom1"] = col1name;
+                                                    dr1["custom1"] = fieldValue;
                                                 }
                                                 else
                                                 {
                                                     dr1["custom1"] = "";
                                                 }
                                             }
-                                            else if (defaultvalue == "custrecord_ship_custom2")
+                                            else if (fieldId == "custrecord_ship_custom2")
                                             {
 
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["custom2"] = col1name;
+                                                    dr1["custom2"] = fieldValue;
                                                 }
                                                 else
                                                 {
                                                     dr1["custom2"] = "";
                                                 }
                                             }
-                                            else if (defaultvalue == "custrecord_ship_custom3")
+                                            else if (fieldId == "custrecord_ship_custom3")
                                             {
 
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["custom3"] = col1name;
+                                                    dr1["custom3"] = fieldValue;
                                                 }
                                                 else
                                                 {
@@ -848,12 +848,12 @@ namespace NetsuiteCarrierintegrator.Classes
                                                     dr1["custom3"] = "";
                                                 }
                                             }
-                                            else if (defaultvalue == "custrecord_ship_custom4")
+                                            else if (fieldId == "custrecord_ship_custom4")
                                             {
 
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["custom4"] = col1name;
+                                                    dr1["custom4"] = fieldValue;
                                                 }
                                                 else
                                                 {
@@ -861,11 +861,11 @@ namespace NetsuiteCarrierintegrator.Classes
                                                     dr1["custom4"] = "";
                                                 }
                                             }
-                                            else if (defaultvalue == "custrecord_ship_act_carrier")
+                                            else if (fieldId == "custrecord_ship_act_carrier")
                                             {
-                                                if (col1name != "")
+                                                if (fieldValue != "")
                                                 {
-                                                    dr1["ActualCarrier"] = col1name;
+                                                    dr1["ActualCarrier"] = fieldValue;
                                                 }
                                                 else
                                                 {
@@ -879,46 +879,46 @@ namespace NetsuiteCarrierintegrator.Classes
                                         // and these values are not cleaned.
                                         case "DoubleCustomFieldRef":
                                             {
-                                                var values = ((DoubleCustomFieldRef)(CRT.customFieldList[j])).internalId.ToString();
-                                                var TempValue = Convert.ToString(((DoubleCustomFieldRef)(CRT.customFieldList[j])).value);
-                                                if (values == "custrecord_ship_width")
+                                                var doubleFieldId = ((DoubleCustomFieldRef)(CRT.customFieldList[j])).internalId.ToString();
+                                                var doubleFieldValue = Convert.ToString(((DoubleCustomFieldRef)(CRT.customFieldList[j])).value);
+                                                if (doubleFieldId == "custrecord_ship_width")
                                                 {
-                                                    if (TempValue != "")
+                                                    if (doubleFieldValue != "")
                                                     {
-                                                        dr1["Width"] = TempValue;
+                                                        dr1["Width"] = doubleFieldValue;
                                                     }
                                                     else
                                                     {
                                                         dr1["Width"] = "";
                                                     }
                                                 }
-                                                else if (values == "custrecord_ship_length")
+                                                else if (doubleFieldId == "custrecord_ship_length")
                                                 {
-                                                    if (TempValue != "")
+                                                    if (doubleFieldValue != "")
                                                     {
-                                                        dr1["Length"] = TempValue;
+                                                        dr1["Length"] = doubleFieldValue;
                                                     }
                                                     else
                                                     {
                                                         dr1["Length"] = "";
                                                     }
                                                 }
-                                                else if (values == "custrecord_ship_height")
+                                                else if (doubleFieldId == "custrecord_ship_height")
                                                 {
-                                                    if (TempValue != "")
+                                                    if (doubleFieldValue != "")
                                                     {
-                                                        dr1["Height"] = TempValue;
+                                                        dr1["Height"] = doubleFieldValue;
                                                     }
                                                     else
                                                     {
                                                         dr1["Height"] = "";
                                                     }
                                                 }
-                                                else if (values == "custrecord_ship_pkgwght")
+                                                else if (doubleFieldId == "custrecord_ship_pkgwght")
                                                 {
-                                                    if (TempValue != "")
+                                                    if (doubleFieldValue != "")
                                                     {
-                                                        dr1["Package_Weight"] = TempValue;
+                                                        dr1["Package_Weight"] = doubleFieldValue;
                                                     }
                                                     else
                                                     {
@@ -985,7 +985,7 @@ namespace NetsuiteCarrierintegrator.Classes
                     }
                 }
                 //Update ReadFlag to Custom Field
-                UpdateLabelPrintFlagByID(InternalID);
+                UpdateReadFlagByID(InternalID);
                 return;
             }
             catch (Exception ex)
@@ -999,7 +999,7 @@ namespace NetsuiteCarrierintegrator.Classes
             {
                 ds = null;
                 ShipTabel = null;
-                CSV = null;
+                containerLpTable = null;
                 table = null;
                 // Logout runs on both success and failure. Its own errors are only logged.
                 logout();
@@ -1012,7 +1012,7 @@ namespace NetsuiteCarrierintegrator.Classes
         /// commodity fields. Errors are logged, and rows added before the error are kept. When no
         /// row is added, the manifest row is added as it is.
         /// </summary>
-        public DataTable CreateInternationalshipment(DataTable shiptable, DataRow dr11, String orderno, String containerlp)
+        public DataTable CreateInternationalshipment(DataTable shiptable, DataRow manifestRow, String orderno, String containerlp)
         {
             int rowsBefore = shiptable.Rows.Count;
             try
@@ -1046,10 +1046,10 @@ namespace NetsuiteCarrierintegrator.Classes
                     {
                         for (int q = 0; q < CommedityShip.recordList.Length; q++)
                         {
-                            // Commdrs1 starts as a copy of the manifest row on every pass, so a
+                            // commodityRow starts as a copy of the manifest row on every pass, so a
                             // commodity field a record lacks does not keep an earlier record's value.
-                            DataRow Commdrs1 = shiptable.NewRow();
-                            Commdrs1.ItemArray = dr11.ItemArray;
+                            DataRow commodityRow = shiptable.NewRow();
+                            commodityRow.ItemArray = manifestRow.ItemArray;
 
                             CustomRecord CRC;
                             CRC = (CustomRecord)CommedityShip.recordList[q];
@@ -1058,298 +1058,298 @@ namespace NetsuiteCarrierintegrator.Classes
                                 customFieldtype = CRC.customFieldList[j].GetType().Name;
                                 if (customFieldtype == "StringCustomFieldRef")
                                 {
-                                    String Commvalues = ((StringCustomFieldRef)(CRC.customFieldList[j])).internalId.ToString();
-                                    String Commvalues_1 = Convert.ToString(((StringCustomFieldRef)(CRC.customFieldList[j])).value);
+                                    String fieldId = ((StringCustomFieldRef)(CRC.customFieldList[j])).internalId.ToString();
+                                    String rawValue = Convert.ToString(((StringCustomFieldRef)(CRC.customFieldList[j])).value);
                                     StringBuilder SBLD = new StringBuilder();
-                                    SBLD.Append(Commvalues_1);
+                                    SBLD.Append(rawValue);
                                     // Removes hyphens, double quotes and commas from every
                                     // commodity value. For example, "Cotton-blend, \"XL\"" becomes
                                     // "Cottonblend XL".
-                                    String VFdescp = Convert.ToString(SBLD.Replace("-", "").Replace("\"", "").Replace(",", "")).Trim();
-                                    if (Commvalues == "custrecord_shipment_commoditycode")
+                                    String fieldValue = Convert.ToString(SBLD.Replace("-", "").Replace("\"", "").Replace(",", "")).Trim();
+                                    if (fieldId == "custrecord_shipment_commoditycode")
                                     {
-                                        if (VFdescp != "")
+                                        if (fieldValue != "")
                                         {
-                                            Commdrs1["CommidityCode"] = VFdescp;
+                                            commodityRow["CommidityCode"] = fieldValue;
 
                                         }
                                         else
                                         {
-                                            Commdrs1["CommidityCode"] = "";
+                                            commodityRow["CommidityCode"] = "";
                                         }
                                     }
-                                    else if (Commvalues == "custrecord_shipment_commoditydescription")
+                                    else if (fieldId == "custrecord_shipment_commoditydescription")
                                     {
-                                        if (VFdescp != "")
+                                        if (fieldValue != "")
                                         {
-                                            Commdrs1["CommidityDescription"] = VFdescp;
+                                            commodityRow["CommidityDescription"] = fieldValue;
 
                                         }
                                         else
                                         {
-                                            Commdrs1["CommidityDescription"] = "";
+                                            commodityRow["CommidityDescription"] = "";
                                         }
                                     }
-                                    else if (Commvalues == "custrecord_shipment_countryofmanufacture")
+                                    else if (fieldId == "custrecord_shipment_countryofmanufacture")
                                     {
-                                        if (VFdescp != "")
+                                        if (fieldValue != "")
                                         {
-                                            Commdrs1["CountryManuFacture"] = VFdescp;
+                                            commodityRow["CountryManuFacture"] = fieldValue;
 
                                         }
                                         else
                                         {
-                                            Commdrs1["CountryManuFacture"] = "";
+                                            commodityRow["CountryManuFacture"] = "";
                                         }
                                     }
-                                    else if (Commvalues == "custrecord_shipment_unitofmeasure")
+                                    else if (fieldId == "custrecord_shipment_unitofmeasure")
                                     {
-                                        if (VFdescp != "")
+                                        if (fieldValue != "")
                                         {
-                                            Commdrs1["UnitofMeasure"] = VFdescp;
+                                            commodityRow["UnitofMeasure"] = fieldValue;
 
                                         }
                                         else
                                         {
-                                            Commdrs1["UnitofMeasure"] = "";
+                                            commodityRow["UnitofMeasure"] = "";
                                         }
                                     }
-                                    else if (Commvalues == "custrecord_shipment_totalcustomsvalue")
+                                    else if (fieldId == "custrecord_shipment_totalcustomsvalue")
                                     {
-                                        if (VFdescp != "")
+                                        if (fieldValue != "")
                                         {
-                                            Commdrs1["TotalUnitvalue"] = VFdescp;
+                                            commodityRow["TotalUnitvalue"] = fieldValue;
 
                                         }
                                         else
                                         {
-                                            Commdrs1["TotalUnitvalue"] = "";
+                                            commodityRow["TotalUnitvalue"] = "";
                                         }
                                     }
-                                    else if (Commvalues == "custrecord_shipment_totalcommodityweight")
+                                    else if (fieldId == "custrecord_shipment_totalcommodityweight")
                                     {
-                                        if (VFdescp != "")
+                                        if (fieldValue != "")
                                         {
-                                            Commdrs1["TotalCommidityWeight"] = VFdescp;
+                                            commodityRow["TotalCommidityWeight"] = fieldValue;
 
                                         }
                                         else
                                         {
-                                            Commdrs1["TotalCommidityWeight"] = "";
+                                            commodityRow["TotalCommidityWeight"] = "";
                                         }
                                     }
-                                    else if (Commvalues == "custrecord_shipment_qty")
+                                    else if (fieldId == "custrecord_shipment_qty")
                                     {
-                                        if (VFdescp != "")
+                                        if (fieldValue != "")
                                         {
-                                            Commdrs1["ShipmentQty"] = VFdescp;
+                                            commodityRow["ShipmentQty"] = fieldValue;
 
                                         }
                                         else
                                         {
-                                            Commdrs1["ShipmentQty"] = "";
+                                            commodityRow["ShipmentQty"] = "";
                                         }
                                     }
-                                    else if (Commvalues == "custrecord_shipment_unitvalue")
+                                    else if (fieldId == "custrecord_shipment_unitvalue")
                                     {
-                                        if (VFdescp != "")
+                                        if (fieldValue != "")
                                         {
-                                            Commdrs1["UnitValue"] = VFdescp;
+                                            commodityRow["UnitValue"] = fieldValue;
 
                                         }
                                         else
                                         {
-                                            Commdrs1["UnitValue"] = "";
+                                            commodityRow["UnitValue"] = "";
                                         }
                                     }
-                                    else if (Commvalues == "custrecord_shipment_harmonizedcode")
+                                    else if (fieldId == "custrecord_shipment_harmonizedcode")
                                     {
-                                        if (VFdescp != "")
+                                        if (fieldValue != "")
                                         {
-                                            Commdrs1["HarmonizedCode"] = VFdescp;
+                                            commodityRow["HarmonizedCode"] = fieldValue;
 
                                         }
                                         else
                                         {
-                                            Commdrs1["HarmonizedCode"] = "";
+                                            commodityRow["HarmonizedCode"] = "";
                                         }
                                     }
-                                    else if (Commvalues == "custrecord_shipment_numbers")
+                                    else if (fieldId == "custrecord_shipment_numbers")
                                     {
-                                        if (VFdescp != "")
+                                        if (fieldValue != "")
                                         {
-                                            Commdrs1["Shipment_Number"] = VFdescp;
+                                            commodityRow["Shipment_Number"] = fieldValue;
 
                                         }
                                         else
                                         {
-                                            Commdrs1["Shipment_Number"] = "";
+                                            commodityRow["Shipment_Number"] = "";
                                         }
                                     }
-                                    else if (Commvalues == "custrecord_shipment_exportlicense")
+                                    else if (fieldId == "custrecord_shipment_exportlicense")
                                     {
-                                        if (VFdescp != "")
+                                        if (fieldValue != "")
                                         {
-                                            Commdrs1["Export_License"] = VFdescp;
+                                            commodityRow["Export_License"] = fieldValue;
 
                                         }
                                         else
                                         {
-                                            Commdrs1["Export_License"] = "";
+                                            commodityRow["Export_License"] = "";
                                         }
                                     }
-                                    else if (Commvalues == "custrecord_shipment_skuupccode")
+                                    else if (fieldId == "custrecord_shipment_skuupccode")
                                     {
-                                        if (VFdescp != "")
+                                        if (fieldValue != "")
                                         {
-                                            Commdrs1["UPCCODE"] = VFdescp;
+                                            commodityRow["UPCCODE"] = fieldValue;
 
                                         }
                                         else
                                         {
-                                            Commdrs1["UPCCODE"] = "";
+                                            commodityRow["UPCCODE"] = "";
                                         }
                                     }
-                                    else if (Commvalues == "custrecord_shipment_partnumber")
+                                    else if (fieldId == "custrecord_shipment_partnumber")
                                     {
-                                        if (VFdescp != "")
+                                        if (fieldValue != "")
                                         {
-                                            Commdrs1["PartNumber"] = VFdescp;
+                                            commodityRow["PartNumber"] = fieldValue;
 
                                         }
                                         else
                                         {
-                                            Commdrs1["PartNumber"] = "";
+                                            commodityRow["PartNumber"] = "";
                                         }
                                     }
-                                    else if (Commvalues == "custrecord_shipment_item")
+                                    else if (fieldId == "custrecord_shipment_item")
                                     {
-                                        if (VFdescp != "")
+                                        if (fieldValue != "")
                                         {
-                                            Commdrs1["ItemName"] = VFdescp;
+                                            commodityRow["ItemName"] = fieldValue;
 
                                         }
                                         else
                                         {
-                                            Commdrs1["ItemName"] = "";
+                                            commodityRow["ItemName"] = "";
                                         }
                                     }
-                                    else if (Commvalues == "custrecord_shipment_itemheight")
+                                    else if (fieldId == "custrecord_shipment_itemheight")
                                     {
-                                        if (VFdescp != "")
+                                        if (fieldValue != "")
                                         {
-                                            Commdrs1["Item_Height"] = VFdescp;
+                                            commodityRow["Item_Height"] = fieldValue;
 
                                         }
                                         else
                                         {
-                                            Commdrs1["Item_Height"] = "";
+                                            commodityRow["Item_Height"] = "";
                                         }
                                     }
-                                    else if (Commvalues == "custrecord_shipment_itemlength")
+                                    else if (fieldId == "custrecord_shipment_itemlength")
                                     {
-                                        if (VFdescp != "")
+                                        if (fieldValue != "")
                                         {
-                                            Commdrs1["Item_Length"] = VFdescp;
+                                            commodityRow["Item_Length"] = fieldValue;
 
                                         }
                                         else
                                         {
-                                            Commdrs1["Item_Length"] = "";
+                                            commodityRow["Item_Length"] = "";
                                         }
                                     }
-                                    else if (Commvalues == "custrecord_shipment_itemwidth")
+                                    else if (fieldId == "custrecord_shipment_itemwidth")
                                     {
-                                        if (VFdescp != "")
+                                        if (fieldValue != "")
                                         {
-                                            Commdrs1["Item_Width"] = VFdescp;
+                                            commodityRow["Item_Width"] = fieldValue;
 
                                         }
                                         else
                                         {
-                                            Commdrs1["Item_Width"] = "";
+                                            commodityRow["Item_Width"] = "";
                                         }
                                     }
-                                    else if (Commvalues == "custrecord_shipment_itemweight")
+                                    else if (fieldId == "custrecord_shipment_itemweight")
                                     {
-                                        if (VFdescp != "")
+                                        if (fieldValue != "")
                                         {
-                                            Commdrs1["Item_Weight"] = VFdescp;
+                                            commodityRow["Item_Weight"] = fieldValue;
 
                                         }
                                         else
                                         {
-                                            Commdrs1["Item_Weight"] = "";
+                                            commodityRow["Item_Weight"] = "";
                                         }
                                     }
-                                    else if (Commvalues == "custrecord_shipment_reference1")
+                                    else if (fieldId == "custrecord_shipment_reference1")
                                     {
-                                        if (VFdescp != "")
+                                        if (fieldValue != "")
                                         {
-                                            Commdrs1["Reference1"] = VFdescp;
+                                            commodityRow["Reference1"] = fieldValue;
 
                                         }
                                         else
                                         {
-                                            Commdrs1["Reference1"] = "";
+                                            commodityRow["Reference1"] = "";
                                         }
                                     }
-                                    else if (Commvalues == "custrecord_shipment_reference2")
+                                    else if (fieldId == "custrecord_shipment_reference2")
                                     {
-                                        if (VFdescp != "")
+                                        if (fieldValue != "")
                                         {
-                                            Commdrs1["Reference2"] = VFdescp;
+                                            commodityRow["Reference2"] = fieldValue;
 
                                         }
                                         else
                                         {
-                                            Commdrs1["Reference2"] = "";
+                                            commodityRow["Reference2"] = "";
                                         }
                                     }
-                                    else if (Commvalues == "custrecord_shipment_reference3")
+                                    else if (fieldId == "custrecord_shipment_reference3")
                                     {
-                                        if (VFdescp != "")
+                                        if (fieldValue != "")
                                         {
-                                            Commdrs1["Reference3"] = VFdescp;
+                                            commodityRow["Reference3"] = fieldValue;
 
                                         }
                                         else
                                         {
-                                            Commdrs1["Reference3"] = "";
+                                            commodityRow["Reference3"] = "";
                                         }
                                     }
-                                    else if (Commvalues == "custrecord_shipment_reference4")
+                                    else if (fieldId == "custrecord_shipment_reference4")
                                     {
-                                        if (VFdescp != "")
+                                        if (fieldValue != "")
                                         {
-                                            Commdrs1["Reference4"] = VFdescp;
+                                            commodityRow["Reference4"] = fieldValue;
 
                                         }
                                         else
                                         {
-                                            Commdrs1["Reference4"] = "";
+                                            commodityRow["Reference4"] = "";
                                         }
                                     }
-                                    else if (Commvalues == "custrecord_shipment_reference5")
+                                    else if (fieldId == "custrecord_shipment_reference5")
                                     {
-                                        if (VFdescp != "")
+                                        if (fieldValue != "")
                                         {
-                                            Commdrs1["Reference5"] = VFdescp;
+                                            commodityRow["Reference5"] = fieldValue;
 
                                         }
                                         else
                                         {
-                                            Commdrs1["Reference5"] = "";
+                                            commodityRow["Reference5"] = "";
                                         }
                                     } 
                                 }
                             }
                             // ItemArray copies the values into a new row, so later changes to the
                             // shared source row do not alter rows already added.
-                            shiptable.Rows.Add(Commdrs1.ItemArray);
+                            shiptable.Rows.Add(commodityRow.ItemArray);
 
                             // This new row is reassigned on the next pass, so it is never used.
-                            Commdrs1 = shiptable.NewRow();
+                            commodityRow = shiptable.NewRow();
 
 
                         }
@@ -1365,7 +1365,7 @@ namespace NetsuiteCarrierintegrator.Classes
             // No commodity line, because none matches or the search failed: the manifest row still
             // goes out, since the caller flags its record read.
             if (shiptable.Rows.Count == rowsBefore)
-                shiptable.Rows.Add(dr11);
+                shiptable.Rows.Add(manifestRow);
             return shiptable;
         }
 
@@ -1565,10 +1565,10 @@ namespace NetsuiteCarrierintegrator.Classes
         /// record. The update result is not checked, so a record that fails to update is picked up
         /// again next run.
         /// </summary>
-        public void UpdateLabelPrintFlagByID(ArrayList InternalID)
+        public void UpdateReadFlagByID(ArrayList InternalID)
         {
             clsLogger.debug("Updatationtimestart : " + DateTime.Now.ToShortTimeString());
-            SODownload.Classes.clsError objerror = new clsError();
+            clsError objerror = new clsError();
             for (int t = 0; t < InternalID.Count; t++)
             {
                 CustomRecord crst = new CustomRecord();

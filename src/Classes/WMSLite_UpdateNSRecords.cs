@@ -25,19 +25,19 @@ namespace NetsuiteCarrierIntegrator.Classes
             CustomRecordSearchBasic basicCustomRecord = new CustomRecordSearchBasic();
             CustomRecordSearchRow CustomRecordSearchRow = new CustomRecordSearchRow();
             CustomRecordSearchRowBasic CustomRecordSearchRowBasic = new CustomRecordSearchRowBasic();
-            RecordRef ShipmanifestReCord = new RecordRef();
+            RecordRef shipManifestRecordType = new RecordRef();
             // The record type here is bin while the update below uses customRecord; the search
             // type is decided by the internal ID taken from configuration.
-            ShipmanifestReCord.type = RecordType.bin;
-            ShipmanifestReCord.typeSpecified = true;
-            ShipmanifestReCord.internalId = ConfigurationManager.AppSettings["InternalId"];
-            ShipmanifestReCord.externalId = "customrecord_wmsse_ship_manifest";
-            ShipmanifestReCord.name = "Ship Manifest";
-            basicCustomRecord.recType = ShipmanifestReCord;
+            shipManifestRecordType.type = RecordType.bin;
+            shipManifestRecordType.typeSpecified = true;
+            shipManifestRecordType.internalId = ConfigurationManager.AppSettings["InternalId"];
+            shipManifestRecordType.externalId = "customrecord_wmsse_ship_manifest";
+            shipManifestRecordType.name = "Ship Manifest";
+            basicCustomRecord.recType = shipManifestRecordType;
             // Filter slot 0 is set only when KeyField is CONTLP or ORDER; with any other value it
             // stays null next to the void filter.
             basicCustomRecord.customFieldList = new SearchStringCustomField[2];
-            if (System.Configuration.ConfigurationManager.AppSettings["KeyField"] == "CONTLP")
+            if (ConfigurationManager.AppSettings["KeyField"] == "CONTLP")
             {
                 basicCustomRecord.customFieldList[0] = new SearchStringCustomField();
                 ((SearchStringCustomField)(basicCustomRecord.customFieldList[0])).internalId = "custrecord_wmsse_ship_contlp";
@@ -45,7 +45,7 @@ namespace NetsuiteCarrierIntegrator.Classes
                 ((SearchStringCustomField)(basicCustomRecord.customFieldList[0])).@operator = SearchStringFieldOperator.@is;
                 ((SearchStringCustomField)(basicCustomRecord.customFieldList[0])).searchValue = strCntLP;
             }
-            else if (System.Configuration.ConfigurationManager.AppSettings["KeyField"] == "ORDER")
+            else if (ConfigurationManager.AppSettings["KeyField"] == "ORDER")
             {
                 basicCustomRecord.customFieldList[0] = new SearchStringCustomField();
                 ((SearchStringCustomField)(basicCustomRecord.customFieldList[0])).internalId = "custrecord_wmsse_ship_orderno";
@@ -79,15 +79,15 @@ namespace NetsuiteCarrierIntegrator.Classes
             {
                 CustomRecord ShipmanifestCustomRecord = (CustomRecord)(NSWMSShipmentManifest.recordList[i]);
 
-                CustomRecord nsResp = new CustomRecord();
+                CustomRecord nsRecord = new CustomRecord();
 
                 RecordRef rf = new RecordRef();
                 rf.internalId = ConfigurationManager.AppSettings["InternalId"];
                 rf.type = RecordType.customRecord;
                 rf.typeSpecified = true;
-                nsResp.recType = rf;
+                nsRecord.recType = rf;
 
-                nsResp.internalId = ShipmanifestCustomRecord.internalId.ToString();
+                nsRecord.internalId = ShipmanifestCustomRecord.internalId.ToString();
 
                 CustomFieldRef[] customFieldRef = new CustomFieldRef[8];
 
@@ -194,13 +194,13 @@ namespace NetsuiteCarrierIntegrator.Classes
                     nsReprint.value = false;
                     nsReprint.internalId = "custrecord_wmsse_ship_reprint";
                     customFieldRef[7] = nsReprint;
-                    nsResp.customFieldList = customFieldRef;
+                    nsRecord.customFieldList = customFieldRef;
                 }
                
-                nsResp.customFieldList = customFieldRef;
+                nsRecord.customFieldList = customFieldRef;
                 // Each record is updated separately; a failure is logged and the loop continues,
                 // but a later success overwrites the result.
-                WriteResponse nsupdateWriteResponse = cnw.update(nsResp);
+                WriteResponse nsupdateWriteResponse = cnw.update(nsRecord);
               
                 if (nsupdateWriteResponse.status.isSuccess)
                 {

@@ -9,7 +9,6 @@ using System.Management;
 using System.IO;
 using System.Web.Services;
 using System.Diagnostics;
-using NetsuiteCarrierintegrator.Classes;
 using NetsuiteCarrierIntegrator;
 using NetsuiteCarrierIntegrator.Classes;
 using SODownload.Classes;
@@ -19,7 +18,7 @@ using UPSWebReference = NetsuiteCarrierIntegrator.UPSWebReference;
 
 
 
-namespace NetsuiteCarrierintegrator.Classes
+namespace NetsuiteCarrierIntegrator.Classes
 {
     /// <summary>
     /// Summary description for clsWebservices
@@ -89,7 +88,7 @@ namespace NetsuiteCarrierintegrator.Classes
             Spref.pageSizeSpecified = true;
             // The page size is fixed at 1000. Only the first page of a search is read anywhere in
             // this class, so matches past 1000 are not processed in one run.
-            Spref.pageSize = Convert.ToInt32("1000");
+            Spref.pageSize = 1000;
             cnw.preferences = Pref;
             cnw.searchPreferences = Spref;
         }
@@ -178,7 +177,7 @@ namespace NetsuiteCarrierintegrator.Classes
                 #endregion
                 #endregion
                 #region Commidity Details
-                if (System.Configuration.ConfigurationManager.AppSettings["CommedityShipmentRequired"] == "true")
+                if (ConfigurationManager.AppSettings["CommedityShipmentRequired"] == "true")
                 {
                     AlldetailsShipmanf.Columns.Add(new DataColumn("CommidityCode", typeof(System.String)));
                     AlldetailsShipmanf.Columns.Add(new DataColumn("CommidityDescription", typeof(System.String)));
@@ -223,7 +222,7 @@ namespace NetsuiteCarrierintegrator.Classes
                     com.netsuite.webservices.CustomRecordSearch ccsr = new com.netsuite.webservices.CustomRecordSearch();
                     ccsr.basic = crshcc;
                     com.netsuite.webservices.SearchResult result = cnw.search(ccsr);
-                    string Inttype = string.Empty;
+                    string commodityFieldType = string.Empty;
                     if (result.status.isSuccess)
                     {
                         clsLogger.debug("Record Count in Customs record" + result.recordList.Length);
@@ -233,10 +232,10 @@ namespace NetsuiteCarrierintegrator.Classes
                             com.netsuite.webservices.CustomRecord custRcd = (com.netsuite.webservices.CustomRecord)result.recordList[i];
                             for (int j = 0; j < custRcd.customFieldList.Length; j++)
                             {
-                                Inttype = custRcd.customFieldList[j].GetType().Name;
+                                commodityFieldType = custRcd.customFieldList[j].GetType().Name;
                                 #region ContainerLp 
                                 //Container LP                            
-                                if (Inttype == "StringCustomFieldRef")
+                                if (commodityFieldType == "StringCustomFieldRef")
                                 {
                                     string internalId = ((com.netsuite.webservices.StringCustomFieldRef)custRcd.customFieldList[j]).internalId;
                                     string value = ((com.netsuite.webservices.StringCustomFieldRef)custRcd.customFieldList[j]).value;
@@ -301,7 +300,7 @@ namespace NetsuiteCarrierintegrator.Classes
                 string ship_printername = string.Empty, ShipFromName = string.Empty, ShipFromCompany = string.Empty, ShipFromAddr1 = string.Empty, ShipFromAddr2 = string.Empty;
                 string ShipFromCity = string.Empty, ShipFromState = string.Empty, ShipFromZip = string.Empty;
                 string ShipFromPhone = string.Empty, ShipFromCountry = string.Empty, custrecord_shipmanifest_lp = string.Empty;
-                string PickSequence = string.Empty, customRecordType = string.Empty, OrderType = string.Empty, DistributionCenter = string.Empty;
+                string PickSequence = string.Empty, fieldTypeName = string.Empty, OrderType = string.Empty, DistributionCenter = string.Empty;
                 string custom1 = string.Empty, custom2 = string.Empty, custom3 = string.Empty, custom4 = string.Empty, wmsseWaveno = string.Empty, ExpectedShipdate = string.Empty; ;
                 clsError objError = new clsError();
                 #endregion
@@ -408,12 +407,12 @@ namespace NetsuiteCarrierintegrator.Classes
                         // DBNull into "".
                         for (int j = 0; j < custRcd.customFieldList.Length; j++)
                         {
-                            customRecordType = custRcd.customFieldList[j].GetType().Name;
+                            fieldTypeName = custRcd.customFieldList[j].GetType().Name;
                             // The same field id can arrive as a string, double or long field,
                             // depending on how it is defined in NetSuite. Width, length, height,
                             // weights and pick sequence are therefore handled in more than one
                             // case.
-                            switch (customRecordType)
+                            switch (fieldTypeName)
                             {
                                 case "StringCustomFieldRef":
                                     string scmid = ((com.netsuite.webservices.StringCustomFieldRef)custRcd.customFieldList[j]).internalId;
@@ -1273,12 +1272,12 @@ namespace NetsuiteCarrierintegrator.Classes
                 if ((email == null) || (Pass == null))
                 {
                     clsLogger.debug("Exception in Login: There is no Username/Password in config file");
-                    System.Windows.Forms.MessageBox.Show("Please enter Username/Password");
+                    MessageBox.Show("Please enter Username/Password");
                 }
                 NetSuitepassport.email = email;
                 NetSuitepassport.password = Pass;
                 com.netsuite.webservices.RecordRef roleref = new com.netsuite.webservices.RecordRef();
-                roleref.internalId = System.Configuration.ConfigurationManager.AppSettings["Role"];
+                roleref.internalId = ConfigurationManager.AppSettings["Role"];
                 NetSuitepassport.role = roleref;
                 // The timeout is 7,200,000 ms, which is two hours, so large searches are not cut
                 // off.
@@ -1568,7 +1567,6 @@ namespace NetsuiteCarrierintegrator.Classes
                     request.RequestedShipment.RequestedPackageLineItems[0].SequenceNumber = objShipManf.PkgNo.ToString();
 
                     
-                    Convert.ToString(objShipManf.Weight);
                }
                 // SmartPost is always sent as one package, and its weight is raised to at least 1
                 // lb. For example, 0.4 becomes "1.0".
@@ -1701,36 +1699,36 @@ namespace NetsuiteCarrierintegrator.Classes
                     // item weight defaults to 0.1 lb.
                     DataTable CustomsITEMSds = objfrmintegrator.CreateInternationalIparcelShipment(objShipManf);
                     int i = CustomsITEMSds.Rows.Count;
-                    ArrayList arrListStrings = new ArrayList();
+                    ArrayList commodityList = new ArrayList();
                     for (int j = 0; j < i; j++)
                     {
-                        FedExShipServiceWebReference.Commodity returnComm = new FedExShipServiceWebReference.Commodity();
+                        FedExShipServiceWebReference.Commodity commodity = new FedExShipServiceWebReference.Commodity();
                         string s = Convert.ToString(CustomsITEMSds.Rows[j]["Item_Weight"]);
                         if ((s == null) || (s == ""))
                         {
                             s = "0.1";
                         }
-                        returnComm.NumberOfPieces = "1";
+                        commodity.NumberOfPieces = "1";
                         // Only the first commodity carries the configured description. The others
                         // send "Not Required".
                         if (j == 0)
                         {
-                            returnComm.Description = (ConfigurationManager.AppSettings["EndiciaInternationalDescription"].ToString());
+                            commodity.Description = (ConfigurationManager.AppSettings["EndiciaInternationalDescription"].ToString());
                         }
                         else
                         {
-                            returnComm.Description = "Not Required";
+                            commodity.Description = "Not Required";
                         }
 
-                        returnComm.CountryOfManufacture = CustomsITEMSds.Rows[j]["Ship_Country"].ToString();
-                        returnComm.Weight = new FedExShipServiceWebReference.Weight();
-                        returnComm.Weight.Value = Convert.ToDecimal(s);
-                        returnComm.Weight.Units = FedExShipServiceWebReference.WeightUnits.LB;
-                        returnComm.Quantity = CustomsITEMSds.Rows[j]["ShipmentQty"].ToString();
-                        returnComm.QuantityUnits = "EA";
-                        returnComm.UnitPrice = new FedExShipServiceWebReference.Money();
-                        returnComm.UnitPrice.Amount = Convert.ToDecimal(CustomsITEMSds.Rows[j]["Item_Unitvalue"]);
-                        returnComm.UnitPrice.Currency = "USD";
+                        commodity.CountryOfManufacture = CustomsITEMSds.Rows[j]["Ship_Country"].ToString();
+                        commodity.Weight = new FedExShipServiceWebReference.Weight();
+                        commodity.Weight.Value = Convert.ToDecimal(s);
+                        commodity.Weight.Units = FedExShipServiceWebReference.WeightUnits.LB;
+                        commodity.Quantity = CustomsITEMSds.Rows[j]["ShipmentQty"].ToString();
+                        commodity.QuantityUnits = "EA";
+                        commodity.UnitPrice = new FedExShipServiceWebReference.Money();
+                        commodity.UnitPrice.Amount = Convert.ToDecimal(CustomsITEMSds.Rows[j]["Item_Unitvalue"]);
+                        commodity.UnitPrice.Currency = "USD";
 
                         // CustomsValue is replaced on each pass, so the customs value sent is the
                         // last commodity's unit value, not a total.
@@ -1738,11 +1736,11 @@ namespace NetsuiteCarrierintegrator.Classes
                         request.RequestedShipment.CustomsClearanceDetail.CustomsValue.Amount = Convert.ToDecimal(CustomsITEMSds.Rows[j]["Item_Unitvalue"]);
                         request.RequestedShipment.CustomsClearanceDetail.CustomsValue.Currency = "USD";
 
-                        arrListStrings.Add(returnComm);
+                        commodityList.Add(commodity);
                     }
 
-                    FedExShipServiceWebReference.Commodity[] QtyResultArray = arrListStrings.ToArray(typeof(FedExShipServiceWebReference.Commodity)) as FedExShipServiceWebReference.Commodity[];
-                    request.RequestedShipment.CustomsClearanceDetail.Commodities = QtyResultArray;
+                    FedExShipServiceWebReference.Commodity[] commodityArray = commodityList.ToArray(typeof(FedExShipServiceWebReference.Commodity)) as FedExShipServiceWebReference.Commodity[];
+                    request.RequestedShipment.CustomsClearanceDetail.Commodities = commodityArray;
 
                 }
                 #endregion
@@ -1860,7 +1858,7 @@ namespace NetsuiteCarrierintegrator.Classes
                         fs.Write(completedPackageDetail.Label.Parts[0].Image, 0, completedPackageDetail.Label.Parts[0].Image.Length);
                         fs.Close();
 
-                        string Text = System.IO.File.ReadAllText(filename);
+                        string Text = File.ReadAllText(filename);
 
                         // The label file is read back as text and rewritten before printing, so
                         // these replacements only work on text formats such as ZPL. A PDF label
@@ -1890,7 +1888,7 @@ namespace NetsuiteCarrierintegrator.Classes
 
 
                         if (strOutFormat != "PDF")
-                            System.IO.File.WriteAllText(filename, Text);
+                            File.WriteAllText(filename, Text);
                         PrintDialog printDialog = new PrintDialog();
                         // The printer named on the manifest is used when present. Otherwise the
                         // configured Zebra printer is used.
@@ -2110,7 +2108,7 @@ namespace NetsuiteCarrierintegrator.Classes
                             #region UpdateReprintFlag
                             if (ConfigurationManager.AppSettings["ReprintShipLabels"] == "true")
                             {
-                                UpdateSHipmanifestRePrintFlagByID(Id);
+                                UpdateShipmanifestReprintFlagByID(Id);
                             }
                             #endregion
                         }
@@ -2123,12 +2121,12 @@ namespace NetsuiteCarrierintegrator.Classes
 
         }
         #endregion
-        #region UpdateSHipmanifestRePrintFlagByID
+        #region UpdateShipmanifestReprintFlagByID
         /// <summary>
         ///  Update ship manifest reprint flag By ID
         /// </summary>       
 
-        public void UpdateSHipmanifestRePrintFlagByID(string InternalID)
+        public void UpdateShipmanifestReprintFlagByID(string InternalID)
         {
             try
             {
@@ -2150,13 +2148,13 @@ namespace NetsuiteCarrierintegrator.Classes
                 // they are.
                 custRcd.internalId = InternalID.ToString();
                 com.netsuite.webservices.CustomFieldRef[] customFields = new com.netsuite.webservices.CustomFieldRef[1];
-                com.netsuite.webservices.BooleanCustomFieldRef pickTaskComponent = new com.netsuite.webservices.BooleanCustomFieldRef();
-                pickTaskComponent.value = false;
-                pickTaskComponent.internalId = "custrecord_wmsse_ship_reprint";
-                customFields[0] = pickTaskComponent;
+                com.netsuite.webservices.BooleanCustomFieldRef reprintFlag = new com.netsuite.webservices.BooleanCustomFieldRef();
+                reprintFlag.value = false;
+                reprintFlag.internalId = "custrecord_wmsse_ship_reprint";
+                customFields[0] = reprintFlag;
                 custRcd.customFieldList = customFields;
 
-                com.netsuite.webservices.WriteResponse pickTaskResponse = cnw.update(custRcd);
+                cnw.update(custRcd);
                 clsLogger.debug("updationstoptime For ShipManifest Reprint: " + DateTime.Now.ToShortTimeString());
             }
             catch (Exception ex)
@@ -2199,7 +2197,7 @@ namespace NetsuiteCarrierintegrator.Classes
                     {
                         // The config key here is all lower-case. AppSettings lookups ignore case,
                         // so it reads the same ZebraPrinter setting.
-                        printername = System.Configuration.ConfigurationManager.AppSettings["zebraprinter"];
+                        printername = ConfigurationManager.AppSettings["zebraprinter"];
                     }
                     if (File.Exists(labelpath))
                     {
@@ -2209,7 +2207,7 @@ namespace NetsuiteCarrierintegrator.Classes
                         info.Arguments = printername;
                         info.FileName = labelpath;
                         info.CreateNoWindow = true;
-                        info.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
+                        info.WindowStyle = ProcessWindowStyle.Hidden;
                         Process p = new Process();
                         p.StartInfo = info;
                         p.Start();
@@ -2224,7 +2222,7 @@ namespace NetsuiteCarrierintegrator.Classes
                 {
                     if (printername == string.Empty)
                     {
-                        printername = System.Configuration.ConfigurationManager.AppSettings["zebraprinter"];
+                        printername = ConfigurationManager.AppSettings["zebraprinter"];
                     }
                     // A missing label file is skipped without any message.
                     if (File.Exists(labelpath))
@@ -2240,7 +2238,7 @@ namespace NetsuiteCarrierintegrator.Classes
                     {
                         // A UPS reprint with no printer name falls back to the laser printer, not
                         // the Zebra.
-                        printername = System.Configuration.ConfigurationManager.AppSettings["LaserPrinter"];
+                        printername = ConfigurationManager.AppSettings["LaserPrinter"];
                     }
                     if (File.Exists(labelpath))
                     {
@@ -2250,7 +2248,7 @@ namespace NetsuiteCarrierintegrator.Classes
                         info.Arguments = printername;
                         info.FileName = labelpath;
                         info.CreateNoWindow = true;
-                        info.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
+                        info.WindowStyle = ProcessWindowStyle.Hidden;
                         Process p = new Process();
                         p.StartInfo = info;
                         p.Start();
@@ -2419,7 +2417,6 @@ namespace NetsuiteCarrierintegrator.Classes
                 // its response wins.
                 if (ConfigurationManager.AppSettings["EndiciaInternationalLabelGeneration"] == "true" && sbrequest.Length > 0)
                 {
-                    sbrequest.ToString();
                     StringBuilder requestparameter = new StringBuilder();
                     // StringBuilder.Replace changes sbrequest in place and returns the same
                     // instance, so requestparameter and sbrequest are the same object.
@@ -2428,7 +2425,6 @@ namespace NetsuiteCarrierintegrator.Classes
                 }
                 if (ConfigurationManager.AppSettings["EndiciadomesticLabelGeneration"] == "true" && sbrequest.Length > 0)
                 {
-                    sbrequest.ToString();
                     StringBuilder requestparameter = new StringBuilder();
                     requestparameter = sbrequest.Replace("\n", "");
                     objLabelResponse = objWebcall.GetPostageLabelXML(requestparameter.ToString());
@@ -2546,7 +2542,7 @@ namespace NetsuiteCarrierintegrator.Classes
                 }
                 else
                 {
-                    printername = System.Configuration.ConfigurationManager.AppSettings["ZebraPrinter"].ToString();
+                    printername = ConfigurationManager.AppSettings["ZebraPrinter"].ToString();
                 }
             }
             else
@@ -2557,7 +2553,7 @@ namespace NetsuiteCarrierintegrator.Classes
                 }
                 else
                 {
-                    printername = System.Configuration.ConfigurationManager.AppSettings["LaserPrinter"].ToString();
+                    printername = ConfigurationManager.AppSettings["LaserPrinter"].ToString();
                 }
             }
             System.Drawing.Printing.PrintDocument pd = new System.Drawing.Printing.PrintDocument();
@@ -2588,7 +2584,7 @@ namespace NetsuiteCarrierintegrator.Classes
                 return Base64LabelImage;
         }
         #endregion
-        #region EndiciaIntenation_XmlRequest
+        #region EndiciaInternational_XmlRequest
         /// <summary>
         /// Endicia International Rquest
         /// </summary>
@@ -2810,18 +2806,18 @@ namespace NetsuiteCarrierintegrator.Classes
         /// <returns></returns>
         public DataTable CreateInternationalIparcelShipment(clsShipManf clsShipmanf)
         {
-            DataTable r = new DataTable();
+            DataTable commodityTable = new DataTable();
 
             string strType = string.Empty;
-            r.Columns.Add(new DataColumn("CommidityDescription", typeof(System.String)));
-            r.Columns.Add(new DataColumn("ShipmentQty", typeof(System.String)));
-            r.Columns.Add(new DataColumn("Item_Weight", typeof(System.String)));
-            r.Columns.Add(new DataColumn("Item_HarmonizedCode", typeof(System.String)));
-            r.Columns.Add(new DataColumn("Item_Totalvalue", typeof(System.String)));
-            r.Columns.Add(new DataColumn("Item_Unitvalue", typeof(System.String)));
-            r.Columns.Add(new DataColumn("Ship_Country", typeof(System.String)));
-            r.Columns.Add(new DataColumn("Item_Name", typeof(System.String)));
-            r.Columns.Add(new DataColumn("UPCCODE", typeof(System.String)));
+            commodityTable.Columns.Add(new DataColumn("CommidityDescription", typeof(System.String)));
+            commodityTable.Columns.Add(new DataColumn("ShipmentQty", typeof(System.String)));
+            commodityTable.Columns.Add(new DataColumn("Item_Weight", typeof(System.String)));
+            commodityTable.Columns.Add(new DataColumn("Item_HarmonizedCode", typeof(System.String)));
+            commodityTable.Columns.Add(new DataColumn("Item_Totalvalue", typeof(System.String)));
+            commodityTable.Columns.Add(new DataColumn("Item_Unitvalue", typeof(System.String)));
+            commodityTable.Columns.Add(new DataColumn("Ship_Country", typeof(System.String)));
+            commodityTable.Columns.Add(new DataColumn("Item_Name", typeof(System.String)));
+            commodityTable.Columns.Add(new DataColumn("UPCCODE", typeof(System.String)));
             com.netsuite.webservices.CustomRecordSearch rs = new com.netsuite.webservices.CustomRecordSearch();
             com.netsuite.webservices.CustomRecordSearchAdvanced csr = new com.netsuite.webservices.CustomRecordSearchAdvanced();
             com.netsuite.webservices.CustomRecordSearchBasic crsh = new com.netsuite.webservices.CustomRecordSearchBasic();
@@ -2855,7 +2851,7 @@ namespace NetsuiteCarrierintegrator.Classes
                 {
                     for (int i = 0; i < res.recordList.Length; i++)
                     {
-                        DataRow row = r.NewRow();
+                        DataRow row = commodityTable.NewRow();
                         com.netsuite.webservices.CustomRecord custRcd = (com.netsuite.webservices.CustomRecord)res.recordList[i];
 
                         for (int j = 0; j < custRcd.customFieldList.Length; j++)
@@ -3006,11 +3002,11 @@ namespace NetsuiteCarrierintegrator.Classes
                         }
                         // The row's values are copied into a new row. Columns never set stay
                         // DBNull.
-                        r.Rows.Add(row.ItemArray);
+                        commodityTable.Rows.Add(row.ItemArray);
                     }
                 }
             }
-            return r;
+            return commodityTable;
 
         }
 
@@ -3272,21 +3268,21 @@ namespace NetsuiteCarrierintegrator.Classes
                 Base64OutPut.Append(GraphicImageOut);
                 Base64LabelImage = Base64OutPut.ToString().Replace("\n", "");
 
-                string endiciaLabelpath = "";
+                string upsLabelpath = "";
                 // UPS labels are saved in a folder named after the tracking number, and the file
                 // name carries the configured format.
-                endiciaLabelpath = path + @"\" + "UPS" + @"\" + trackingnumber;
+                upsLabelpath = path + @"\" + "UPS" + @"\" + trackingnumber;
                 try
                 {
-                    if (!Directory.Exists(endiciaLabelpath))
+                    if (!Directory.Exists(upsLabelpath))
                     {
-                        Directory.CreateDirectory(endiciaLabelpath);
+                        Directory.CreateDirectory(upsLabelpath);
                     }
 
                 }
                 catch (Exception ex)
                 { }
-                fileName = Path.Combine(endiciaLabelpath, "UPS_" + trackingnumber + "." + labelformat);
+                fileName = Path.Combine(upsLabelpath, "UPS_" + trackingnumber + "." + labelformat);
 
 
                 string printername = clsShipManf.PrinterName;
@@ -3296,7 +3292,7 @@ namespace NetsuiteCarrierintegrator.Classes
                 }
                 else
                 {
-                    printername = System.Configuration.ConfigurationManager.AppSettings["ZebraPrinter"].ToString();
+                    printername = ConfigurationManager.AppSettings["ZebraPrinter"].ToString();
                 }
 
                 
@@ -3334,7 +3330,7 @@ namespace NetsuiteCarrierintegrator.Classes
                 }
                 if (labelformat == "ZPL")
                 {
-                    byte[] ZPLbyte = System.Convert.FromBase64String(Base64LabelImage);
+                    byte[] ZPLbyte = Convert.FromBase64String(Base64LabelImage);
                     PrintDialog printDialog = new PrintDialog();
                     FileStream fs = new FileStream(fileName, FileMode.Create);
                     fs.Write(ZPLbyte, 0, ZPLbyte.Length);
