@@ -129,7 +129,7 @@ namespace NetsuiteCarrierIntegrator
                     {
                         config.AppSettings.Settings["SandboxEnvironment"].Value = "true";
                         config.AppSettings.Settings["ProductionEnvironment"].Value = "false";
-                        bool isPRODuction = false;
+                        bool isProduction = false;
                         config.Save();
                         ConfigurationManager.RefreshSection("appSettings");
 
@@ -141,7 +141,7 @@ namespace NetsuiteCarrierIntegrator
                         // setting node is missing, xmlnod_gennode is null and the next use throws.
                         XmlNode xmlnod_gennode = xmldoc.SelectSingleNode("configuration/applicationSettings/NetsuiteCarrierIntegrator.Properties.Settings/setting[@ name='NetsuiteCarrierIntegrator_com_netsuite_webservices_NetSuiteService']");
                         string accountnumber = config.AppSettings.Settings["Account"].Value;
-                        string result = getAccountDetails(accountnumber, isPRODuction);
+                        string result = getAccountDetails(accountnumber, isProduction);
 
                         // The first child of the setting node is its value element; the new
                         // endpoint replaces its text.
@@ -157,7 +157,7 @@ namespace NetsuiteCarrierIntegrator
                     {
                         config.AppSettings.Settings["SandboxEnvironment"].Value = "false";
                         config.AppSettings.Settings["ProductionEnvironment"].Value = "true";
-                        bool isPRODuction = true;
+                        bool isProduction = true;
                         config.Save();
                         ConfigurationManager.RefreshSection("appSettings");
                         XmlDocument xmldoc = new XmlDocument();
@@ -165,7 +165,7 @@ namespace NetsuiteCarrierIntegrator
 
                         XmlNode xmlnod_gennode = xmldoc.SelectSingleNode("configuration/applicationSettings/NetsuiteCarrierIntegrator.Properties.Settings/setting[@ name='NetsuiteCarrierIntegrator_com_netsuite_webservices_NetSuiteService']");
                         string accountnumber = config.AppSettings.Settings["Account"].Value;
-                        string result = getAccountDetails(accountnumber, isPRODuction);
+                        string result = getAccountDetails(accountnumber, isProduction);
 
                         xmlnod_gennode.ChildNodes[0].InnerText = result;
                         ConfigurationManager.RefreshSection("applicationSettings/NetsuiteCarrierIntegrator.Properties.Settings");
