@@ -90,8 +90,7 @@ namespace NetsuiteCarrierIntegrator
             // This value is read through ConfigurationManager rather than the config object that
             // the other fields use.
             string purolatertxt = ConfigurationManager.AppSettings["OtherCarrierODBCConnection"];
-            string purolatermdbpathpath = mdbfilepathverificationFunction(purolatertxt, @"\defOut.mdb");
-            purolatermdbpath.Text = purolatermdbpathpath;
+            purolatermdbpath.Text = mdbfilepathverificationFunction(purolatertxt, @"\defOut.mdb");
         }
         string mdbfilepathverificationFunction(string ODBCConnectionstring, string mdbfilename)
         {
@@ -105,8 +104,7 @@ namespace NetsuiteCarrierIntegrator
             clsLogger.debug("MDB File path" + mdbfilename);
             // The file name is replaced with a single space, not removed. For example,
             // "Driver=X;DBQ=C:\a\defOut.mdb" gives "C:\a\ " (with a trailing space).
-            string accessfilepath = mdbpath.Replace(mdbfilename, " ");
-            return accessfilepath;
+            return mdbpath.Replace(mdbfilename, " ");
         }
         private void OtherCarrierSetting_FormClosing(object sender, FormClosingEventArgs e)
         {

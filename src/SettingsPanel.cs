@@ -112,8 +112,7 @@ namespace NetsuiteCarrierIntegrator
 
                         // The leading backslash is part of the text removed, so the folder is
                         // shown without a trailing separator apart from the space left behind.
-                        string SetMdbfile = mdbfilepathverificationFunction(ConnectingDBSTRING, "\\defOut.mdb");
-                        txtupsmdbfilepath.Text = SetMdbfile;
+                        txtupsmdbfilepath.Text = mdbfilepathverificationFunction(ConnectingDBSTRING, "\\defOut.mdb");
                     }
                     if (ConfigurationManager.AppSettings["UpdateFedExTrackingNo"] == "false")
                     {
@@ -123,8 +122,7 @@ namespace NetsuiteCarrierIntegrator
                     else
                     {
                         string ConnectingDBFedexSTRING = ConfigurationManager.AppSettings["FedExODBCConnection"];
-                        string SetFedExMdbfile = mdbfilepathverificationFunction(ConnectingDBFedexSTRING, "\\FedExOut.mdb");
-                        txtfedexmdbpath.Text = SetFedExMdbfile;
+                        txtfedexmdbpath.Text = mdbfilepathverificationFunction(ConnectingDBFedexSTRING, "\\FedExOut.mdb");
 
                         txtfedexmdbpath.Enabled = true;
                         fedexmdbbutton.Enabled = true;
@@ -196,8 +194,7 @@ namespace NetsuiteCarrierIntegrator
 
             // Replacement is with a single space, not an empty string. The CheckedChanged handlers
             // remove the name entirely, so the two paths produce slightly different text.
-            string SetMdbfile = mdbfilepath.Replace(mdbfilename," ");
-            return SetMdbfile;
+            return mdbfilepath.Replace(mdbfilename," ");
 
         }
 

@@ -47,8 +47,7 @@ namespace NetsuiteCarrierIntegrator
             }
 
             clsLogger.debug(" Dynamic URL-Configuration " + result);
-            bool isna1 = false;
-            isna1 = webservicedomain.Contains("na1");
+            bool isna1 = webservicedomain.Contains("na1");
             if (!isproduction)
             {
                 // An na1 domain is swapped for the sandbox host outright instead of having
@@ -241,7 +240,6 @@ namespace NetsuiteCarrierIntegrator
                 NetSuiteService service = new NetSuiteService();
                 Passport passport = new Passport();
                 
-                string IsTest = ConfigurationManager.AppSettings["Netsuite"];
                 service.CookieContainer = new CookieContainer();
                 string username = ConfigurationManager.AppSettings["UserName"];
                 string password = txtPassword.Text;
