@@ -455,7 +455,7 @@ namespace NetsuiteCarrierIntegrator
        /// Source=old.mdb;X=1" and file "C:\d\FedExOut.mdb", the result is "Provider=P;Data
        /// Source=C:\d\FedExOut.mdb;X=1".
        /// </summary>
-       private string GetFedexMdbfielpath(string file, Control txtcontrol)
+       private string GetFedexMdbfielpath(string file, Control pathBox)
         {
             string EnteredConnecStr;
             string ConnecStr = ConfigurationManager.AppSettings["ODBCConnection"];
@@ -479,7 +479,7 @@ namespace NetsuiteCarrierIntegrator
                 {
                     if (filename.Contains("FedExOut.mdb"))
                     {
-                        txtcontrol.Text = file.ToString();
+                        pathBox.Text = file.ToString();
                     }
                     else
                     {
@@ -493,7 +493,7 @@ namespace NetsuiteCarrierIntegrator
                 else
                 {
                     MessageBox.Show("Please Select MDB File Type only");
-                    txtcontrol.Text = string.Empty;
+                    pathBox.Text = string.Empty;
                     // The path box is emptied, and so is the hidden box the caller fills.
                     EnteredConnecStr = string.Empty;
                 }
@@ -511,8 +511,8 @@ namespace NetsuiteCarrierIntegrator
             // The input needs at least two ';' segments, and the second needs an '='. Otherwise
             // the indexing below throws.
             string[] sourseids = ODBCConnectionstring.Split(';');
-            string firstpart = sourseids[1];
-            string[] servernameval = firstpart.Split('=');
+            string mdbPart = sourseids[1];
+            string[] servernameval = mdbPart.Split('=');
             string server = servernameval[0];
             // Only the text between the first and second '=' is kept, so a path that itself
             // contains '=' is cut short.
@@ -529,7 +529,7 @@ namespace NetsuiteCarrierIntegrator
         /// This is the UPS counterpart of GetFedexMdbfielpath. It uses the same "ODBCConnection"
         /// template and the same segment swap, but requires "defOut.mdb" in the path.
         /// </summary>
-        private string GetUpsMdbfielpath(string file, Control txtcontrol)
+        private string GetUpsMdbfielpath(string file, Control pathBox)
         {
             string EnteredConnecStr;
             string ConnecStr = ConfigurationManager.AppSettings["ODBCConnection"];
@@ -548,7 +548,7 @@ namespace NetsuiteCarrierIntegrator
                     // "\defOut.mdb".
                     if (filename.Contains("defOut.mdb"))
                     {
-                        txtcontrol.Text = file.ToString();
+                        pathBox.Text = file.ToString();
                     }
                     else
                     {
@@ -559,7 +559,7 @@ namespace NetsuiteCarrierIntegrator
                 else
                 {
                     MessageBox.Show("Please Select MDB File Type only");
-                    txtcontrol.Text = string.Empty;
+                    pathBox.Text = string.Empty;
                     EnteredConnecStr = string.Empty;
                 }
             }
@@ -575,58 +575,58 @@ namespace NetsuiteCarrierIntegrator
             Button btn = (Button)sender;
             // Placeholder controls that are not on the form. If no name matches, the picked path
             // is written into these and is never saved.
-            Control txtControl = new Control();
-            Control txtcontrol1 = new Control();
+            Control pathBox = new Control();
+            Control connectionBox = new Control();
             string btnname = btn.Name;
             if (btnname == "btnfedexconn1")
             {
-                txtControl = this.txtfedexconenction1;
-                txtcontrol1 = this.txthdnfedexconnection1;
+                pathBox = this.txtfedexconenction1;
+                connectionBox = this.txthdnfedexconnection1;
             }
             if (btnname == "btnfedexconn2")
             {
-                txtControl = this.txtfedexconenction2;
-                txtcontrol1 = this.txthdnfedexconnection2;
+                pathBox = this.txtfedexconenction2;
+                connectionBox = this.txthdnfedexconnection2;
             }
             if (btnname == "btnfedexconn3")
             {
-                txtControl = this.txtfedexconenction3;
-                txtcontrol1 = this.txthdnfedexconnection3;
+                pathBox = this.txtfedexconenction3;
+                connectionBox = this.txthdnfedexconnection3;
             }
             if (btnname == "btnfedexconn4")
             {
-                txtControl = this.txtfedexconenction4;
-                txtcontrol1 = this.txthdnfedexconnection4;
+                pathBox = this.txtfedexconenction4;
+                connectionBox = this.txthdnfedexconnection4;
             }
             if (btnname == "btnfedexconn5")
             {
-                txtControl = this.txtfedexconenction5;
-                txtcontrol1 = this.txthdnfedexconnection5;
+                pathBox = this.txtfedexconenction5;
+                connectionBox = this.txthdnfedexconnection5;
             }
             if (btnname == "btnfedexconn6")
             {
-                txtControl = this.txtfedexconenction6;
-                txtcontrol1 = this.txthdnfedexconnection6;
+                pathBox = this.txtfedexconenction6;
+                connectionBox = this.txthdnfedexconnection6;
             }
             if (btnname == "btnfedexconn7")
             {
-                txtControl = this.txtfedexconenction7;
-                txtcontrol1 = this.txthdnfedexconnection7;
+                pathBox = this.txtfedexconenction7;
+                connectionBox = this.txthdnfedexconnection7;
             }
             if (btnname == "btnfedexconn8")
             {
-                txtControl = this.txtfedexconenction8;
-                txtcontrol1 = this.txthdnfedexconnection8;
+                pathBox = this.txtfedexconenction8;
+                connectionBox = this.txthdnfedexconnection8;
             }
             if (btnname == "btnfedexconn9")
             {
-                txtControl = this.txtfedexconenction9;
-                txtcontrol1 = this.txthdnfedexconnection9;
+                pathBox = this.txtfedexconenction9;
+                connectionBox = this.txthdnfedexconnection9;
             }
             if (btnname == "btnfedexconn10")
             {
-                txtControl = this.txtfedexconenction10;
-                txtcontrol1 = this.txthdnfedexconnection10;
+                pathBox = this.txtfedexconenction10;
+                connectionBox = this.txthdnfedexconnection10;
             }
             // One dialog instance serves every row and both carriers, so the last picked file name
             // is kept between clicks.
@@ -637,11 +637,11 @@ namespace NetsuiteCarrierIntegrator
                 if (file != string.Empty)
                 {
                     //call the open file function
-                    string firstpart = GetFedexMdbfielpath(file, txtControl);
+                    string connection = GetFedexMdbfielpath(file, pathBox);
                     // The visible box was already set inside GetFedexMdbfielpath. This stores the
                     // full connection string that Save prefers; a rejected file (null) leaves it.
-                    if (firstpart != null)
-                        txtcontrol1.Text = firstpart;
+                    if (connection != null)
+                        connectionBox.Text = connection;
                 }
             }
         }
@@ -653,59 +653,59 @@ namespace NetsuiteCarrierIntegrator
         private void btndbUPSConnection_Click(object sender, EventArgs e)
         {
             Button btn = (Button)sender;
-            Control txtControl = new Control();
-            Control txtControl1 = new Control();
+            Control pathBox = new Control();
+            Control connectionBox = new Control();
             string btnname = btn.Name;
             if (btnname == "btnupsconn1")
             {
-                txtControl = this.txtupsconenction1;
-                txtControl1 = this.txthdnupsconnection1;
+                pathBox = this.txtupsconenction1;
+                connectionBox = this.txthdnupsconnection1;
             }
             if (btnname == "btnupsconn2")
             {
-                txtControl = this.txtupsconenction2;
-                txtControl1 = this.txthdnupsconnection2;
+                pathBox = this.txtupsconenction2;
+                connectionBox = this.txthdnupsconnection2;
             }
             if (btnname == "btnupsconn3")
             {
-                txtControl = this.txtupsconenction3;
-                txtControl1 = this.txthdnupsconnection3;
+                pathBox = this.txtupsconenction3;
+                connectionBox = this.txthdnupsconnection3;
             }
             if (btnname == "btnupsconn4")
             {
-                txtControl = this.txtupsconenction4;
-                txtControl1 = this.txthdnupsconnection4;
+                pathBox = this.txtupsconenction4;
+                connectionBox = this.txthdnupsconnection4;
             }
             if (btnname == "btnupsconn5")
             {
-                txtControl = this.txtupsconenction5;
-                txtControl1 = this.txthdnupsconnection5;
+                pathBox = this.txtupsconenction5;
+                connectionBox = this.txthdnupsconnection5;
             }
             if (btnname == "btnupsconn6")
             {
-                txtControl = this.txtupsconenction6;
-                txtControl1 = this.txthdnupsconnection6;
+                pathBox = this.txtupsconenction6;
+                connectionBox = this.txthdnupsconnection6;
             }
             if (btnname == "btnupsconn7")
             {
-                txtControl = this.txtupsconenction7;
-                txtControl1 = this.txthdnupsconnection7;
+                pathBox = this.txtupsconenction7;
+                connectionBox = this.txthdnupsconnection7;
             }
             if (btnname == "btnupsconn8")
             {
-                txtControl = this.txtupsconenction8;
-                txtControl1 = this.txthdnupsconnection8;
+                pathBox = this.txtupsconenction8;
+                connectionBox = this.txthdnupsconnection8;
             }
             if (btnname == "btnupsconn9")
             {
-                txtControl = this.txtupsconenction9;
-                txtControl1 = this.txthdnupsconnection9;
+                pathBox = this.txtupsconenction9;
+                connectionBox = this.txthdnupsconnection9;
             }
 
             if (btnname == "btnupsconn10")
             {
-                txtControl = this.txtupsconenction10;
-                txtControl1 = this.txthdnupsconnection10;
+                pathBox = this.txtupsconenction10;
+                connectionBox = this.txthdnupsconnection10;
             }
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
@@ -714,10 +714,10 @@ namespace NetsuiteCarrierIntegrator
                 if (file != string.Empty)
                 {
                     //call the open file function
-                    string firstpart = GetUpsMdbfielpath(file, txtControl);
+                    string connection = GetUpsMdbfielpath(file, pathBox);
                     // Stores the full UPS connection string for Save.
-                    if (firstpart != null)
-                        txtControl1.Text = firstpart;
+                    if (connection != null)
+                        connectionBox.Text = connection;
                 }
             }
         }

@@ -187,7 +187,7 @@ namespace NetsuiteCarrierIntegrator
         {
             // Index 0 is the key name before '='. It is kept only alongside the value.
             string[] mdbPath = ODBCConnectionstring.Split(';')[1].Split('=');
-            string Mdbfilename = mdbPath[0];
+            string key = mdbPath[0];
             string mdbfilepath = mdbPath[1];
             
             clsLogger.debug("MDB File path" + mdbfilename);
@@ -546,7 +546,7 @@ namespace NetsuiteCarrierIntegrator
                 // Same parse as mdbfilepathverificationFunction. ODBCConnection must contain at
                 // least two ';' parts and an '=' in the second.
                 string[] mdbPath = ConnectingDBSTRING.Split(';')[1].Split('=');
-                string Mdbfilename = mdbPath[0];
+                string key = mdbPath[0];
 
                 // Strips the file name so that only the folder is shown. If the path is exactly
                 // "\defOut.mdb", the result is empty and the box is left unchanged.
@@ -573,7 +573,7 @@ namespace NetsuiteCarrierIntegrator
 
                 string ConnectingDBSTRING = ConfigurationManager.AppSettings["FedExODBCConnection"];
                 string[] mdbPath = ConnectingDBSTRING.Split(';')[1].Split('=');
-                string Mdbfilename = mdbPath[0];
+                string key = mdbPath[0];
 
                 // Strips the file name so that only the folder is shown. An empty result leaves
                 // the box unchanged.
