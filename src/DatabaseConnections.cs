@@ -277,70 +277,70 @@ namespace NetsuiteCarrierIntegrator
 
                             // Turns the stored connection string into its folder: the data-source
                             // value with "\FedExOut.mdb" replaced by a space and trimmed.
-                            txtfedexconenction1.Text = mdbfilepathverificationFunction(FedexODBCConnecStr1, @"\FedExOut.mdb");
+                            txtfedexconenction1.Text = GetMdbFolder(FedexODBCConnecStr1, @"\FedExOut.mdb");
                         }
 
                         string FedexODBCConnecStr2 = ConfigurationManager.AppSettings["FedExODBCConnection2"];
                         if (FedexODBCConnecStr2 != null && FedexODBCConnecStr2 != string.Empty)
                         {
 
-                            txtfedexconenction2.Text = mdbfilepathverificationFunction(FedexODBCConnecStr2, @"\FedExOut.mdb");
+                            txtfedexconenction2.Text = GetMdbFolder(FedexODBCConnecStr2, @"\FedExOut.mdb");
                         }
 
                         string FedexODBCConnecStr3 = ConfigurationManager.AppSettings["FedExODBCConnection3"];
                         if (FedexODBCConnecStr3 != null && FedexODBCConnecStr3 != string.Empty)
                         {
 
-                            txtfedexconenction3.Text = mdbfilepathverificationFunction(FedexODBCConnecStr3, @"\FedExOut.mdb");
+                            txtfedexconenction3.Text = GetMdbFolder(FedexODBCConnecStr3, @"\FedExOut.mdb");
                         }
 
                         string FedexODBCConnecStr4 = ConfigurationManager.AppSettings["FedExODBCConnection4"];
                         if (FedexODBCConnecStr4 != null && FedexODBCConnecStr4 != string.Empty)
                         {
 
-                            txtfedexconenction4.Text = mdbfilepathverificationFunction(FedexODBCConnecStr4, @"\FedExOut.mdb");
+                            txtfedexconenction4.Text = GetMdbFolder(FedexODBCConnecStr4, @"\FedExOut.mdb");
                         }
 
                         string FedexODBCConnecStr5 = ConfigurationManager.AppSettings["FedExODBCConnection5"];
                         if (FedexODBCConnecStr5 != null && FedexODBCConnecStr5 != string.Empty)
                         {
 
-                            txtfedexconenction5.Text = mdbfilepathverificationFunction(FedexODBCConnecStr5, @"\FedExOut.mdb");
+                            txtfedexconenction5.Text = GetMdbFolder(FedexODBCConnecStr5, @"\FedExOut.mdb");
                         }
 
                         string FedexODBCConnecStr6 = ConfigurationManager.AppSettings["FedExODBCConnection6"];
                         if (FedexODBCConnecStr6 != null && FedexODBCConnecStr6 != string.Empty)
                         {
 
-                            txtfedexconenction6.Text = mdbfilepathverificationFunction(FedexODBCConnecStr6, @"\FedExOut.mdb");
+                            txtfedexconenction6.Text = GetMdbFolder(FedexODBCConnecStr6, @"\FedExOut.mdb");
                         }
 
                         string FedexODBCConnecStr7 = ConfigurationManager.AppSettings["FedExODBCConnection7"];
                         if (FedexODBCConnecStr7 != null && FedexODBCConnecStr7 != string.Empty)
                         {
 
-                            txtfedexconenction7.Text = mdbfilepathverificationFunction(FedexODBCConnecStr7, @"\FedExOut.mdb");
+                            txtfedexconenction7.Text = GetMdbFolder(FedexODBCConnecStr7, @"\FedExOut.mdb");
                         }
 
                         string FedexODBCConnecStr8 = ConfigurationManager.AppSettings["FedExODBCConnection8"];
                         if (FedexODBCConnecStr8 != null && FedexODBCConnecStr8 != string.Empty)
                         {
 
-                            txtfedexconenction8.Text = mdbfilepathverificationFunction(FedexODBCConnecStr8, @"\FedExOut.mdb");
+                            txtfedexconenction8.Text = GetMdbFolder(FedexODBCConnecStr8, @"\FedExOut.mdb");
                         }
 
                         string FedexODBCConnecStr9 = ConfigurationManager.AppSettings["FedExODBCConnection9"];
                         if (FedexODBCConnecStr9 != null && FedexODBCConnecStr9 != string.Empty)
                         {
 
-                            txtfedexconenction9.Text = mdbfilepathverificationFunction(FedexODBCConnecStr9, @"\FedExOut.mdb");
+                            txtfedexconenction9.Text = GetMdbFolder(FedexODBCConnecStr9, @"\FedExOut.mdb");
                         }
 
                         string FedexODBCConnecStr10 = ConfigurationManager.AppSettings["FedExODBCConnection10"];
                         if (FedexODBCConnecStr10 != null && FedexODBCConnecStr10 != string.Empty)
                         {
 
-                            txtfedexconenction10.Text = mdbfilepathverificationFunction(FedexODBCConnecStr10, @"\FedExOut.mdb");
+                            txtfedexconenction10.Text = GetMdbFolder(FedexODBCConnecStr10, @"\FedExOut.mdb");
                         }
                     }
                     // UPS rows do the same with "\defOut.mdb" as the file name to strip.
@@ -353,70 +353,70 @@ namespace NetsuiteCarrierIntegrator
                             // The file name removed here must match the one GetUpsMdbfielpath
                             // requires. Otherwise the full file path is shown instead of the
                             // folder.
-                            txtupsconenction1.Text = mdbfilepathverificationFunction(UPSODBCConnecStr1, @"\defOut.mdb");
+                            txtupsconenction1.Text = GetMdbFolder(UPSODBCConnecStr1, @"\defOut.mdb");
                         }
 
                         string UPSODBCConnecStr2 = ConfigurationManager.AppSettings["UPSODBCConnection2"];
                         if (UPSODBCConnecStr2 != null && UPSODBCConnecStr2 != string.Empty)
                         {
 
-                            txtupsconenction2.Text = mdbfilepathverificationFunction(UPSODBCConnecStr2, @"\defOut.mdb");
+                            txtupsconenction2.Text = GetMdbFolder(UPSODBCConnecStr2, @"\defOut.mdb");
                         }
 
                         string UPSODBCConnecStr3 = ConfigurationManager.AppSettings["UPSODBCConnection3"];
                         if (UPSODBCConnecStr3 != null && UPSODBCConnecStr3 != string.Empty)
                         {
 
-                            txtupsconenction3.Text = mdbfilepathverificationFunction(UPSODBCConnecStr3, @"\defOut.mdb");
+                            txtupsconenction3.Text = GetMdbFolder(UPSODBCConnecStr3, @"\defOut.mdb");
                         }
 
                         string UPSODBCConnecStr4 = ConfigurationManager.AppSettings["UPSODBCConnection4"];
                         if (UPSODBCConnecStr4 != null && UPSODBCConnecStr4 != string.Empty)
                         {
 
-                            txtupsconenction4.Text = mdbfilepathverificationFunction(UPSODBCConnecStr4, @"\defOut.mdb");
+                            txtupsconenction4.Text = GetMdbFolder(UPSODBCConnecStr4, @"\defOut.mdb");
                         }
 
                         string UPSODBCConnecStr5 = ConfigurationManager.AppSettings["UPSODBCConnection5"];
                         if (UPSODBCConnecStr5 != null && UPSODBCConnecStr5 != string.Empty)
                         {
 
-                            txtupsconenction5.Text = mdbfilepathverificationFunction(UPSODBCConnecStr5, @"\defOut.mdb");
+                            txtupsconenction5.Text = GetMdbFolder(UPSODBCConnecStr5, @"\defOut.mdb");
                         }
 
                         string UPSODBCConnecStr6 = ConfigurationManager.AppSettings["UPSODBCConnection6"];
                         if (UPSODBCConnecStr6 != null && UPSODBCConnecStr6 != string.Empty)
                         {
 
-                            txtupsconenction6.Text = mdbfilepathverificationFunction(UPSODBCConnecStr6, @"\defOut.mdb");
+                            txtupsconenction6.Text = GetMdbFolder(UPSODBCConnecStr6, @"\defOut.mdb");
                         }
 
                         string UPSODBCConnecStr7 = ConfigurationManager.AppSettings["UPSODBCConnection7"];
                         if (UPSODBCConnecStr7 != null && UPSODBCConnecStr7 != string.Empty)
                         {
 
-                            txtupsconenction7.Text = mdbfilepathverificationFunction(UPSODBCConnecStr7, @"\defOut.mdb");
+                            txtupsconenction7.Text = GetMdbFolder(UPSODBCConnecStr7, @"\defOut.mdb");
                         }
 
                         string UPSODBCConnecStr8 = ConfigurationManager.AppSettings["UPSODBCConnection8"];
                         if (UPSODBCConnecStr8 != null && UPSODBCConnecStr8 != string.Empty)
                         {
 
-                            txtupsconenction8.Text = mdbfilepathverificationFunction(UPSODBCConnecStr8, @"\defOut.mdb");
+                            txtupsconenction8.Text = GetMdbFolder(UPSODBCConnecStr8, @"\defOut.mdb");
                         }
 
                         string UPSODBCConnecStr9 = ConfigurationManager.AppSettings["UPSODBCConnection9"];
                         if (UPSODBCConnecStr9 != null && UPSODBCConnecStr9 != string.Empty)
                         {
 
-                            txtupsconenction9.Text = mdbfilepathverificationFunction(UPSODBCConnecStr9, @"\defOut.mdb");
+                            txtupsconenction9.Text = GetMdbFolder(UPSODBCConnecStr9, @"\defOut.mdb");
                         }
 
                         string UPSODBCConnecStr10 = ConfigurationManager.AppSettings["UPSODBCConnection10"];
                         if (UPSODBCConnecStr10 != null && UPSODBCConnecStr10 != string.Empty)
                         {
 
-                            txtupsconenction10.Text = mdbfilepathverificationFunction(UPSODBCConnecStr10, @"\defOut.mdb");
+                            txtupsconenction10.Text = GetMdbFolder(UPSODBCConnecStr10, @"\defOut.mdb");
                         }
 
                     }
@@ -424,7 +424,7 @@ namespace NetsuiteCarrierIntegrator
             }
             catch (Exception)
             {
-                // A malformed stored string makes mdbfilepathverificationFunction throw
+                // A malformed stored string makes GetMdbFolder throw
                 // IndexOutOfRangeException. It is rethrown here, so the form fails to load.
                 throw;
             }
@@ -506,7 +506,7 @@ namespace NetsuiteCarrierIntegrator
         /// Source=C:\d\FedExOut.mdb" and "\FedExOut.mdb", segment one gives "Data
         /// Source=C:\d\FedExOut.mdb", its value is "C:\d\FedExOut.mdb", and the result is "C:\d".
         /// </summary>
-        private string mdbfilepathverificationFunction(string ODBCConnectionstring, string mdbfilename)
+        private string GetMdbFolder(string ODBCConnectionstring, string mdbfilename)
         {
             // The input needs at least two ';' segments, and the second needs an '='. Otherwise
             // the indexing below throws.

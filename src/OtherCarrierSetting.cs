@@ -90,9 +90,9 @@ namespace NetsuiteCarrierIntegrator
             // This value is read through ConfigurationManager rather than the config object that
             // the other fields use.
             string purolatertxt = ConfigurationManager.AppSettings["OtherCarrierODBCConnection"];
-            purolatermdbpath.Text = mdbfilepathverificationFunction(purolatertxt, @"\defOut.mdb");
+            purolatermdbpath.Text = GetMdbFolder(purolatertxt, @"\defOut.mdb");
         }
-        string mdbfilepathverificationFunction(string ODBCConnectionstring, string mdbfilename)
+        string GetMdbFolder(string ODBCConnectionstring, string mdbfilename)
         {
             // Expects a semicolon-separated connection string whose second segment is "key=path",
             // so the value needs at least two segments and an '=' in the second one. A null value

@@ -112,7 +112,7 @@ namespace NetsuiteCarrierIntegrator
 
                         // The leading backslash is part of the text removed, so the folder is
                         // shown without a trailing separator apart from the space left behind.
-                        txtupsmdbfilepath.Text = mdbfilepathverificationFunction(ConnectingDBSTRING, "\\defOut.mdb");
+                        txtupsmdbfilepath.Text = GetMdbFolder(ConnectingDBSTRING, "\\defOut.mdb");
                     }
                     if (ConfigurationManager.AppSettings["UpdateFedExTrackingNo"] == "false")
                     {
@@ -122,7 +122,7 @@ namespace NetsuiteCarrierIntegrator
                     else
                     {
                         string ConnectingDBFedexSTRING = ConfigurationManager.AppSettings["FedExODBCConnection"];
-                        txtfedexmdbpath.Text = mdbfilepathverificationFunction(ConnectingDBFedexSTRING, "\\FedExOut.mdb");
+                        txtfedexmdbpath.Text = GetMdbFolder(ConnectingDBFedexSTRING, "\\FedExOut.mdb");
 
                         txtfedexmdbpath.Enabled = true;
                         fedexmdbbutton.Enabled = true;
@@ -183,7 +183,7 @@ namespace NetsuiteCarrierIntegrator
         /// "Driver=X;Dbq=C:\Data\defOut.mdb" gives ["Dbq", "C:\Data\defOut.mdb"], and replacing
         /// "\defOut.mdb" with " " returns "C:\Data " with a trailing space.
         /// </summary>
-        private string mdbfilepathverificationFunction(string ODBCConnectionstring, string mdbfilename)
+        private string GetMdbFolder(string ODBCConnectionstring, string mdbfilename)
         {
             // Index 0 is the key name before '='. It is kept only alongside the value.
             string[] mdbPath = ODBCConnectionstring.Split(';')[1].Split('=');
@@ -543,7 +543,7 @@ namespace NetsuiteCarrierIntegrator
                 // Reads from the cached ConfigurationManager copy, not from the form's config
                 // object. A file chosen in this session and not yet saved is not reflected here.
                 string ConnectingDBSTRING = ConfigurationManager.AppSettings["ODBCConnection"];
-                // Same parse as mdbfilepathverificationFunction. ODBCConnection must contain at
+                // Same parse as GetMdbFolder. ODBCConnection must contain at
                 // least two ';' parts and an '=' in the second.
                 string[] mdbPath = ConnectingDBSTRING.Split(';')[1].Split('=');
                 string key = mdbPath[0];
