@@ -31,7 +31,7 @@ namespace NetsuiteCarrierIntegrator
 
                         //adding filedata to configurations
 
-                        if (System.Configuration.ConfigurationManager.AppSettings["UpdateFedExTrackingNo"] == "true")
+                        if (ConfigurationManager.AppSettings["UpdateFedExTrackingNo"] == "true")
                         {
                             // The hidden box holds a full connection string built when a file was
                             // picked, and it wins whenever it has text. If it is empty and the
@@ -126,7 +126,7 @@ namespace NetsuiteCarrierIntegrator
                         // Uses the same rule as the FedEx block: hidden box first, then clear the
                         // key only when the visible box is empty, otherwise leave the stored value
                         // alone.
-                        if (System.Configuration.ConfigurationManager.AppSettings["UpdateUPSTrackingNo"] == "true")
+                        if (ConfigurationManager.AppSettings["UpdateUPSTrackingNo"] == "true")
                         {
                             if (txthdnupsconnection1.Text != string.Empty)
                             {
@@ -215,7 +215,7 @@ namespace NetsuiteCarrierIntegrator
                     // Answering No keeps the window open, and the assigned values stay in the
                     // in-memory config object. A later Save in the same window writes them
                     // together with any further edits.
-                    if (MessageBox.Show("Do you want Save New Configuratoin?", "Export Database connection Window", MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
+                    if (MessageBox.Show("Do you want Save New Configuratoin?", "Export Database connection Window", MessageBoxButtons.YesNo) == DialogResult.Yes)
                     {
                         // Writes the whole configuration file, including assignments made in both
                         // carrier blocks above. Full mode: with neither carrier switch on, appSettings is
@@ -267,7 +267,7 @@ namespace NetsuiteCarrierIntegrator
 
                     // Rows are filled only for carriers whose switch is "true". The other group
                     // keeps its designer defaults.
-                    if (System.Configuration.ConfigurationManager.AppSettings["UpdateFedExTrackingNo"] == "true")
+                    if (ConfigurationManager.AppSettings["UpdateFedExTrackingNo"] == "true")
                     {
                         string FedexODBCConnecStr1 = ConfigurationManager.AppSettings["FedExODBCConnection1"];
                         // Null covers a key absent from the file, and empty covers a slot cleared
@@ -344,7 +344,7 @@ namespace NetsuiteCarrierIntegrator
                         }
                     }
                     // UPS rows do the same with "\defOut.mdb" as the file name to strip.
-                    if (System.Configuration.ConfigurationManager.AppSettings["UpdateUPSTrackingNo"] == "true")
+                    if (ConfigurationManager.AppSettings["UpdateUPSTrackingNo"] == "true")
                     {
                         string UPSODBCConnecStr1 = ConfigurationManager.AppSettings["UPSODBCConnection1"];
                         if (UPSODBCConnecStr1 != null && UPSODBCConnecStr1 != string.Empty)
@@ -437,7 +437,7 @@ namespace NetsuiteCarrierIntegrator
        private void btndbconenctioncancel_Click(object sender, EventArgs e)
         {
             // Close fires FormClosing, which opens the main form.
-            if (MessageBox.Show("Do you want Exit Export Database Conenction Window?", "Configuration Window", MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
+            if (MessageBox.Show("Do you want Exit Export Database Conenction Window?", "Configuration Window", MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
                 this.Close();
                 this.Dispose();
@@ -728,7 +728,7 @@ namespace NetsuiteCarrierIntegrator
         /// </summary>
         private void DatabaseConnections_FormClosing(object sender, FormClosingEventArgs e)
         {
-            NetsuiteCarrierIntegrator.frmNetsuiteintegrator obj = new frmNetsuiteintegrator();
+            frmNetsuiteintegrator obj = new frmNetsuiteintegrator();
             obj.Show();
         }
     }

@@ -61,7 +61,7 @@ namespace NetsuiteCarrierIntegrator
 
                 // The in-memory settings are already updated at this point. Only the Yes answer
                 // writes them to disk.
-                if (MessageBox.Show("Do you want Save New Configuratoin?", "Configuration Window", MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
+                if (MessageBox.Show("Do you want Save New Configuratoin?", "Configuration Window", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
 
                     config.Save();
@@ -168,7 +168,7 @@ namespace NetsuiteCarrierIntegrator
 
         private void ExitButton_Click(object sender, EventArgs e)
         {
-            if (MessageBox.Show("Do you want Exit Configuration Window?", "Configuration Window", MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
+            if (MessageBox.Show("Do you want Exit Configuration Window?", "Configuration Window", MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
                 this.Close();
                 this.Dispose();

@@ -36,24 +36,24 @@ namespace NetsuiteCarrierIntegrator
                     String fedexkeyvalue = Convert.ToString(ConfigurationManager.AppSettings["Key"]);
                     // Secrets are logged only as "is set", never by value. Keep it that way when
                     // adding fields.
-                    NetsuiteCarrierIntegrator.Classes.clsLogger.debug("fedexkeyvalue is set");
+                    clsLogger.debug("fedexkeyvalue is set");
                     String fedexpassword = Convert.ToString(ConfigurationManager.AppSettings["FedExPassword"]);
-                    NetsuiteCarrierIntegrator.Classes.clsLogger.debug("fedexpassword is set");
+                    clsLogger.debug("fedexpassword is set");
                     String fedexaccountvalue = Convert.ToString(ConfigurationManager.AppSettings["FedExAccount"]);
-                    NetsuiteCarrierIntegrator.Classes.clsLogger.debug("fedexaccountvalue is:" + fedexaccountvalue);
+                    clsLogger.debug("fedexaccountvalue is:" + fedexaccountvalue);
                     String fedexmetervalue = Convert.ToString(ConfigurationManager.AppSettings["Meter"]);
-                    NetsuiteCarrierIntegrator.Classes.clsLogger.debug("fedexmetervalue is:" + fedexmetervalue);
+                    clsLogger.debug("fedexmetervalue is:" + fedexmetervalue);
                     String fedexprintype = Convert.ToString(ConfigurationManager.AppSettings["LabelOutputFormat"]);
-                    NetsuiteCarrierIntegrator.Classes.clsLogger.debug("fedexprintype is:" + fedexprintype);
+                    clsLogger.debug("fedexprintype is:" + fedexprintype);
                     String fedexmultipleshipments = Convert.ToString(ConfigurationManager.AppSettings["Multipleshipments"]);
-                    NetsuiteCarrierIntegrator.Classes.clsLogger.debug("fedexmultipleshipments is:" + fedexmultipleshipments);
+                    clsLogger.debug("fedexmultipleshipments is:" + fedexmultipleshipments);
                     String fedexhubid = Convert.ToString(ConfigurationManager.AppSettings["HubId"]);
-                    NetsuiteCarrierIntegrator.Classes.clsLogger.debug("fedexhubid is:" + fedexhubid);
+                    clsLogger.debug("fedexhubid is:" + fedexhubid);
                     // ReprintShipLabels is one key shared by FedEx and UPS. Both groups load it
                     // into chkreprintshiplabels, the box in the FedEx group. chkUPSReprintlabels
                     // is never read or written.
                     String htReprintLabels = Convert.ToString(ConfigurationManager.AppSettings["ReprintShipLabels"]);
-                    NetsuiteCarrierIntegrator.Classes.clsLogger.debug("ReprintShipLabels is:" + htReprintLabels);
+                    clsLogger.debug("ReprintShipLabels is:" + htReprintLabels);
                     if (fedexmultipleshipments == "true")
                     {
                         chkmultipleshipments.Checked = true;
@@ -71,7 +71,7 @@ namespace NetsuiteCarrierIntegrator
                         chkreprintshiplabels.Checked = false;
                     }
                     String checkautomaticintegration = Convert.ToString(ConfigurationManager.AppSettings["ShipthroughWebservices"]);
-                    NetsuiteCarrierIntegrator.Classes.clsLogger.debug("checkautomaticintegration is:" + checkautomaticintegration);
+                    clsLogger.debug("checkautomaticintegration is:" + checkautomaticintegration);
                     fedexaccount.Text = fedexaccountvalue.ToString();
                     fedexpasswordtext.Text = fedexpassword.ToString();
                     fedexmetertext.Text = fedexmetervalue.ToString();
@@ -87,16 +87,16 @@ namespace NetsuiteCarrierIntegrator
                     {
                         zplradiobutton.Checked = true;
                     }
-                    NetsuiteCarrierIntegrator.Classes.clsLogger.debug("Into checkautomaticintegration:" + checkautomaticintegration);
+                    clsLogger.debug("Into checkautomaticintegration:" + checkautomaticintegration);
                     // Service addresses live in applicationSettings, which AppSettings cannot
                     // reach. The raw config file is read as XML instead.
                     System.Xml.XmlDocument xmlDocumentsoap = new System.Xml.XmlDocument();
-                    xmlDocumentsoap.Load(System.AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
+                    xmlDocumentsoap.Load(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
                     // ChildNodes[0] is the setting's first child, read as the address text. A
                     // missing node makes SelectSingleNode return null and throws.
                     string fedexurl = xmlDocumentsoap.SelectSingleNode("configuration/applicationSettings/NetsuiteCarrierIntegrator.Properties.Settings/setting[@ name='NetsuiteCarrierIntegrator_FedExShipServiceWebReference_ShipService']").ChildNodes[0].InnerText;
                     txtfedexurl.Text = fedexurl;
-                    NetsuiteCarrierIntegrator.Classes.clsLogger.debug("txtfedexurl is:" + fedexurl);
+                    clsLogger.debug("txtfedexurl is:" + fedexurl);
                     // Rereads the section from disk so later reads of the address see the file as
                     // it is now.
                     ConfigurationManager.RefreshSection("applicationSettings/NetsuiteCarrierIntegrator.Properties.Settings");
@@ -105,17 +105,17 @@ namespace NetsuiteCarrierIntegrator
                 {
                     chkUPSShipmanager.Checked = true;
                     String upsAccount = Convert.ToString(ConfigurationManager.AppSettings["UPSAccountID"]);
-                    NetsuiteCarrierIntegrator.Classes.clsLogger.debug("upsAccount is:" + upsAccount);
+                    clsLogger.debug("upsAccount is:" + upsAccount);
                     String upsmetervalue = Convert.ToString(ConfigurationManager.AppSettings["UPSMeter"]);
-                    NetsuiteCarrierIntegrator.Classes.clsLogger.debug("upsmetervalue is:" + upsmetervalue);
+                    clsLogger.debug("upsmetervalue is:" + upsmetervalue);
                     String upslogin = Convert.ToString(ConfigurationManager.AppSettings["UPSLogin"]);
-                    NetsuiteCarrierIntegrator.Classes.clsLogger.debug("upsmlogin is:" + upslogin);
+                    clsLogger.debug("upsmlogin is:" + upslogin);
                     String upspassword = Convert.ToString(ConfigurationManager.AppSettings["UPSPassword"]);
-                    NetsuiteCarrierIntegrator.Classes.clsLogger.debug("upspassword is set");
+                    clsLogger.debug("upspassword is set");
                     String upsprintype = Convert.ToString(ConfigurationManager.AppSettings["UPSLabelFormat"]);
-                    NetsuiteCarrierIntegrator.Classes.clsLogger.debug("upsprintype is:" + upsprintype);
+                    clsLogger.debug("upsprintype is:" + upsprintype);
                     String htReprintLabels = Convert.ToString(ConfigurationManager.AppSettings["ReprintShipLabels"]);
-                    NetsuiteCarrierIntegrator.Classes.clsLogger.debug("ReprintShipLabels is:" + htReprintLabels);
+                    clsLogger.debug("ReprintShipLabels is:" + htReprintLabels);
                     if (htReprintLabels == "true")
                     {
                         chkreprintshiplabels.Checked = true;
@@ -141,11 +141,11 @@ namespace NetsuiteCarrierIntegrator
                     }
 
                     System.Xml.XmlDocument UpsxmlDocumentsoap = new System.Xml.XmlDocument();
-                    UpsxmlDocumentsoap.Load(System.AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
+                    UpsxmlDocumentsoap.Load(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
                     string upsurl = UpsxmlDocumentsoap.SelectSingleNode("configuration/applicationSettings/NetsuiteCarrierIntegrator.Properties.Settings/setting[@ name='NetsuiteCarrierIntegrator_UPSWebReference_ShipService']").ChildNodes[0].InnerText;
                     txtUpsUrl.Text = upsurl;
                     // Logs under the FedEx label, though the value is the UPS address.
-                    NetsuiteCarrierIntegrator.Classes.clsLogger.debug("txtfedexurl is:" + upsurl);
+                    clsLogger.debug("txtfedexurl is:" + upsurl);
                     ConfigurationManager.RefreshSection("applicationSettings/NetsuiteCarrierIntegrator.Properties.Settings");
                 }
 
@@ -155,35 +155,35 @@ namespace NetsuiteCarrierIntegrator
                 {
                     chkUSPSShipamanger.Checked = true;
                     String uspslogin = Convert.ToString(ConfigurationManager.AppSettings["EndiciaLogin"]);
-                    NetsuiteCarrierIntegrator.Classes.clsLogger.debug("uspslogin is:" + uspslogin);
+                    clsLogger.debug("uspslogin is:" + uspslogin);
                     String uspspassword = Convert.ToString(ConfigurationManager.AppSettings["EndiciaPassword"]);
-                    NetsuiteCarrierIntegrator.Classes.clsLogger.debug("uspspassword is set");
+                    clsLogger.debug("uspspassword is set");
                     String uspsaccountnvalue = Convert.ToString(ConfigurationManager.AppSettings["EndiciaAccountID"]);
-                    NetsuiteCarrierIntegrator.Classes.clsLogger.debug("uspsaccountid is:" + uspsaccountnvalue);
+                    clsLogger.debug("uspsaccountid is:" + uspsaccountnvalue);
                     String PartnerCustomerID = Convert.ToString(ConfigurationManager.AppSettings["PartnerCustomerID"]);
-                    NetsuiteCarrierIntegrator.Classes.clsLogger.debug("uspsPartnerCustomerID is:" + PartnerCustomerID);
+                    clsLogger.debug("uspsPartnerCustomerID is:" + PartnerCustomerID);
                     String checkautomaticintegration = Convert.ToString(ConfigurationManager.AppSettings["ShipthroughWebservices"]);
-                    NetsuiteCarrierIntegrator.Classes.clsLogger.debug("checkautomaticintegration is:" + checkautomaticintegration);
+                    clsLogger.debug("checkautomaticintegration is:" + checkautomaticintegration);
                     txtuspslogin.Text = uspslogin.ToString();
                     txtuspspassword.Text = uspspassword.ToString();
                     txtuspsaccount.Text = uspsaccountnvalue.ToString();
                     txtuspspartnerid.Text = PartnerCustomerID.ToString();
 
-                    NetsuiteCarrierIntegrator.Classes.clsLogger.debug("Into checkautomaticintegration:" + checkautomaticintegration);
+                    clsLogger.debug("Into checkautomaticintegration:" + checkautomaticintegration);
                     System.Xml.XmlDocument xmlDocumentsoap1 = new System.Xml.XmlDocument();
-                    xmlDocumentsoap1.Load(System.AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
+                    xmlDocumentsoap1.Load(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
                     // Same pattern as FedEx: reads the first child of the USPS service's setting
                     // node.
                     string uspsurl = xmlDocumentsoap1.SelectSingleNode("configuration/applicationSettings/NetsuiteCarrierIntegrator.Properties.Settings/setting[@ name='NetsuiteCarrierIntegrator_com_envmgr_www_EwsLabelService']").ChildNodes[0].InnerText;
                     txtuspsurl.Text = uspsurl;
-                    NetsuiteCarrierIntegrator.Classes.clsLogger.debug("txtfedexurl is:" + uspsurl);
+                    clsLogger.debug("txtfedexurl is:" + uspsurl);
                     ConfigurationManager.RefreshSection("applicationSettings/NetsuiteCarrierIntegrator.Properties.Settings");
                 }
 
             }
             catch (Exception Ex)
             {
-                NetsuiteCarrierIntegrator.Classes.clsLogger.debug("Exception in OtherSettingspageload is:" + Ex.Message);
+                clsLogger.debug("Exception in OtherSettingspageload is:" + Ex.Message);
             }
 
         }
@@ -440,7 +440,7 @@ namespace NetsuiteCarrierIntegrator
                     // Loaded after netsuiteapp.Save so it already contains the new appSettings.
                     // Each carrier's address is then written back into the same document.
                     System.Xml.XmlDocument xmlDocument = new System.Xml.XmlDocument();
-                    xmlDocument.Load(System.AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
+                    xmlDocument.Load(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
                     System.Xml.XmlNode nod;
                     // Uses the flag as stored before this save, so an address is written only for
                     // a carrier that was already enabled.
@@ -455,7 +455,7 @@ namespace NetsuiteCarrierIntegrator
                             nod.ChildNodes[0].InnerText = newUrlfedex;
                             // Saves the whole file each time an address changes. Since the
                             // document is shared, a later save also keeps this change.
-                            xmlDocument.Save(System.AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
+                            xmlDocument.Save(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
                             ConfigurationManager.RefreshSection("applicationSettings/NetsuiteCarrierIntegrator.Properties.Settings");
                         }
                     }
@@ -466,7 +466,7 @@ namespace NetsuiteCarrierIntegrator
                         {
                             string newUrlfedex = txtUpsUrl.Text;
                             nod.ChildNodes[0].InnerText = newUrlfedex;
-                            xmlDocument.Save(System.AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
+                            xmlDocument.Save(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
                             ConfigurationManager.RefreshSection("applicationSettings/NetsuiteCarrierIntegrator.Properties.Settings");
                         }
                     }
@@ -477,12 +477,12 @@ namespace NetsuiteCarrierIntegrator
                         {
                             string newUrlusps = txtuspsurl.Text;
                             nod.ChildNodes[0].InnerText = newUrlusps;
-                            xmlDocument.Save(System.AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
+                            xmlDocument.Save(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
                             ConfigurationManager.RefreshSection("applicationSettings/NetsuiteCarrierIntegrator.Properties.Settings");
                         }
                     }
                     MessageBox.Show("Details Changed Successfully");
-                    NetsuiteCarrierIntegrator.Classes.clsLogger.debug("User has changed RecorType detials:");
+                    clsLogger.debug("User has changed RecorType detials:");
                     // Refreshes again so this process sees the file after the XML saves as well.
                     ConfigurationManager.RefreshSection("appSettings");
                     //If the configuration settings was updated while your application was running, 
@@ -500,7 +500,7 @@ namespace NetsuiteCarrierIntegrator
                 // A missing key or setting node or a failed write: the user is told, as the
                 // Database Connections window does, and the details go to the log.
                 MessageBox.Show("Configuration failed");
-                NetsuiteCarrierIntegrator.Classes.clsLogger.debug("Exception in OtherSettings save is:" + Ex.Message);
+                clsLogger.debug("Exception in OtherSettings save is:" + Ex.Message);
             }
         }
 
