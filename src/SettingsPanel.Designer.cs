@@ -47,7 +47,7 @@ namespace NetsuiteCarrierIntegrator
             this.Imagebutton = new System.Windows.Forms.Button();
             this.txtImagetextbox = new System.Windows.Forms.TextBox();
             this.label10 = new System.Windows.Forms.Label();
-            this.txtextlabelbutton = new System.Windows.Forms.Button();
+            this.labelspathbutton = new System.Windows.Forms.Button();
             this.txtlabelspath = new System.Windows.Forms.TextBox();
             this.label9 = new System.Windows.Forms.Label();
             this.txtworldshipfilepath = new System.Windows.Forms.TextBox();
@@ -230,7 +230,7 @@ namespace NetsuiteCarrierIntegrator
             this.groupBox4.Controls.Add(this.Imagebutton);
             this.groupBox4.Controls.Add(this.txtImagetextbox);
             this.groupBox4.Controls.Add(this.label10);
-            this.groupBox4.Controls.Add(this.txtextlabelbutton);
+            this.groupBox4.Controls.Add(this.labelspathbutton);
             this.groupBox4.Controls.Add(this.txtlabelspath);
             this.groupBox4.Controls.Add(this.label9);
             this.groupBox4.Controls.Add(this.txtworldshipfilepath);
@@ -411,16 +411,16 @@ namespace NetsuiteCarrierIntegrator
             this.label10.TabIndex = 18;
             this.label10.Text = "Image Path";
             // 
-            // txtextlabelbutton
+            // labelspathbutton
             // 
-            this.txtextlabelbutton.BackColor = System.Drawing.Color.LightSteelBlue;
-            this.txtextlabelbutton.Location = new System.Drawing.Point(299, 69);
-            this.txtextlabelbutton.Name = "txtextlabelbutton";
-            this.txtextlabelbutton.Size = new System.Drawing.Size(60, 23);
-            this.txtextlabelbutton.TabIndex = 4;
-            this.txtextlabelbutton.Text = "Upload";
-            this.txtextlabelbutton.UseVisualStyleBackColor = false;
-            this.txtextlabelbutton.Click += new System.EventHandler(this.txtextlabelbutton_Click);
+            this.labelspathbutton.BackColor = System.Drawing.Color.LightSteelBlue;
+            this.labelspathbutton.Location = new System.Drawing.Point(299, 69);
+            this.labelspathbutton.Name = "labelspathbutton";
+            this.labelspathbutton.Size = new System.Drawing.Size(60, 23);
+            this.labelspathbutton.TabIndex = 4;
+            this.labelspathbutton.Text = "Upload";
+            this.labelspathbutton.UseVisualStyleBackColor = false;
+            this.labelspathbutton.Click += new System.EventHandler(this.txtextlabelbutton_Click);
             // 
             // txtlabelspath
             // 
@@ -866,7 +866,7 @@ namespace NetsuiteCarrierIntegrator
         private System.Windows.Forms.FolderBrowserDialog folderBrowserDialog1;
         private System.Windows.Forms.TextBox txtlabelspath;
         private System.Windows.Forms.Label label9;
-        private System.Windows.Forms.Button txtextlabelbutton;
+        private System.Windows.Forms.Button labelspathbutton;
         private System.Windows.Forms.Label label10;
         private System.Windows.Forms.TextBox txtImagetextbox;
         private System.Windows.Forms.Button Imagebutton;

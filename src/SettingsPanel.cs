@@ -652,7 +652,7 @@ namespace NetsuiteCarrierIntegrator
                 this.grpBartenderlabelsgeneration.Enabled = true;
                 
                 this.txtlabelspath.Enabled = true;
-                this.txtextlabelbutton.Enabled = true;
+                this.labelspathbutton.Enabled = true;
                 if (config.AppSettings.Settings["ExtLabelData"].Value != null && config.AppSettings.Settings["ExtLabelData"].Value != string.Empty)
                     this.rbStatic.Checked = Convert.ToBoolean(config.AppSettings.Settings["ExtLabelData"].Value);
                 if (config.AppSettings.Settings["DynamicExtLabelData"].Value != null && config.AppSettings.Settings["DynamicExtLabelData"].Value != string.Empty)
@@ -662,7 +662,7 @@ namespace NetsuiteCarrierIntegrator
             {                
                 this.txtlabelspath.Enabled = false;
                 this.grpBartenderlabelsgeneration.Enabled = false;
-                this.txtextlabelbutton.Enabled = false;
+                this.labelspathbutton.Enabled = false;
                 this.rbDynamic.Checked = false;
                 this.rbStatic.Checked = false;
             }
@@ -702,12 +702,12 @@ namespace NetsuiteCarrierIntegrator
             if (Convert.ToString(this.chkHtmlPackReports.Checked) == "True")
             {
                 this.txtlabelspath.Enabled = true;
-                this.txtextlabelbutton.Enabled = true;
+                this.labelspathbutton.Enabled = true;
             }
             else
             {
                 this.txtlabelspath.Enabled = false;
-                this.txtextlabelbutton.Enabled = false;
+                this.labelspathbutton.Enabled = false;
             }
         }
 

@@ -19,7 +19,7 @@ namespace NetsuiteCarrierIntegrator
             this.btnSubmit = new System.Windows.Forms.Button();
             this.lblAccountID = new System.Windows.Forms.Label();
             this.txtAccountID = new System.Windows.Forms.TextBox();
-            this.ExistPassword = new System.Windows.Forms.Button();
+            this.btnExit = new System.Windows.Forms.Button();
             this.txtrolebox = new System.Windows.Forms.TextBox();
             this.label1 = new System.Windows.Forms.Label();
             this.txtUsername = new System.Windows.Forms.TextBox();
@@ -64,18 +64,18 @@ namespace NetsuiteCarrierIntegrator
             this.txtAccountID.Size = new System.Drawing.Size(165, 20);
             this.txtAccountID.TabIndex = 3;
             // 
-            // ExistPassword
+            // btnExit
             // 
-            this.ExistPassword.BackColor = System.Drawing.Color.LightSteelBlue;
-            this.ExistPassword.Font = new System.Drawing.Font("Calibri", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.ExistPassword.ForeColor = System.Drawing.Color.Black;
-            this.ExistPassword.Location = new System.Drawing.Point(283, 230);
-            this.ExistPassword.Name = "ExistPassword";
-            this.ExistPassword.Size = new System.Drawing.Size(75, 26);
-            this.ExistPassword.TabIndex = 7;
-            this.ExistPassword.Text = "Exit";
-            this.ExistPassword.UseVisualStyleBackColor = false;
-            this.ExistPassword.Click += new System.EventHandler(this.ExistPassword_Click);
+            this.btnExit.BackColor = System.Drawing.Color.LightSteelBlue;
+            this.btnExit.Font = new System.Drawing.Font("Calibri", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnExit.ForeColor = System.Drawing.Color.Black;
+            this.btnExit.Location = new System.Drawing.Point(283, 230);
+            this.btnExit.Name = "btnExit";
+            this.btnExit.Size = new System.Drawing.Size(75, 26);
+            this.btnExit.TabIndex = 7;
+            this.btnExit.Text = "Exit";
+            this.btnExit.UseVisualStyleBackColor = false;
+            this.btnExit.Click += new System.EventHandler(this.ExistPassword_Click);
             // 
             // txtrolebox
             // 
@@ -191,7 +191,7 @@ namespace NetsuiteCarrierIntegrator
             this.Controls.Add(this.lblUsername);
             this.Controls.Add(this.txtrolebox);
             this.Controls.Add(this.label1);
-            this.Controls.Add(this.ExistPassword);
+            this.Controls.Add(this.btnExit);
             this.Controls.Add(this.txtAccountID);
             this.Controls.Add(this.lblAccountID);
             this.Controls.Add(this.btnSubmit);
@@ -210,7 +210,7 @@ namespace NetsuiteCarrierIntegrator
         private System.Windows.Forms.Button btnSubmit;
         private System.Windows.Forms.Label lblAccountID;
         private System.Windows.Forms.TextBox txtAccountID;
-        private System.Windows.Forms.Button ExistPassword;
+        private System.Windows.Forms.Button btnExit;
         private System.Windows.Forms.TextBox txtrolebox;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.TextBox txtUsername;
