@@ -463,11 +463,11 @@ namespace NetsuiteCarrierIntegrator
             // IndexOutOfRangeException.
             string[] constr = ConnecStr.Split(';');
             string sourceprovider = constr[0];
-            string servername = constr[1];
-            string singlecont = servername.Split('=')[0] + "=" + file;
+            string mdbPart = constr[1];
+            string newMdbPart = mdbPart.Split('=')[0] + "=" + file;
             // String.Replace swaps every occurrence of the old segment text, not only the second
             // segment.
-            EnteredConnecStr = ConnecStr.Replace(servername, singlecont);
+            EnteredConnecStr = ConnecStr.Replace(mdbPart, newMdbPart);
 
             if (EnteredConnecStr != string.Empty)
             {
@@ -510,18 +510,18 @@ namespace NetsuiteCarrierIntegrator
         {
             // The input needs at least two ';' segments, and the second needs an '='. Otherwise
             // the indexing below throws.
-            string[] sourseids = ODBCConnectionstring.Split(';');
-            string mdbPart = sourseids[1];
-            string[] servernameval = mdbPart.Split('=');
-            string server = servernameval[0];
+            string[] segments = ODBCConnectionstring.Split(';');
+            string mdbPart = segments[1];
+            string[] keyAndPath = mdbPart.Split('=');
+            string key = keyAndPath[0];
             // Only the text between the first and second '=' is kept, so a path that itself
             // contains '=' is cut short.
-            string servernamevalue = servernameval[1];
+            string mdbpath = keyAndPath[1];
 
             clsLogger.debug("MDB File path" + mdbfilename);
             // Replace removes every occurrence of the file name. If it does not occur, the whole
             // value comes back unchanged apart from trimming.
-            return servernamevalue.Replace(mdbfilename, " ").Trim();
+            return mdbpath.Replace(mdbfilename, " ").Trim();
         }
 
 
@@ -535,9 +535,9 @@ namespace NetsuiteCarrierIntegrator
             string ConnecStr = ConfigurationManager.AppSettings["ODBCConnection"];
             string[] constr = ConnecStr.Split(';');
             string sourceprovider = constr[0];
-            string servername = constr[1];
-            string singlecont = servername.Split('=')[0] + "=" + file;
-            EnteredConnecStr = ConnecStr.Replace(servername, singlecont);
+            string mdbPart = constr[1];
+            string newMdbPart = mdbPart.Split('=')[0] + "=" + file;
+            EnteredConnecStr = ConnecStr.Replace(mdbPart, newMdbPart);
 
             if (EnteredConnecStr != string.Empty)
             {

@@ -126,27 +126,27 @@ namespace NetsuiteCarrierIntegrator
                     // Rebuilds the stored connection string so that only the second segment's path
                     // changes. For example, "Driver=X;DBQ=C:\old.mdb" becomes
                     // "Driver=X;DBQ=C:\new\defOut.mdb".
-                    string[] strConin = strpurolaterconnection.Split(';');
-                    string strDBQ = strConin[1];
-                    string[] partExpver = strDBQ.Split('=');
-                    string strExpver = partExpver[0];
-                    strExpver += "=" + fileName;
-                    string upsODBCConnectionstring = strpurolaterconnection.Replace(strDBQ, strExpver);
-                    if (upsODBCConnectionstring != string.Empty)
+                    string[] connectionParts = strpurolaterconnection.Split(';');
+                    string mdbPart = connectionParts[1];
+                    string[] keyAndPath = mdbPart.Split('=');
+                    string newMdbPart = keyAndPath[0];
+                    newMdbPart += "=" + fileName;
+                    string newConnection = strpurolaterconnection.Replace(mdbPart, newMdbPart);
+                    if (newConnection != string.Empty)
                     {
-                        string assARPath = fileName.ToString();
+                        string path = fileName.ToString();
 
                         // These are plain substring checks. Any path containing "mdb" passes the
                         // first test, and any path containing "defOut.mdb" passes the second.
-                        if (assARPath.Contains("mdb"))
+                        if (path.Contains("mdb"))
                         {
-                            if (assARPath.Contains("defOut.mdb"))
+                            if (path.Contains("defOut.mdb"))
                             {
                                 purolatermdbpath.Text = fileName.ToString();
                                 // The hidden box holds the full rebuilt connection string. Save
                                 // writes it to OtherCarrierODBCConnection only when it is
                                 // non-empty.
-                                txtHiddenupsmdbpath.Text = upsODBCConnectionstring.ToString();
+                                txtHiddenupsmdbpath.Text = newConnection.ToString();
                             }
                             else
                             {

@@ -206,12 +206,12 @@ namespace NetsuiteCarrierIntegrator
                 // finds any message.
                 String str = "";
 
-                AppSettingsSection netsuiteadsappsection = netsuiteapp.AppSettings;
+                AppSettingsSection appSettingsSection = netsuiteapp.AppSettings;
                 // Decides whether to validate using the flag as currently stored, not the
                 // checkbox. A carrier ticked in this session but not yet saved is neither
                 // validated nor has its fields copied.
                 String FedExEnablecheck = Convert.ToString(ConfigurationManager.AppSettings["FedExLabelGeneration"]);
-                if (FedExEnablecheck == "true" && (!netsuiteadsappsection.IsReadOnly()))
+                if (FedExEnablecheck == "true" && (!appSettingsSection.IsReadOnly()))
                 {
                     // A field is copied only when its box is non-empty. Clearing a box never
                     // erases the stored value, and the check below then refuses to save.
@@ -285,7 +285,7 @@ namespace NetsuiteCarrierIntegrator
                     }
                 }
                 String UPSEnablecheck = Convert.ToString(ConfigurationManager.AppSettings["UPSLabelGeneration"]);
-                if (UPSEnablecheck == "true" && (!netsuiteadsappsection.IsReadOnly()))
+                if (UPSEnablecheck == "true" && (!appSettingsSection.IsReadOnly()))
                 {
                     if (txtUPSAccount.Text != string.Empty)
                     {
@@ -344,7 +344,7 @@ namespace NetsuiteCarrierIntegrator
                 }
 
                 String USPSEnablecheck = Convert.ToString(ConfigurationManager.AppSettings["USPSLabelGeneration"]);
-                if (USPSEnablecheck == "true" && (!netsuiteadsappsection.IsReadOnly()))
+                if (USPSEnablecheck == "true" && (!appSettingsSection.IsReadOnly()))
                 {
                     if (txtuspslogin.Text != string.Empty)
                     {
