@@ -26,8 +26,9 @@ namespace NetsuiteCarrierIntegrator
         /// Fills the controls from config. Setting a CheckBox's Checked fires its CheckedChanged
         /// handler, so the order of these steps decides the final state. GetNSShipMentData set true
         /// unchecks automatic integration. Automatic integration set true then unchecks
-        /// GetNSShipMentData and both tracking boxes. Lines 63 to 66 run the tracking handlers,
-        /// which fill the MDB path boxes that lines 89 to 116 then overwrite.
+        /// GetNSShipMentData and both tracking boxes. Loading the two tracking flags runs the
+        /// tracking handlers, which fill the MDB path boxes that the ODBCConnection and
+        /// FedExODBCConnection blocks further down then overwrite.
         /// </summary>
         private void panel_Load(object sender, EventArgs e)
         {
