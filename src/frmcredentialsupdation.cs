@@ -367,10 +367,8 @@ namespace NetsuiteCarrierIntegrator
         /// </summary>
         private void rbsandbox_CheckedChanged(object sender, EventArgs e)
         {
-            string webservicedomain = "https://webservices.netsuite.na1.com/services/NetSuitePort_2013_1";
             if (Convert.ToString(rbsandbox.Checked).ToLower() == "true")
             {
-                webservicedomain = webservicedomain.Replace("webservices.netsuite.com", "webservices.sandbox.netsuite.com");
                 sbchecked = "true";
                 rbchanged = "false";
 
