@@ -31,7 +31,7 @@ namespace NetsuiteCarrierIntegrator
 
                         //adding filedata to configurations
 
-                        if (System.Configuration.ConfigurationManager.AppSettings["UpdateFedExTrackingNo"] == "true")
+                        if (ConfigurationManager.AppSettings["UpdateFedExTrackingNo"] == "true")
                         {
                             // The hidden box holds a full connection string built when a file was
                             // picked, and it wins whenever it has text. If it is empty and the
@@ -126,7 +126,7 @@ namespace NetsuiteCarrierIntegrator
                         // Uses the same rule as the FedEx block: hidden box first, then clear the
                         // key only when the visible box is empty, otherwise leave the stored value
                         // alone.
-                        if (System.Configuration.ConfigurationManager.AppSettings["UpdateUPSTrackingNo"] == "true")
+                        if (ConfigurationManager.AppSettings["UpdateUPSTrackingNo"] == "true")
                         {
                             if (txthdnupsconnection1.Text != string.Empty)
                             {
@@ -215,7 +215,7 @@ namespace NetsuiteCarrierIntegrator
                     // Answering No keeps the window open, and the assigned values stay in the
                     // in-memory config object. A later Save in the same window writes them
                     // together with any further edits.
-                    if (MessageBox.Show("Do you want Save New Configuratoin?", "Export Database connection Window", MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
+                    if (MessageBox.Show("Do you want Save New Configuratoin?", "Export Database connection Window", MessageBoxButtons.YesNo) == DialogResult.Yes)
                     {
                         // Writes the whole configuration file, including assignments made in both
                         // carrier blocks above. Full mode: with neither carrier switch on, appSettings is
@@ -264,11 +264,10 @@ namespace NetsuiteCarrierIntegrator
                 if (!config.AppSettings.IsReadOnly())
                 {
                     //checking connetion value is null or not
-                    string ODBCConnecStr = ConfigurationManager.AppSettings["FedExODBCConnection"];
 
                     // Rows are filled only for carriers whose switch is "true". The other group
                     // keeps its designer defaults.
-                    if (System.Configuration.ConfigurationManager.AppSettings["UpdateFedExTrackingNo"] == "true")
+                    if (ConfigurationManager.AppSettings["UpdateFedExTrackingNo"] == "true")
                     {
                         string FedexODBCConnecStr1 = ConfigurationManager.AppSettings["FedExODBCConnection1"];
                         // Null covers a key absent from the file, and empty covers a slot cleared
@@ -278,84 +277,74 @@ namespace NetsuiteCarrierIntegrator
 
                             // Turns the stored connection string into its folder: the data-source
                             // value with "\FedExOut.mdb" replaced by a space and trimmed.
-                            string serverName = mdbfilepathverificationFunction(FedexODBCConnecStr1, @"\FedExOut.mdb");
-                            txtfedexconenction1.Text = serverName;
+                            txtfedexconenction1.Text = GetMdbFolder(FedexODBCConnecStr1, @"\FedExOut.mdb");
                         }
 
                         string FedexODBCConnecStr2 = ConfigurationManager.AppSettings["FedExODBCConnection2"];
                         if (FedexODBCConnecStr2 != null && FedexODBCConnecStr2 != string.Empty)
                         {
 
-                            string serverName = mdbfilepathverificationFunction(FedexODBCConnecStr2, @"\FedExOut.mdb");
-                            txtfedexconenction2.Text = serverName;
+                            txtfedexconenction2.Text = GetMdbFolder(FedexODBCConnecStr2, @"\FedExOut.mdb");
                         }
 
                         string FedexODBCConnecStr3 = ConfigurationManager.AppSettings["FedExODBCConnection3"];
                         if (FedexODBCConnecStr3 != null && FedexODBCConnecStr3 != string.Empty)
                         {
 
-                            string serverName = mdbfilepathverificationFunction(FedexODBCConnecStr3, @"\FedExOut.mdb");
-                            txtfedexconenction3.Text = serverName;
+                            txtfedexconenction3.Text = GetMdbFolder(FedexODBCConnecStr3, @"\FedExOut.mdb");
                         }
 
                         string FedexODBCConnecStr4 = ConfigurationManager.AppSettings["FedExODBCConnection4"];
                         if (FedexODBCConnecStr4 != null && FedexODBCConnecStr4 != string.Empty)
                         {
 
-                            string serverName = mdbfilepathverificationFunction(FedexODBCConnecStr4, @"\FedExOut.mdb");
-                            txtfedexconenction4.Text = serverName;
+                            txtfedexconenction4.Text = GetMdbFolder(FedexODBCConnecStr4, @"\FedExOut.mdb");
                         }
 
                         string FedexODBCConnecStr5 = ConfigurationManager.AppSettings["FedExODBCConnection5"];
                         if (FedexODBCConnecStr5 != null && FedexODBCConnecStr5 != string.Empty)
                         {
 
-                            string serverName = mdbfilepathverificationFunction(FedexODBCConnecStr5, @"\FedExOut.mdb");
-                            txtfedexconenction5.Text = serverName;
+                            txtfedexconenction5.Text = GetMdbFolder(FedexODBCConnecStr5, @"\FedExOut.mdb");
                         }
 
                         string FedexODBCConnecStr6 = ConfigurationManager.AppSettings["FedExODBCConnection6"];
                         if (FedexODBCConnecStr6 != null && FedexODBCConnecStr6 != string.Empty)
                         {
 
-                            string serverName = mdbfilepathverificationFunction(FedexODBCConnecStr6, @"\FedExOut.mdb");
-                            txtfedexconenction6.Text = serverName;
+                            txtfedexconenction6.Text = GetMdbFolder(FedexODBCConnecStr6, @"\FedExOut.mdb");
                         }
 
                         string FedexODBCConnecStr7 = ConfigurationManager.AppSettings["FedExODBCConnection7"];
                         if (FedexODBCConnecStr7 != null && FedexODBCConnecStr7 != string.Empty)
                         {
 
-                            string serverName = mdbfilepathverificationFunction(FedexODBCConnecStr7, @"\FedExOut.mdb");
-                            txtfedexconenction7.Text = serverName;
+                            txtfedexconenction7.Text = GetMdbFolder(FedexODBCConnecStr7, @"\FedExOut.mdb");
                         }
 
                         string FedexODBCConnecStr8 = ConfigurationManager.AppSettings["FedExODBCConnection8"];
                         if (FedexODBCConnecStr8 != null && FedexODBCConnecStr8 != string.Empty)
                         {
 
-                            string serverName = mdbfilepathverificationFunction(FedexODBCConnecStr8, @"\FedExOut.mdb");
-                            txtfedexconenction8.Text = serverName;
+                            txtfedexconenction8.Text = GetMdbFolder(FedexODBCConnecStr8, @"\FedExOut.mdb");
                         }
 
                         string FedexODBCConnecStr9 = ConfigurationManager.AppSettings["FedExODBCConnection9"];
                         if (FedexODBCConnecStr9 != null && FedexODBCConnecStr9 != string.Empty)
                         {
 
-                            string serverName = mdbfilepathverificationFunction(FedexODBCConnecStr9, @"\FedExOut.mdb");
-                            txtfedexconenction9.Text = serverName;
+                            txtfedexconenction9.Text = GetMdbFolder(FedexODBCConnecStr9, @"\FedExOut.mdb");
                         }
 
                         string FedexODBCConnecStr10 = ConfigurationManager.AppSettings["FedExODBCConnection10"];
                         if (FedexODBCConnecStr10 != null && FedexODBCConnecStr10 != string.Empty)
                         {
 
-                            string serverName = mdbfilepathverificationFunction(FedexODBCConnecStr10, @"\FedExOut.mdb");
-                            txtfedexconenction10.Text = serverName;
+                            txtfedexconenction10.Text = GetMdbFolder(FedexODBCConnecStr10, @"\FedExOut.mdb");
                         }
                     }
                     // UPS rows do the same with "\defOut.mdb" as the file name to strip.
-                    if (System.Configuration.ConfigurationManager.AppSettings["UpdateUPSTrackingNo"] == "true")
+                    if (ConfigurationManager.AppSettings["UpdateUPSTrackingNo"] == "true")
                     {
                         string UPSODBCConnecStr1 = ConfigurationManager.AppSettings["UPSODBCConnection1"];
                         if (UPSODBCConnecStr1 != null && UPSODBCConnecStr1 != string.Empty)
@@ -364,80 +353,70 @@ namespace NetsuiteCarrierIntegrator
                             // The file name removed here must match the one GetUpsMdbfielpath
                             // requires. Otherwise the full file path is shown instead of the
                             // folder.
-                            string serverName = mdbfilepathverificationFunction(UPSODBCConnecStr1, @"\defOut.mdb");
-                            txtupsconenction1.Text = serverName;
+                            txtupsconenction1.Text = GetMdbFolder(UPSODBCConnecStr1, @"\defOut.mdb");
                         }
 
                         string UPSODBCConnecStr2 = ConfigurationManager.AppSettings["UPSODBCConnection2"];
                         if (UPSODBCConnecStr2 != null && UPSODBCConnecStr2 != string.Empty)
                         {
 
-                            string serverName = mdbfilepathverificationFunction(UPSODBCConnecStr2, @"\defOut.mdb");
-                            txtupsconenction2.Text = serverName;
+                            txtupsconenction2.Text = GetMdbFolder(UPSODBCConnecStr2, @"\defOut.mdb");
                         }
 
                         string UPSODBCConnecStr3 = ConfigurationManager.AppSettings["UPSODBCConnection3"];
                         if (UPSODBCConnecStr3 != null && UPSODBCConnecStr3 != string.Empty)
                         {
 
-                            string serverName = mdbfilepathverificationFunction(UPSODBCConnecStr3, @"\defOut.mdb");
-                            txtupsconenction3.Text = serverName;
+                            txtupsconenction3.Text = GetMdbFolder(UPSODBCConnecStr3, @"\defOut.mdb");
                         }
 
                         string UPSODBCConnecStr4 = ConfigurationManager.AppSettings["UPSODBCConnection4"];
                         if (UPSODBCConnecStr4 != null && UPSODBCConnecStr4 != string.Empty)
                         {
 
-                            string serverName = mdbfilepathverificationFunction(UPSODBCConnecStr4, @"\defOut.mdb");
-                            txtupsconenction4.Text = serverName;
+                            txtupsconenction4.Text = GetMdbFolder(UPSODBCConnecStr4, @"\defOut.mdb");
                         }
 
                         string UPSODBCConnecStr5 = ConfigurationManager.AppSettings["UPSODBCConnection5"];
                         if (UPSODBCConnecStr5 != null && UPSODBCConnecStr5 != string.Empty)
                         {
 
-                            string serverName = mdbfilepathverificationFunction(UPSODBCConnecStr5, @"\defOut.mdb");
-                            txtupsconenction5.Text = serverName;
+                            txtupsconenction5.Text = GetMdbFolder(UPSODBCConnecStr5, @"\defOut.mdb");
                         }
 
                         string UPSODBCConnecStr6 = ConfigurationManager.AppSettings["UPSODBCConnection6"];
                         if (UPSODBCConnecStr6 != null && UPSODBCConnecStr6 != string.Empty)
                         {
 
-                            string serverName = mdbfilepathverificationFunction(UPSODBCConnecStr6, @"\defOut.mdb");
-                            txtupsconenction6.Text = serverName;
+                            txtupsconenction6.Text = GetMdbFolder(UPSODBCConnecStr6, @"\defOut.mdb");
                         }
 
                         string UPSODBCConnecStr7 = ConfigurationManager.AppSettings["UPSODBCConnection7"];
                         if (UPSODBCConnecStr7 != null && UPSODBCConnecStr7 != string.Empty)
                         {
 
-                            string serverName = mdbfilepathverificationFunction(UPSODBCConnecStr7, @"\defOut.mdb");
-                            txtupsconenction7.Text = serverName;
+                            txtupsconenction7.Text = GetMdbFolder(UPSODBCConnecStr7, @"\defOut.mdb");
                         }
 
                         string UPSODBCConnecStr8 = ConfigurationManager.AppSettings["UPSODBCConnection8"];
                         if (UPSODBCConnecStr8 != null && UPSODBCConnecStr8 != string.Empty)
                         {
 
-                            string serverName = mdbfilepathverificationFunction(UPSODBCConnecStr8, @"\defOut.mdb");
-                            txtupsconenction8.Text = serverName;
+                            txtupsconenction8.Text = GetMdbFolder(UPSODBCConnecStr8, @"\defOut.mdb");
                         }
 
                         string UPSODBCConnecStr9 = ConfigurationManager.AppSettings["UPSODBCConnection9"];
                         if (UPSODBCConnecStr9 != null && UPSODBCConnecStr9 != string.Empty)
                         {
 
-                            string serverName = mdbfilepathverificationFunction(UPSODBCConnecStr9, @"\defOut.mdb");
-                            txtupsconenction9.Text = serverName;
+                            txtupsconenction9.Text = GetMdbFolder(UPSODBCConnecStr9, @"\defOut.mdb");
                         }
 
                         string UPSODBCConnecStr10 = ConfigurationManager.AppSettings["UPSODBCConnection10"];
                         if (UPSODBCConnecStr10 != null && UPSODBCConnecStr10 != string.Empty)
                         {
 
-                            string serverName = mdbfilepathverificationFunction(UPSODBCConnecStr10, @"\defOut.mdb");
-                            txtupsconenction10.Text = serverName;
+                            txtupsconenction10.Text = GetMdbFolder(UPSODBCConnecStr10, @"\defOut.mdb");
                         }
 
                     }
@@ -445,7 +424,7 @@ namespace NetsuiteCarrierIntegrator
             }
             catch (Exception)
             {
-                // A malformed stored string makes mdbfilepathverificationFunction throw
+                // A malformed stored string makes GetMdbFolder throw
                 // IndexOutOfRangeException. It is rethrown here, so the form fails to load.
                 throw;
             }
@@ -458,7 +437,7 @@ namespace NetsuiteCarrierIntegrator
        private void btndbconenctioncancel_Click(object sender, EventArgs e)
         {
             // Close fires FormClosing, which opens the main form.
-            if (MessageBox.Show("Do you want Exit Export Database Conenction Window?", "Configuration Window", MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
+            if (MessageBox.Show("Do you want Exit Export Database Conenction Window?", "Configuration Window", MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
                 this.Close();
                 this.Dispose();
@@ -476,7 +455,7 @@ namespace NetsuiteCarrierIntegrator
        /// Source=old.mdb;X=1" and file "C:\d\FedExOut.mdb", the result is "Provider=P;Data
        /// Source=C:\d\FedExOut.mdb;X=1".
        /// </summary>
-       private string GetFedexMdbfielpath(string file, Control txtcontrol)
+       private string GetFedexMdbfielpath(string file, Control pathBox)
         {
             string EnteredConnecStr;
             string ConnecStr = ConfigurationManager.AppSettings["ODBCConnection"];
@@ -484,11 +463,11 @@ namespace NetsuiteCarrierIntegrator
             // IndexOutOfRangeException.
             string[] constr = ConnecStr.Split(';');
             string sourceprovider = constr[0];
-            string servername = constr[1];
-            string singlecont = servername.Split('=')[0] + "=" + file;
+            string mdbPart = constr[1];
+            string newMdbPart = mdbPart.Split('=')[0] + "=" + file;
             // String.Replace swaps every occurrence of the old segment text, not only the second
             // segment.
-            EnteredConnecStr = ConnecStr.Replace(servername, singlecont);
+            EnteredConnecStr = ConnecStr.Replace(mdbPart, newMdbPart);
 
             if (EnteredConnecStr != string.Empty)
             {
@@ -500,7 +479,7 @@ namespace NetsuiteCarrierIntegrator
                 {
                     if (filename.Contains("FedExOut.mdb"))
                     {
-                        txtcontrol.Text = file.ToString();
+                        pathBox.Text = file.ToString();
                     }
                     else
                     {
@@ -514,7 +493,7 @@ namespace NetsuiteCarrierIntegrator
                 else
                 {
                     MessageBox.Show("Please Select MDB File Type only");
-                    txtcontrol.Text = string.Empty;
+                    pathBox.Text = string.Empty;
                     // The path box is emptied, and so is the hidden box the caller fills.
                     EnteredConnecStr = string.Empty;
                 }
@@ -527,22 +506,22 @@ namespace NetsuiteCarrierIntegrator
         /// Source=C:\d\FedExOut.mdb" and "\FedExOut.mdb", segment one gives "Data
         /// Source=C:\d\FedExOut.mdb", its value is "C:\d\FedExOut.mdb", and the result is "C:\d".
         /// </summary>
-        private string mdbfilepathverificationFunction(string ODBCConnectionstring, string mdbfilename)
+        private string GetMdbFolder(string ODBCConnectionstring, string mdbfilename)
         {
             // The input needs at least two ';' segments, and the second needs an '='. Otherwise
             // the indexing below throws.
-            string[] sourseids = ODBCConnectionstring.Split(';');
-            string firstpart = sourseids[1];
-            string[] servernameval = firstpart.Split('=');
-            string server = servernameval[0];
+            string[] segments = ODBCConnectionstring.Split(';');
+            string mdbPart = segments[1];
+            string[] keyAndPath = mdbPart.Split('=');
+            string key = keyAndPath[0];
             // Only the text between the first and second '=' is kept, so a path that itself
             // contains '=' is cut short.
-            string servernamevalue = servernameval[1];
+            string mdbpath = keyAndPath[1];
 
             clsLogger.debug("MDB File path" + mdbfilename);
             // Replace removes every occurrence of the file name. If it does not occur, the whole
             // value comes back unchanged apart from trimming.
-            return servernamevalue.Replace(mdbfilename, " ").Trim();
+            return mdbpath.Replace(mdbfilename, " ").Trim();
         }
 
 
@@ -550,15 +529,15 @@ namespace NetsuiteCarrierIntegrator
         /// This is the UPS counterpart of GetFedexMdbfielpath. It uses the same "ODBCConnection"
         /// template and the same segment swap, but requires "defOut.mdb" in the path.
         /// </summary>
-        private string GetUpsMdbfielpath(string file, Control txtcontrol)
+        private string GetUpsMdbfielpath(string file, Control pathBox)
         {
             string EnteredConnecStr;
             string ConnecStr = ConfigurationManager.AppSettings["ODBCConnection"];
             string[] constr = ConnecStr.Split(';');
             string sourceprovider = constr[0];
-            string servername = constr[1];
-            string singlecont = servername.Split('=')[0] + "=" + file;
-            EnteredConnecStr = ConnecStr.Replace(servername, singlecont);
+            string mdbPart = constr[1];
+            string newMdbPart = mdbPart.Split('=')[0] + "=" + file;
+            EnteredConnecStr = ConnecStr.Replace(mdbPart, newMdbPart);
 
             if (EnteredConnecStr != string.Empty)
             {
@@ -569,7 +548,7 @@ namespace NetsuiteCarrierIntegrator
                     // "\defOut.mdb".
                     if (filename.Contains("defOut.mdb"))
                     {
-                        txtcontrol.Text = file.ToString();
+                        pathBox.Text = file.ToString();
                     }
                     else
                     {
@@ -580,7 +559,7 @@ namespace NetsuiteCarrierIntegrator
                 else
                 {
                     MessageBox.Show("Please Select MDB File Type only");
-                    txtcontrol.Text = string.Empty;
+                    pathBox.Text = string.Empty;
                     EnteredConnecStr = string.Empty;
                 }
             }
@@ -596,58 +575,58 @@ namespace NetsuiteCarrierIntegrator
             Button btn = (Button)sender;
             // Placeholder controls that are not on the form. If no name matches, the picked path
             // is written into these and is never saved.
-            Control txtControl = new Control();
-            Control txtcontrol1 = new Control();
+            Control pathBox = new Control();
+            Control connectionBox = new Control();
             string btnname = btn.Name;
             if (btnname == "btnfedexconn1")
             {
-                txtControl = this.txtfedexconenction1;
-                txtcontrol1 = this.txthdnfedexconnection1;
+                pathBox = this.txtfedexconenction1;
+                connectionBox = this.txthdnfedexconnection1;
             }
             if (btnname == "btnfedexconn2")
             {
-                txtControl = this.txtfedexconenction2;
-                txtcontrol1 = this.txthdnfedexconnection2;
+                pathBox = this.txtfedexconenction2;
+                connectionBox = this.txthdnfedexconnection2;
             }
             if (btnname == "btnfedexconn3")
             {
-                txtControl = this.txtfedexconenction3;
-                txtcontrol1 = this.txthdnfedexconnection3;
+                pathBox = this.txtfedexconenction3;
+                connectionBox = this.txthdnfedexconnection3;
             }
             if (btnname == "btnfedexconn4")
             {
-                txtControl = this.txtfedexconenction4;
-                txtcontrol1 = this.txthdnfedexconnection4;
+                pathBox = this.txtfedexconenction4;
+                connectionBox = this.txthdnfedexconnection4;
             }
             if (btnname == "btnfedexconn5")
             {
-                txtControl = this.txtfedexconenction5;
-                txtcontrol1 = this.txthdnfedexconnection5;
+                pathBox = this.txtfedexconenction5;
+                connectionBox = this.txthdnfedexconnection5;
             }
             if (btnname == "btnfedexconn6")
             {
-                txtControl = this.txtfedexconenction6;
-                txtcontrol1 = this.txthdnfedexconnection6;
+                pathBox = this.txtfedexconenction6;
+                connectionBox = this.txthdnfedexconnection6;
             }
             if (btnname == "btnfedexconn7")
             {
-                txtControl = this.txtfedexconenction7;
-                txtcontrol1 = this.txthdnfedexconnection7;
+                pathBox = this.txtfedexconenction7;
+                connectionBox = this.txthdnfedexconnection7;
             }
             if (btnname == "btnfedexconn8")
             {
-                txtControl = this.txtfedexconenction8;
-                txtcontrol1 = this.txthdnfedexconnection8;
+                pathBox = this.txtfedexconenction8;
+                connectionBox = this.txthdnfedexconnection8;
             }
             if (btnname == "btnfedexconn9")
             {
-                txtControl = this.txtfedexconenction9;
-                txtcontrol1 = this.txthdnfedexconnection9;
+                pathBox = this.txtfedexconenction9;
+                connectionBox = this.txthdnfedexconnection9;
             }
             if (btnname == "btnfedexconn10")
             {
-                txtControl = this.txtfedexconenction10;
-                txtcontrol1 = this.txthdnfedexconnection10;
+                pathBox = this.txtfedexconenction10;
+                connectionBox = this.txthdnfedexconnection10;
             }
             // One dialog instance serves every row and both carriers, so the last picked file name
             // is kept between clicks.
@@ -658,11 +637,11 @@ namespace NetsuiteCarrierIntegrator
                 if (file != string.Empty)
                 {
                     //call the open file function
-                    string firstpart = GetFedexMdbfielpath(file, txtControl);
+                    string connection = GetFedexMdbfielpath(file, pathBox);
                     // The visible box was already set inside GetFedexMdbfielpath. This stores the
                     // full connection string that Save prefers; a rejected file (null) leaves it.
-                    if (firstpart != null)
-                        txtcontrol1.Text = firstpart;
+                    if (connection != null)
+                        connectionBox.Text = connection;
                 }
             }
         }
@@ -674,59 +653,59 @@ namespace NetsuiteCarrierIntegrator
         private void btndbUPSConnection_Click(object sender, EventArgs e)
         {
             Button btn = (Button)sender;
-            Control txtControl = new Control();
-            Control txtControl1 = new Control();
+            Control pathBox = new Control();
+            Control connectionBox = new Control();
             string btnname = btn.Name;
             if (btnname == "btnupsconn1")
             {
-                txtControl = this.txtupsconenction1;
-                txtControl1 = this.txthdnupsconnection1;
+                pathBox = this.txtupsconenction1;
+                connectionBox = this.txthdnupsconnection1;
             }
             if (btnname == "btnupsconn2")
             {
-                txtControl = this.txtupsconenction2;
-                txtControl1 = this.txthdnupsconnection2;
+                pathBox = this.txtupsconenction2;
+                connectionBox = this.txthdnupsconnection2;
             }
             if (btnname == "btnupsconn3")
             {
-                txtControl = this.txtupsconenction3;
-                txtControl1 = this.txthdnupsconnection3;
+                pathBox = this.txtupsconenction3;
+                connectionBox = this.txthdnupsconnection3;
             }
             if (btnname == "btnupsconn4")
             {
-                txtControl = this.txtupsconenction4;
-                txtControl1 = this.txthdnupsconnection4;
+                pathBox = this.txtupsconenction4;
+                connectionBox = this.txthdnupsconnection4;
             }
             if (btnname == "btnupsconn5")
             {
-                txtControl = this.txtupsconenction5;
-                txtControl1 = this.txthdnupsconnection5;
+                pathBox = this.txtupsconenction5;
+                connectionBox = this.txthdnupsconnection5;
             }
             if (btnname == "btnupsconn6")
             {
-                txtControl = this.txtupsconenction6;
-                txtControl1 = this.txthdnupsconnection6;
+                pathBox = this.txtupsconenction6;
+                connectionBox = this.txthdnupsconnection6;
             }
             if (btnname == "btnupsconn7")
             {
-                txtControl = this.txtupsconenction7;
-                txtControl1 = this.txthdnupsconnection7;
+                pathBox = this.txtupsconenction7;
+                connectionBox = this.txthdnupsconnection7;
             }
             if (btnname == "btnupsconn8")
             {
-                txtControl = this.txtupsconenction8;
-                txtControl1 = this.txthdnupsconnection8;
+                pathBox = this.txtupsconenction8;
+                connectionBox = this.txthdnupsconnection8;
             }
             if (btnname == "btnupsconn9")
             {
-                txtControl = this.txtupsconenction9;
-                txtControl1 = this.txthdnupsconnection9;
+                pathBox = this.txtupsconenction9;
+                connectionBox = this.txthdnupsconnection9;
             }
 
             if (btnname == "btnupsconn10")
             {
-                txtControl = this.txtupsconenction10;
-                txtControl1 = this.txthdnupsconnection10;
+                pathBox = this.txtupsconenction10;
+                connectionBox = this.txthdnupsconnection10;
             }
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
@@ -735,10 +714,10 @@ namespace NetsuiteCarrierIntegrator
                 if (file != string.Empty)
                 {
                     //call the open file function
-                    string firstpart = GetUpsMdbfielpath(file, txtControl);
+                    string connection = GetUpsMdbfielpath(file, pathBox);
                     // Stores the full UPS connection string for Save.
-                    if (firstpart != null)
-                        txtControl1.Text = firstpart;
+                    if (connection != null)
+                        connectionBox.Text = connection;
                 }
             }
         }
@@ -749,7 +728,7 @@ namespace NetsuiteCarrierIntegrator
         /// </summary>
         private void DatabaseConnections_FormClosing(object sender, FormClosingEventArgs e)
         {
-            NetsuiteCarrierIntegrator.frmNetsuiteintegrator obj = new frmNetsuiteintegrator();
+            frmNetsuiteintegrator obj = new frmNetsuiteintegrator();
             obj.Show();
         }
     }

@@ -61,7 +61,7 @@ namespace NetsuiteCarrierIntegrator
 
                 // The in-memory settings are already updated at this point. Only the Yes answer
                 // writes them to disk.
-                if (MessageBox.Show("Do you want Save New Configuratoin?", "Configuration Window", MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
+                if (MessageBox.Show("Do you want Save New Configuratoin?", "Configuration Window", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
 
                     config.Save();
@@ -90,10 +90,9 @@ namespace NetsuiteCarrierIntegrator
             // This value is read through ConfigurationManager rather than the config object that
             // the other fields use.
             string purolatertxt = ConfigurationManager.AppSettings["OtherCarrierODBCConnection"];
-            string purolatermdbpathpath = mdbfilepathverificationFunction(purolatertxt, @"\defOut.mdb");
-            purolatermdbpath.Text = purolatermdbpathpath;
+            purolatermdbpath.Text = GetMdbFolder(purolatertxt, @"\defOut.mdb");
         }
-        string mdbfilepathverificationFunction(string ODBCConnectionstring, string mdbfilename)
+        string GetMdbFolder(string ODBCConnectionstring, string mdbfilename)
         {
             // Expects a semicolon-separated connection string whose second segment is "key=path",
             // so the value needs at least two segments and an '=' in the second one. A null value
@@ -105,8 +104,7 @@ namespace NetsuiteCarrierIntegrator
             clsLogger.debug("MDB File path" + mdbfilename);
             // The file name is replaced with a single space, not removed. For example,
             // "Driver=X;DBQ=C:\a\defOut.mdb" gives "C:\a\ " (with a trailing space).
-            string accessfilepath = mdbpath.Replace(mdbfilename, " ");
-            return accessfilepath;
+            return mdbpath.Replace(mdbfilename, " ");
         }
         private void OtherCarrierSetting_FormClosing(object sender, FormClosingEventArgs e)
         {
@@ -128,27 +126,27 @@ namespace NetsuiteCarrierIntegrator
                     // Rebuilds the stored connection string so that only the second segment's path
                     // changes. For example, "Driver=X;DBQ=C:\old.mdb" becomes
                     // "Driver=X;DBQ=C:\new\defOut.mdb".
-                    string[] strConin = strpurolaterconnection.Split(';');
-                    string strDBQ = strConin[1];
-                    string[] partExpver = strDBQ.Split('=');
-                    string strExpver = partExpver[0];
-                    strExpver += "=" + fileName;
-                    string upsODBCConnectionstring = strpurolaterconnection.Replace(strDBQ, strExpver);
-                    if (upsODBCConnectionstring != string.Empty)
+                    string[] connectionParts = strpurolaterconnection.Split(';');
+                    string mdbPart = connectionParts[1];
+                    string[] keyAndPath = mdbPart.Split('=');
+                    string newMdbPart = keyAndPath[0];
+                    newMdbPart += "=" + fileName;
+                    string newConnection = strpurolaterconnection.Replace(mdbPart, newMdbPart);
+                    if (newConnection != string.Empty)
                     {
-                        string assARPath = fileName.ToString();
+                        string path = fileName.ToString();
 
                         // These are plain substring checks. Any path containing "mdb" passes the
                         // first test, and any path containing "defOut.mdb" passes the second.
-                        if (assARPath.Contains("mdb"))
+                        if (path.Contains("mdb"))
                         {
-                            if (assARPath.Contains("defOut.mdb"))
+                            if (path.Contains("defOut.mdb"))
                             {
                                 purolatermdbpath.Text = fileName.ToString();
                                 // The hidden box holds the full rebuilt connection string. Save
                                 // writes it to OtherCarrierODBCConnection only when it is
                                 // non-empty.
-                                txtHiddenupsmdbpath.Text = upsODBCConnectionstring.ToString();
+                                txtHiddenupsmdbpath.Text = newConnection.ToString();
                             }
                             else
                             {
@@ -170,7 +168,7 @@ namespace NetsuiteCarrierIntegrator
 
         private void ExitButton_Click(object sender, EventArgs e)
         {
-            if (MessageBox.Show("Do you want Exit Configuration Window?", "Configuration Window", MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
+            if (MessageBox.Show("Do you want Exit Configuration Window?", "Configuration Window", MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
                 this.Close();
                 this.Dispose();

@@ -26,8 +26,9 @@ namespace NetsuiteCarrierIntegrator
         /// Fills the controls from config. Setting a CheckBox's Checked fires its CheckedChanged
         /// handler, so the order of these steps decides the final state. GetNSShipMentData set true
         /// unchecks automatic integration. Automatic integration set true then unchecks
-        /// GetNSShipMentData and both tracking boxes. Lines 63 to 66 run the tracking handlers,
-        /// which fill the MDB path boxes that lines 89 to 116 then overwrite.
+        /// GetNSShipMentData and both tracking boxes. Loading the two tracking flags runs the
+        /// tracking handlers, which fill the MDB path boxes that the ODBCConnection and
+        /// FedExODBCConnection blocks further down then overwrite.
         /// </summary>
         private void panel_Load(object sender, EventArgs e)
         {
@@ -112,8 +113,7 @@ namespace NetsuiteCarrierIntegrator
 
                         // The leading backslash is part of the text removed, so the folder is
                         // shown without a trailing separator apart from the space left behind.
-                        string SetMdbfile = mdbfilepathverificationFunction(ConnectingDBSTRING, "\\defOut.mdb");
-                        txtupsmdbfilepath.Text = SetMdbfile;
+                        txtupsmdbfilepath.Text = GetMdbFolder(ConnectingDBSTRING, "\\defOut.mdb");
                     }
                     if (ConfigurationManager.AppSettings["UpdateFedExTrackingNo"] == "false")
                     {
@@ -123,8 +123,7 @@ namespace NetsuiteCarrierIntegrator
                     else
                     {
                         string ConnectingDBFedexSTRING = ConfigurationManager.AppSettings["FedExODBCConnection"];
-                        string SetFedExMdbfile = mdbfilepathverificationFunction(ConnectingDBFedexSTRING, "\\FedExOut.mdb");
-                        txtfedexmdbpath.Text = SetFedExMdbfile;
+                        txtfedexmdbpath.Text = GetMdbFolder(ConnectingDBFedexSTRING, "\\FedExOut.mdb");
 
                         txtfedexmdbpath.Enabled = true;
                         fedexmdbbutton.Enabled = true;
@@ -185,19 +184,18 @@ namespace NetsuiteCarrierIntegrator
         /// "Driver=X;Dbq=C:\Data\defOut.mdb" gives ["Dbq", "C:\Data\defOut.mdb"], and replacing
         /// "\defOut.mdb" with " " returns "C:\Data " with a trailing space.
         /// </summary>
-        private string mdbfilepathverificationFunction(string ODBCConnectionstring, string mdbfilename)
+        private string GetMdbFolder(string ODBCConnectionstring, string mdbfilename)
         {
             // Index 0 is the key name before '='. It is kept only alongside the value.
             string[] mdbPath = ODBCConnectionstring.Split(';')[1].Split('=');
-            string Mdbfilename = mdbPath[0];
+            string key = mdbPath[0];
             string mdbfilepath = mdbPath[1];
             
             clsLogger.debug("MDB File path" + mdbfilename);
 
             // Replacement is with a single space, not an empty string. The CheckedChanged handlers
             // remove the name entirely, so the two paths produce slightly different text.
-            string SetMdbfile = mdbfilepath.Replace(mdbfilename," ");
-            return SetMdbfile;
+            return mdbfilepath.Replace(mdbfilename," ");
 
         }
 
@@ -546,10 +544,10 @@ namespace NetsuiteCarrierIntegrator
                 // Reads from the cached ConfigurationManager copy, not from the form's config
                 // object. A file chosen in this session and not yet saved is not reflected here.
                 string ConnectingDBSTRING = ConfigurationManager.AppSettings["ODBCConnection"];
-                // Same parse as mdbfilepathverificationFunction. ODBCConnection must contain at
+                // Same parse as GetMdbFolder. ODBCConnection must contain at
                 // least two ';' parts and an '=' in the second.
                 string[] mdbPath = ConnectingDBSTRING.Split(';')[1].Split('=');
-                string Mdbfilename = mdbPath[0];
+                string key = mdbPath[0];
 
                 // Strips the file name so that only the folder is shown. If the path is exactly
                 // "\defOut.mdb", the result is empty and the box is left unchanged.
@@ -576,7 +574,7 @@ namespace NetsuiteCarrierIntegrator
 
                 string ConnectingDBSTRING = ConfigurationManager.AppSettings["FedExODBCConnection"];
                 string[] mdbPath = ConnectingDBSTRING.Split(';')[1].Split('=');
-                string Mdbfilename = mdbPath[0];
+                string key = mdbPath[0];
 
                 // Strips the file name so that only the folder is shown. An empty result leaves
                 // the box unchanged.
@@ -655,7 +653,7 @@ namespace NetsuiteCarrierIntegrator
                 this.grpBartenderlabelsgeneration.Enabled = true;
                 
                 this.txtlabelspath.Enabled = true;
-                this.txtextlabelbutton.Enabled = true;
+                this.labelspathbutton.Enabled = true;
                 if (config.AppSettings.Settings["ExtLabelData"].Value != null && config.AppSettings.Settings["ExtLabelData"].Value != string.Empty)
                     this.rbStatic.Checked = Convert.ToBoolean(config.AppSettings.Settings["ExtLabelData"].Value);
                 if (config.AppSettings.Settings["DynamicExtLabelData"].Value != null && config.AppSettings.Settings["DynamicExtLabelData"].Value != string.Empty)
@@ -665,7 +663,7 @@ namespace NetsuiteCarrierIntegrator
             {                
                 this.txtlabelspath.Enabled = false;
                 this.grpBartenderlabelsgeneration.Enabled = false;
-                this.txtextlabelbutton.Enabled = false;
+                this.labelspathbutton.Enabled = false;
                 this.rbDynamic.Checked = false;
                 this.rbStatic.Checked = false;
             }
@@ -705,12 +703,12 @@ namespace NetsuiteCarrierIntegrator
             if (Convert.ToString(this.chkHtmlPackReports.Checked) == "True")
             {
                 this.txtlabelspath.Enabled = true;
-                this.txtextlabelbutton.Enabled = true;
+                this.labelspathbutton.Enabled = true;
             }
             else
             {
                 this.txtlabelspath.Enabled = false;
-                this.txtextlabelbutton.Enabled = false;
+                this.labelspathbutton.Enabled = false;
             }
         }
 

@@ -47,8 +47,7 @@ namespace NetsuiteCarrierIntegrator
             }
 
             clsLogger.debug(" Dynamic URL-Configuration " + result);
-            bool isna1 = false;
-            isna1 = webservicedomain.Contains("na1");
+            bool isna1 = webservicedomain.Contains("na1");
             if (!isproduction)
             {
                 // An na1 domain is swapped for the sandbox host outright instead of having
@@ -129,7 +128,7 @@ namespace NetsuiteCarrierIntegrator
                     {
                         config.AppSettings.Settings["SandboxEnvironment"].Value = "true";
                         config.AppSettings.Settings["ProductionEnvironment"].Value = "false";
-                        bool isPRODuction = false;
+                        bool isProduction = false;
                         config.Save();
                         ConfigurationManager.RefreshSection("appSettings");
 
@@ -141,7 +140,7 @@ namespace NetsuiteCarrierIntegrator
                         // setting node is missing, xmlnod_gennode is null and the next use throws.
                         XmlNode xmlnod_gennode = xmldoc.SelectSingleNode("configuration/applicationSettings/NetsuiteCarrierIntegrator.Properties.Settings/setting[@ name='NetsuiteCarrierIntegrator_com_netsuite_webservices_NetSuiteService']");
                         string accountnumber = config.AppSettings.Settings["Account"].Value;
-                        string result = getAccountDetails(accountnumber, isPRODuction);
+                        string result = getAccountDetails(accountnumber, isProduction);
 
                         // The first child of the setting node is its value element; the new
                         // endpoint replaces its text.
@@ -157,7 +156,7 @@ namespace NetsuiteCarrierIntegrator
                     {
                         config.AppSettings.Settings["SandboxEnvironment"].Value = "false";
                         config.AppSettings.Settings["ProductionEnvironment"].Value = "true";
-                        bool isPRODuction = true;
+                        bool isProduction = true;
                         config.Save();
                         ConfigurationManager.RefreshSection("appSettings");
                         XmlDocument xmldoc = new XmlDocument();
@@ -165,7 +164,7 @@ namespace NetsuiteCarrierIntegrator
 
                         XmlNode xmlnod_gennode = xmldoc.SelectSingleNode("configuration/applicationSettings/NetsuiteCarrierIntegrator.Properties.Settings/setting[@ name='NetsuiteCarrierIntegrator_com_netsuite_webservices_NetSuiteService']");
                         string accountnumber = config.AppSettings.Settings["Account"].Value;
-                        string result = getAccountDetails(accountnumber, isPRODuction);
+                        string result = getAccountDetails(accountnumber, isProduction);
 
                         xmlnod_gennode.ChildNodes[0].InnerText = result;
                         ConfigurationManager.RefreshSection("applicationSettings/NetsuiteCarrierIntegrator.Properties.Settings");
@@ -241,7 +240,6 @@ namespace NetsuiteCarrierIntegrator
                 NetSuiteService service = new NetSuiteService();
                 Passport passport = new Passport();
                 
-                string IsTest = ConfigurationManager.AppSettings["Netsuite"];
                 service.CookieContainer = new CookieContainer();
                 string username = ConfigurationManager.AppSettings["UserName"];
                 string password = txtPassword.Text;
@@ -369,10 +367,8 @@ namespace NetsuiteCarrierIntegrator
         /// </summary>
         private void rbsandbox_CheckedChanged(object sender, EventArgs e)
         {
-            string webservicedomain = "https://webservices.netsuite.na1.com/services/NetSuitePort_2013_1";
             if (Convert.ToString(rbsandbox.Checked).ToLower() == "true")
             {
-                webservicedomain = webservicedomain.Replace("webservices.netsuite.com", "webservices.sandbox.netsuite.com");
                 sbchecked = "true";
                 rbchanged = "false";
 
