@@ -18,18 +18,18 @@ namespace NetsuiteCarrierIntegrator
         private void GetLabelprintingByprinterName(string reportlabeltype, string printtype)
         {           
             clsLogger.debug("In to " + reportlabeltype + "GetLabelprintingByprinterName");
-            string strOpentaskPrinternameInternalId = string.Empty, strPickZonefld = string.Empty, strPickZoneInternalId = string.Empty, strTaskassignedInternalId = string.Empty;
+            string fieldTypeName = string.Empty, fieldId = string.Empty, strPickZoneInternalId = string.Empty, strTaskassignedInternalId = string.Empty;
             string strExcepionfld = string.Empty, strPickerfld = string.Empty, strTaskassigncolid = string.Empty;
-            string strzoneId = string.Empty, strtaskAssigneId = string.Empty, strprinterName = string.Empty, strFilename = string.Empty;
+            string fieldValue = string.Empty, longFieldValue = string.Empty, strprinterName = string.Empty, strFilename = string.Empty;
             bool blnprint = false;
             string strpickCountwise = string.Empty, stropentaskPickCount = string.Empty;
             ArrayList internalidlist = new ArrayList();
             SODownload.Classes.clsError clserr = new SODownload.Classes.clsError();
             Configure_SearchPreferences();
-            DataTable tblopentask = new DataTable();
-            tblopentask.Columns.Add(new DataColumn("Name", typeof(string)));
-            tblopentask.Columns.Add(new DataColumn("PrinterName", typeof(string)));
-            tblopentask.Columns.Add(new DataColumn("LabelData", typeof(string)));
+            DataTable labelTable = new DataTable();
+            labelTable.Columns.Add(new DataColumn("Name", typeof(string)));
+            labelTable.Columns.Add(new DataColumn("PrinterName", typeof(string)));
+            labelTable.Columns.Add(new DataColumn("LabelData", typeof(string)));
             try
             {
                 clsLogger.debug(reportlabeltype + "Intiating");
@@ -83,58 +83,58 @@ namespace NetsuiteCarrierIntegrator
                 // and leaves the printed flags untouched.
                 if (_searchResult.status.isSuccess && _searchResult.recordList.Length > 0)
                 {
-                    DataRow ponumberrow = null;
-                    int lenth;
+                    DataRow labelRow = null;
+                    int recordCount;
                     if (reportlabeltype == "PackList")
                     {
-                        lenth = _searchResult.recordList.Length;
+                        recordCount = _searchResult.recordList.Length;
                     }
                     else
                     {
-                        lenth = _searchResult.recordList.Length;
+                        recordCount = _searchResult.recordList.Length;
                     }
-                    clsLogger.debug(reportlabeltype + "Records Count " + lenth);
+                    clsLogger.debug(reportlabeltype + "Records Count " + recordCount);
 
-                    for (int i = 0; i < lenth; i++)
+                    for (int i = 0; i < recordCount; i++)
                     {
-                        ponumberrow = tblopentask.NewRow();
+                        labelRow = labelTable.NewRow();
                         com.netsuite.webservices.CustomRecord customRecord = (com.netsuite.webservices.CustomRecord)_searchResult.recordList[i];
                         string strinternalId = customRecord.internalId.ToString();
                         clsLogger.debug(reportlabeltype + "Internalid" + strinternalId);
                         internalidlist.Add(strinternalId);
                         for (int j = 0; j < customRecord.customFieldList.Length; j++)
                         {
-                            strOpentaskPrinternameInternalId = customRecord.customFieldList[j].GetType().Name;
+                            fieldTypeName = customRecord.customFieldList[j].GetType().Name;
                             #region Restrict to other records
-                            switch (strOpentaskPrinternameInternalId)
+                            switch (fieldTypeName)
                             {
                                 case "StringCustomFieldRef":
-                                    strPickZonefld = ((com.netsuite.webservices.StringCustomFieldRef)customRecord.customFieldList[j]).internalId.ToString();
-                                    strzoneId = ((com.netsuite.webservices.StringCustomFieldRef)customRecord.customFieldList[j]).value.ToString();
-                                    if (strPickZonefld == "custrecord_labeldata")
+                                    fieldId = ((com.netsuite.webservices.StringCustomFieldRef)customRecord.customFieldList[j]).internalId.ToString();
+                                    fieldValue = ((com.netsuite.webservices.StringCustomFieldRef)customRecord.customFieldList[j]).value.ToString();
+                                    if (fieldId == "custrecord_labeldata")
                                     {
-                                        if (strzoneId != "")
+                                        if (fieldValue != "")
                                         {
                                         }
                                         else
                                         {
-                                            ponumberrow["LabelData"] = "";
+                                            labelRow["LabelData"] = "";
                                         }
                                     }
-                                    else if (strPickZonefld == "custrecord_label_printername")
+                                    else if (fieldId == "custrecord_label_printername")
                                     {
-                                        if (strzoneId != "")
+                                        if (fieldValue != "")
                                         {
-                                            ponumberrow["PrinterName"] = strzoneId;
+                                            labelRow["PrinterName"] = fieldValue;
                                         }
                                     }
                                     break;
                                 case "LongCustomFieldRef":
-                                    strPickZonefld = ((com.netsuite.webservices.LongCustomFieldRef)customRecord.customFieldList[j]).internalId.ToString();
-                                    strtaskAssigneId = ((com.netsuite.webservices.LongCustomFieldRef)customRecord.customFieldList[j]).value.ToString();
-                                    if (strPickZonefld == "custrecord_label_documentid")
+                                    fieldId = ((com.netsuite.webservices.LongCustomFieldRef)customRecord.customFieldList[j]).internalId.ToString();
+                                    longFieldValue = ((com.netsuite.webservices.LongCustomFieldRef)customRecord.customFieldList[j]).value.ToString();
+                                    if (fieldId == "custrecord_label_documentid")
                                     {
-                                        if (strtaskAssigneId != "")
+                                        if (longFieldValue != "")
                                         {
                                             
                                         }
@@ -148,15 +148,15 @@ namespace NetsuiteCarrierIntegrator
                             }
                             #endregion
                         }
-                        tblopentask.Rows.Add(ponumberrow);
+                        labelTable.Rows.Add(labelRow);
                     }
                     // Only the first record's printer name chooses the path for the whole batch.
                     // Every row needs a PrinterName column value, and an absent name reads as
                     // empty and falls back to the generic report generation.
-                    string strprifile = Convert.ToString(tblopentask.Rows[0]["PrinterName"]);
-                    if (strprifile != string.Empty && strprifile != null)
+                    string firstPrinterName = Convert.ToString(labelTable.Rows[0]["PrinterName"]);
+                    if (firstPrinterName != string.Empty && firstPrinterName != null)
                     {
-                        PrinterspecficPackandPickreportgeneration(reportlabeltype, printtype,strprifile);
+                        PrinterspecficPackandPickreportgeneration(reportlabeltype, printtype,firstPrinterName);
                     }
                     else
                     {
@@ -191,7 +191,7 @@ namespace NetsuiteCarrierIntegrator
             // The file is opened before the try block, so a failure to open it propagates to the
             // caller. Inside the try, an exception after the writer is closed reaches the catch
             // and calls Close again, which has no further effect.
-            StreamWriter _testData = new StreamWriter(strFilePath, false, System.Text.Encoding.Default);
+            StreamWriter htmlWriter = new StreamWriter(strFilePath, false, System.Text.Encoding.Default);
             PrintDialog pd = new PrintDialog();
             int iColCount = dt.Columns.Count;
             try
@@ -204,11 +204,11 @@ namespace NetsuiteCarrierIntegrator
                     {
                         if (!Convert.IsDBNull(dr[i]))
                         {                            
-                            _testData.Write(dr[i].ToString());
+                            htmlWriter.Write(dr[i].ToString());
                         }
                     }
                 }
-                _testData.Close();
+                htmlWriter.Close();
                 // An empty printer name falls back to the LaserPrinter setting. The default
                 // printer is changed before printing because the page printer sends to the system
                 // default.
@@ -231,7 +231,7 @@ namespace NetsuiteCarrierIntegrator
             catch (Exception ex)
             {
                 clsLogger.debug("Exception in CreateCSVFile method : " + ex.Message);
-                _testData.Close();
+                htmlWriter.Close();
             }
         }
         private bool ReadHtmlFileFromFileCabinet(string folderdocumentId, string filename, string printername, string printtype)
@@ -331,7 +331,7 @@ namespace NetsuiteCarrierIntegrator
         internal void GetLabels()
         {
             string LabelType = string.Empty;
-            string strpnLabelType = string.Empty, strLPLabelType = string.Empty, strpickzone = string.Empty;
+            string fieldTypeName = string.Empty, strLPLabelType = string.Empty, strpickzone = string.Empty;
 
             string strLPNo = string.Empty, strExtraint = string.Empty, strResiptNo = string.Empty;
             string strQty = string.Empty, strskuname = string.Empty, strLabelData = string.Empty;
@@ -399,8 +399,8 @@ namespace NetsuiteCarrierIntegrator
                         strLabelData = strLPNo = strResiptNo = strskuname = strPrinter = string.Empty;
                         for (int j = 0; j < customRecord.customFieldList.Length; j++)
                         {
-                            strpnLabelType = customRecord.customFieldList[j].GetType().Name;
-                            if (strpnLabelType == "StringCustomFieldRef")
+                            fieldTypeName = customRecord.customFieldList[j].GetType().Name;
+                            if (fieldTypeName == "StringCustomFieldRef")
                             {
                                 string intrnalid = ((com.netsuite.webservices.StringCustomFieldRef)customRecord.customFieldList[j]).internalId.ToString();
                                 string labeldta= ((com.netsuite.webservices.StringCustomFieldRef)customRecord.customFieldList[j]).value.ToString();
@@ -489,7 +489,7 @@ namespace NetsuiteCarrierIntegrator
         /// </summary>
         public void palletLabelGeneration(string labeldata, string trailername, string ponumber, string itemname, string printername, string internalid)
         {
-            string strpnType = string.Empty;
+            string fieldTypeName = string.Empty;
             ArrayList interclasslist = new ArrayList();
             string LabelType = string.Empty;
             string strlpno = string.Empty;
@@ -569,8 +569,8 @@ namespace NetsuiteCarrierIntegrator
                     strlpno = strQty = string.Empty;
                     for (int j = 0; j < customRecord.customFieldList.Length; j++)
                     {
-                        strpnType = customRecord.customFieldList[j].GetType().Name;
-                        switch (strpnType)
+                        fieldTypeName = customRecord.customFieldList[j].GetType().Name;
+                        switch (fieldTypeName)
                         {
                             case "StringCustomFieldRef":
                                 string strpnfld = ((com.netsuite.webservices.StringCustomFieldRef)customRecord.customFieldList[j]).internalId.ToString();
@@ -620,11 +620,11 @@ namespace NetsuiteCarrierIntegrator
                     string strpath = ConfigurationManager.AppSettings["GetLabelsPath"];
                     // strLmlbl is never assigned, so the name always holds two underscores, for
                     // example "1234__PALLETLABEL.ZPL" for internal id 1234.
-                    string strCsvFilename = strinternalId + "_" + strLmlbl + "_" + strTlLabelType + ".ZPL";
-                    string strCSVFilePath = strpath + @"\" + strCsvFilename;
-                    string strCSVFileLogPath = ConfigurationManager.AppSettings["GetLabelsPath"];
+                    string labelFileName = strinternalId + "_" + strLmlbl + "_" + strTlLabelType + ".ZPL";
+                    string labelFilePath = strpath + @"\" + labelFileName;
+                    string labelsPath = ConfigurationManager.AppSettings["GetLabelsPath"];
                     string strFolder = "BackUp";
-                    String strFolderPath = strCSVFileLogPath + "\\" + strFolder.ToString();
+                    String strFolderPath = labelsPath + "\\" + strFolder.ToString();
                     System.IO.DirectoryInfo di = new System.IO.DirectoryInfo(strFolderPath);
                     if (!di.Exists)
                     {
@@ -654,7 +654,7 @@ namespace NetsuiteCarrierIntegrator
                     // Files land in BackUp\year\month\day, for example
                     // BackUp\2024\3\07\1234__PALLETLABEL.ZPL. The month is not zero padded while
                     // the day is, so March gives folder "3" but day 7 gives "07".
-                    strFilename += (strFolderPath + "\\" + strFolderyear + "\\" + strFoldermonth + "\\" + strFolderday + "\\" + strCsvFilename);
+                    strFilename += (strFolderPath + "\\" + strFolderyear + "\\" + strFoldermonth + "\\" + strFolderday + "\\" + labelFileName);
                     CreateLabelFile(strFilename, tblLabels, printername);
                     // LabelRecRow is created once and reused for every open task, so its row must
                     // be deleted from tblLabels after each file is written, or the next Rows.Add
