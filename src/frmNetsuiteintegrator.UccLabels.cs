@@ -24,10 +24,10 @@ namespace NetsuiteCarrierIntegrator
             ArrayList array1 = new ArrayList();
             string orderID = string.Empty;
             string strLabelCnt = string.Empty;
-            string strLabelname = string.Empty;
-            string recType = string.Empty;
-            string sooearchtype = string.Empty;
-            string itemname = string.Empty;
+            string licensePlate = string.Empty;
+            string skuName = string.Empty;
+            string labelType = string.Empty;
+            string fieldTypeName = string.Empty;
             // A single table is reused for every record. A row is added before printing and
             // deleted right after, so CreateLabelFile only ever sees the current record's row.
             DataTable LabelsTable = new DataTable();
@@ -50,8 +50,8 @@ namespace NetsuiteCarrierIntegrator
                 myRecordRef.internalId = ConfigurationManager.AppSettings["labelprintingInternalId"];
                 myCustomCustomRecordSearchBasic.recType = myRecordRef;
                 string strPrinterName = ConfigurationManager.AppSettings["ZebraPrinter"];
-                bool boolValue = false;
-                bool boolvalue = true;
+                bool printedFlag = false;
+                bool reprintFlag = true;
                 // All four conditions must match: label type REPRINTUCC, print flag false, printer
                 // name equal to the ZebraPrinter setting, and reprint flag true.
                 myCustomCustomRecordSearchBasic.customFieldList = new SearchCustomField[4];
@@ -63,7 +63,7 @@ namespace NetsuiteCarrierIntegrator
                 ((SearchStringCustomField)myCustomCustomRecordSearchBasic.customFieldList[0]).searchValue = "REPRINTUCC";
                 myCustomCustomRecordSearchBasic.customFieldList[1] = new SearchBooleanCustomField();
                 ((SearchBooleanCustomField)myCustomCustomRecordSearchBasic.customFieldList[1]).internalId = "custrecord_label_print";
-                ((SearchBooleanCustomField)myCustomCustomRecordSearchBasic.customFieldList[1]).searchValue = boolValue;
+                ((SearchBooleanCustomField)myCustomCustomRecordSearchBasic.customFieldList[1]).searchValue = printedFlag;
                 ((SearchBooleanCustomField)myCustomCustomRecordSearchBasic.customFieldList[1]).searchValueSpecified = true;
                 myCustomCustomRecordSearchBasic.customFieldList[2] = new SearchStringCustomField();
                 ((SearchStringCustomField)myCustomCustomRecordSearchBasic.customFieldList[2]).internalId = "custrecord_label_printername";
@@ -72,7 +72,7 @@ namespace NetsuiteCarrierIntegrator
                 ((SearchStringCustomField)myCustomCustomRecordSearchBasic.customFieldList[2]).searchValue = strPrinterName.ToString();
                 myCustomCustomRecordSearchBasic.customFieldList[3] = new SearchBooleanCustomField();
                 ((SearchBooleanCustomField)myCustomCustomRecordSearchBasic.customFieldList[3]).internalId = "custrecord_label_reprint";
-                ((SearchBooleanCustomField)myCustomCustomRecordSearchBasic.customFieldList[3]).searchValue = boolvalue;
+                ((SearchBooleanCustomField)myCustomCustomRecordSearchBasic.customFieldList[3]).searchValue = reprintFlag;
                 ((SearchBooleanCustomField)myCustomCustomRecordSearchBasic.customFieldList[3]).searchValueSpecified = true;
                 myCustomRecordSearch.basic = myCustomCustomRecordSearchBasic;
                 // Only one search call is made here, so only the records in this result's
@@ -82,22 +82,22 @@ namespace NetsuiteCarrierIntegrator
                 {
                     for (int i = 0; i < myCustomRecordSearchResults.recordList.Length; i++)
                     {
-                        CustomRecord myValue = (CustomRecord)myCustomRecordSearchResults.recordList[i];
-                        string internalid = myValue.internalId.ToString();
+                        CustomRecord labelRecord = (CustomRecord)myCustomRecordSearchResults.recordList[i];
+                        string internalid = labelRecord.internalId.ToString();
 
                         DataRow drLabelDetails = LabelsTable.NewRow();
                         // A field the record lacks must not keep the previous record's value.
-                        orderID = strLabelname = sooearchtype = recType = string.Empty;
-                        for (int j = 0; j < myValue.customFieldList.Length; j++)
+                        orderID = licensePlate = labelType = skuName = string.Empty;
+                        for (int j = 0; j < labelRecord.customFieldList.Length; j++)
                         {
 
                             // Only string custom fields are read. Boolean and other field types in
                             // the record are skipped by this type-name check.
-                            itemname = myValue.customFieldList[j].GetType().Name;
-                            if (itemname == "StringCustomFieldRef")
+                            fieldTypeName = labelRecord.customFieldList[j].GetType().Name;
+                            if (fieldTypeName == "StringCustomFieldRef")
                             {
-                                String internalId = ((StringCustomFieldRef)myValue.customFieldList[j]).internalId.ToString();
-                                String internalValue = ((StringCustomFieldRef)myValue.customFieldList[j]).value.ToString();
+                                String internalId = ((StringCustomFieldRef)labelRecord.customFieldList[j]).internalId.ToString();
+                                String internalValue = ((StringCustomFieldRef)labelRecord.customFieldList[j]).value.ToString();
                                 if (internalId == "custrecord_labeldata")
                                 {
                                     if (internalValue != "")
@@ -113,11 +113,11 @@ namespace NetsuiteCarrierIntegrator
                                 {
                                     if (internalValue != "")
                                     {
-                                        strLabelname = internalValue;
+                                        licensePlate = internalValue;
                                     }
                                     else
                                     {
-                                        strLabelname = "";
+                                        licensePlate = "";
                                     }
                                 }
                                 if (internalId == "custrecord_label_refno")
@@ -135,11 +135,11 @@ namespace NetsuiteCarrierIntegrator
                                 {
                                     if (internalValue != "")
                                     {
-                                        sooearchtype = internalValue;
+                                        labelType = internalValue;
                                     }
                                     else
                                     {
-                                        sooearchtype = "";
+                                        labelType = "";
                                     }
                                 }
 
@@ -147,18 +147,18 @@ namespace NetsuiteCarrierIntegrator
                                 {
                                     if (internalValue != "")
                                     {
-                                        recType = internalValue;
+                                        skuName = internalValue;
                                     }
                                     else
                                     {
-                                        recType = "";
+                                        skuName = "";
                                     }
                                 }
                             }
                         }
                         // Records whose label type field is not REPRINTUCC are skipped. They are
                         // not added to CustomIDs, so their flags stay unchanged.
-                        if (sooearchtype == "REPRINTUCC")
+                        if (labelType == "REPRINTUCC")
                         {
                             LabelsTable.Rows.Add(drLabelDetails);
                             string folderPath = ConfigurationManager.AppSettings["GetLabelsPath"];
@@ -166,7 +166,7 @@ namespace NetsuiteCarrierIntegrator
                             // 123, ref SO/1, LP LP9, type REPRINTUCC and SKU ABC give
                             // "123_SO_1_LP9_REPRINTUCCABC.ZPL". The type and SKU are joined with
                             // no separator.
-                            string sFilename = ReplaceInvalidFileNameChars(internalid + "_" + orderID + "_" + strLabelname + "_" + sooearchtype + recType + ".ZPL");
+                            string sFilename = ReplaceInvalidFileNameChars(internalid + "_" + orderID + "_" + licensePlate + "_" + labelType + skuName + ".ZPL");
                             string strFileName = folderPath + "\\" + sFilename.ToString();
                             string BackUpPath = "BackUp";
                             // Each level of BackUp\year\month\day is created only when it is
@@ -239,11 +239,11 @@ namespace NetsuiteCarrierIntegrator
             string ordernumber = string.Empty;
             string masterLp = string.Empty;
             string strLabelLp = string.Empty;
-            string uploadtype = string.Empty;
-            string recType = string.Empty;
+            string labelType = string.Empty;
+            string skuName = string.Empty;
             string strLabelCnt = string.Empty;
-            string itemname = string.Empty;
-            bool boolValue = false;
+            string fieldTypeName = string.Empty;
+            bool printedFlag = false;
             ArrayList CustomIDs = new ArrayList();
             clsError ex = new clsError();
             // Search preferences are applied before the search, so the returned records carry the
@@ -291,7 +291,7 @@ namespace NetsuiteCarrierIntegrator
                 ((SearchStringCustomField)myCustomCustomRecordSearchBasic.customFieldList[0]).searchValue = "LABELCARTON";
                 myCustomCustomRecordSearchBasic.customFieldList[1] = new SearchBooleanCustomField();
                 ((SearchBooleanCustomField)myCustomCustomRecordSearchBasic.customFieldList[1]).internalId = "custrecord_label_print";
-                ((SearchBooleanCustomField)myCustomCustomRecordSearchBasic.customFieldList[1]).searchValue = boolValue;
+                ((SearchBooleanCustomField)myCustomCustomRecordSearchBasic.customFieldList[1]).searchValue = printedFlag;
                 ((SearchBooleanCustomField)myCustomCustomRecordSearchBasic.customFieldList[1]).searchValueSpecified = true;
                 myCustomCustomRecordSearchBasic.customFieldList[2] = new SearchStringCustomField();
                 ((SearchStringCustomField)myCustomCustomRecordSearchBasic.customFieldList[2]).internalId = "custrecord_label_printername";
@@ -309,28 +309,28 @@ namespace NetsuiteCarrierIntegrator
                     {
                         DataRow drContainerlp = dtContainerlp.NewRow();
 
-                        DataRow innerlookuptable = datalookuptable.NewRow();
-                        CustomRecord myValue = (CustomRecord)myCustomRecordSearchResults.recordList[i];
-                        string internalid = myValue.internalId.ToString();
+                        DataRow lookupRow = datalookuptable.NewRow();
+                        CustomRecord labelRecord = (CustomRecord)myCustomRecordSearchResults.recordList[i];
+                        string internalid = labelRecord.internalId.ToString();
 
                         // A field the record lacks must not keep the previous record's value.
-                        masterLp = uploadtype = string.Empty;
-                        for (int j = 0; j < myValue.customFieldList.Length; j++)
+                        masterLp = labelType = string.Empty;
+                        for (int j = 0; j < labelRecord.customFieldList.Length; j++)
                         {
-                            itemname = myValue.customFieldList[j].GetType().Name;
-                            if (itemname == "StringCustomFieldRef")
+                            fieldTypeName = labelRecord.customFieldList[j].GetType().Name;
+                            if (fieldTypeName == "StringCustomFieldRef")
                             {
-                                String internalId = ((StringCustomFieldRef)myValue.customFieldList[j]).internalId.ToString();
-                                String internalValue = ((StringCustomFieldRef)myValue.customFieldList[j]).value.ToString();
+                                String internalId = ((StringCustomFieldRef)labelRecord.customFieldList[j]).internalId.ToString();
+                                String internalValue = ((StringCustomFieldRef)labelRecord.customFieldList[j]).value.ToString();
                                 if (internalId == "custrecord_labeldata")
                                 {
                                     if (internalValue != "")
                                     {
-                                        innerlookuptable["LabelData"] = internalValue;
+                                        lookupRow["LabelData"] = internalValue;
                                     }
                                     else
                                     {
-                                        innerlookuptable["LabelData"] = "";
+                                        lookupRow["LabelData"] = "";
                                     }
                                 }
                                 if (internalId == "custrecord_label_lp")
@@ -339,37 +339,37 @@ namespace NetsuiteCarrierIntegrator
                                     {
                                         drContainerlp["Containerlp"] = internalValue;
                                         masterLp = internalValue;
-                                        innerlookuptable["Containerlp"] = internalValue;
+                                        lookupRow["Containerlp"] = internalValue;
                                     }
                                     else
                                     {
                                         drContainerlp["Containerlp"] = "";
                                         masterLp = "";
-                                        innerlookuptable["Containerlp"] = "";
+                                        lookupRow["Containerlp"] = "";
                                     }
                                 }
                                 if (internalId == "custrecord_label_refno")
                                 {
                                     if (internalValue != "")
                                     {
-                                        innerlookuptable["SalesOrder"] = internalValue;
+                                        lookupRow["SalesOrder"] = internalValue;
                                     }
                                     else
                                     {
-                                        innerlookuptable["SalesOrder"] = "";
+                                        lookupRow["SalesOrder"] = "";
                                     }
                                 }
                                 if (internalId == "custrecord_labeltype")
                                 {
                                     if (internalValue != "")
                                     {
-                                        innerlookuptable["LabelType"] = internalValue;
-                                        uploadtype = internalValue;
+                                        lookupRow["LabelType"] = internalValue;
+                                        labelType = internalValue;
                                     }
                                     else
                                     {
-                                        innerlookuptable["LabelType"] = "";
-                                        uploadtype = "";
+                                        lookupRow["LabelType"] = "";
+                                        labelType = "";
                                     }
                                 }
 
@@ -377,27 +377,27 @@ namespace NetsuiteCarrierIntegrator
                                 {
                                     if (internalValue != "")
                                     {
-                                        innerlookuptable["ItemName"] = internalValue;
+                                        lookupRow["ItemName"] = internalValue;
                                     }
                                     else
                                     {
-                                        innerlookuptable["ItemName"] = "";
+                                        lookupRow["ItemName"] = "";
                                     }
                                 }
                             }
                         }
                         // Records with an empty LP or the "- None -" placeholder are not queued
                         // and not marked printed.
-                        if (uploadtype == "LABELCARTON" && masterLp != string.Empty && masterLp != "- None -")
+                        if (labelType == "LABELCARTON" && masterLp != string.Empty && masterLp != "- None -")
                         {
                             clsLogger.debug("LABELCARTON::" + masterLp);
                             // The id is queued as soon as the record qualifies. It is marked
                             // printed at the end even if no UCC numbers are later found for its
                             // LP.
                             CustomIDs.Add(internalid);
-                            innerlookuptable["InternalId"] = internalid;
+                            lookupRow["InternalId"] = internalid;
                             dtContainerlp.Rows.Add(drContainerlp);
-                            datalookuptable.Rows.Add(innerlookuptable);
+                            datalookuptable.Rows.Add(lookupRow);
                         }
                     }
                     if (dtContainerlp.Rows.Count > 0)
@@ -467,15 +467,15 @@ namespace NetsuiteCarrierIntegrator
             string ordernumber = string.Empty;
             string salesorder = string.Empty;
             string strLabelCnt = string.Empty;
-            string itemname = string.Empty;
-            string uploadtype = string.Empty;
-            string recType = string.Empty;
+            string fieldTypeName = string.Empty;
+            string labelType = string.Empty;
+            string skuName = string.Empty;
             string strLabelDetails = string.Empty;
             // False selects records not yet printed. It is the only boolean filter, so reprint
             // requests are not excluded here.
-            bool boolvalue = false;
+            bool printedFlag = false;
             string strPrinterName = ConfigurationManager.AppSettings["ZebraPrinter"];
-            int strCount = 0;
+            int labelCount = 0;
             DataTable shippingTable = new DataTable();
             shippingTable.Columns.Add(new DataColumn("Name", typeof(string)));
             shippingTable.Columns.Add(new DataColumn("LabelData", typeof(string)));
@@ -503,7 +503,7 @@ namespace NetsuiteCarrierIntegrator
             ((SearchStringCustomField)myCustomCustomRecordSearchBasic.customFieldList[0]).searchValue = "SHIPLABEL";
             myCustomCustomRecordSearchBasic.customFieldList[1] = new SearchBooleanCustomField();
             ((SearchBooleanCustomField)myCustomCustomRecordSearchBasic.customFieldList[1]).internalId = "custrecord_label_print";
-            ((SearchBooleanCustomField)myCustomCustomRecordSearchBasic.customFieldList[1]).searchValue = boolvalue;
+            ((SearchBooleanCustomField)myCustomCustomRecordSearchBasic.customFieldList[1]).searchValue = printedFlag;
             ((SearchBooleanCustomField)myCustomCustomRecordSearchBasic.customFieldList[1]).searchValueSpecified = true;
             myCustomCustomRecordSearchBasic.customFieldList[2] = new SearchStringCustomField();
             ((SearchStringCustomField)myCustomCustomRecordSearchBasic.customFieldList[2]).internalId = "custrecord_label_printername";
@@ -520,16 +520,16 @@ namespace NetsuiteCarrierIntegrator
                 for (int i = 0; i < myCustomRecordSearchResults.recordList.Length; i++)
                 {
                     DataRow dr = shippingTable.NewRow();
-                    CustomRecord myValue = (CustomRecord)myCustomRecordSearchResults.recordList[i];
-                    string internalid = myValue.internalId.ToString();
+                    CustomRecord labelRecord = (CustomRecord)myCustomRecordSearchResults.recordList[i];
+                    string internalid = labelRecord.internalId.ToString();
                     dr["InternalId"] = internalid;
-                    for (int j = 0; j < myValue.customFieldList.Length; j++)
+                    for (int j = 0; j < labelRecord.customFieldList.Length; j++)
                     {
-                        itemname = myValue.customFieldList[j].GetType().Name;
-                        if (itemname == "StringCustomFieldRef")
+                        fieldTypeName = labelRecord.customFieldList[j].GetType().Name;
+                        if (fieldTypeName == "StringCustomFieldRef")
                         {
-                            String internalId = ((StringCustomFieldRef)myValue.customFieldList[j]).internalId.ToString();
-                            String internalValue = ((StringCustomFieldRef)myValue.customFieldList[j]).value.ToString();
+                            String internalId = ((StringCustomFieldRef)labelRecord.customFieldList[j]).internalId.ToString();
+                            String internalValue = ((StringCustomFieldRef)labelRecord.customFieldList[j]).value.ToString();
                             if (internalId == "custrecord_labeldata")
                             {
                                 if (internalValue != "")
@@ -547,12 +547,12 @@ namespace NetsuiteCarrierIntegrator
                             {
                                 if (internalValue != "")
                                 {
-                                    uploadtype = internalValue;
-                                    dr["LabelType"] = uploadtype;
+                                    labelType = internalValue;
+                                    dr["LabelType"] = labelType;
                                 }
                                 else
                                 {
-                                    uploadtype = "";
+                                    labelType = "";
                                     dr["LabelType"] = "";
                                 }
                             }
@@ -574,14 +574,14 @@ namespace NetsuiteCarrierIntegrator
                                     // The label count field must hold a whole number string. For
                                     // example, "3" gives 3, and an empty field stores "" in
                                     // LabelCount.
-                                    strCount = Convert.ToInt32(internalValue);
-                                    dr["LabelCount"] = strCount;
+                                    labelCount = Convert.ToInt32(internalValue);
+                                    dr["LabelCount"] = labelCount;
 
                                 }
                                 else
                                 {
                                     dr["LabelCount"] = "";
-                                    strCount = 0;
+                                    labelCount = 0;
                                 }
                             }
                         }
@@ -599,7 +599,7 @@ namespace NetsuiteCarrierIntegrator
                         string internalid = shippingTable.Rows[i]["InternalId"].ToString();
                         string strLabelsData = shippingTable.Rows[i]["LabelData"].ToString();
                         // A LabelCount stored as "", or left unset because the record lacks the
-                        // field, reads as no labels, as strCount = 0 does above.
+                        // field, reads as no labels, as labelCount = 0 does above.
                         int lblcnt;
                         int.TryParse(Convert.ToString(shippingTable.Rows[i]["LabelCount"]), out lblcnt);
                         // Only rows whose type is exactly SHIPLABEL are printed and queued.
