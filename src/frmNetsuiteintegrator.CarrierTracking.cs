@@ -27,7 +27,7 @@ namespace NetsuiteCarrierIntegrator
         /// Builds one row per UCC master record whose master LP equals the given value, reading all
         /// result pages. On any exception the rows gathered so far are still returned.
         /// </summary>
-        DataTable GetTotalUccNumbers(string Containermaterlp)
+        DataTable GetTotalUccNumbers(string masterLp)
         {
             string type = string.Empty;
 
@@ -57,7 +57,7 @@ namespace NetsuiteCarrierIntegrator
                 StringCustomField.internalId = "custrecord_wmsse_ucc_master";
                 StringCustomField.@operator = SearchStringFieldOperator.@is;
                 StringCustomField.operatorSpecified = true;
-                StringCustomField.searchValue = Containermaterlp;
+                StringCustomField.searchValue = masterLp;
                 
                 SearchStringCustomField[] StringCustomFields = new SearchStringCustomField[1];
                 StringCustomFields[0] = StringCustomField;
@@ -125,7 +125,7 @@ namespace NetsuiteCarrierIntegrator
 
                             // Every row carries the LP that was searched for, so all rows share
                             // one Masterlp value.
-                            dr["Masterlp"] = Containermaterlp.ToString();
+                            dr["Masterlp"] = masterLp.ToString();
 
                             dttotalUccNumbers.Rows.Add(dr);
                         }
@@ -152,11 +152,11 @@ namespace NetsuiteCarrierIntegrator
         /// </summary>
         public void GenerateShipLabel(string salesorder, int labelcount, string label)
         {
-            string type = "";
+            string printerName = "";
 
-            DataTable dttotalUccNumbers = new DataTable();
+            DataTable labelTable = new DataTable();
 
-            dttotalUccNumbers.Columns.Add(new DataColumn("LabelData", typeof(string)));
+            labelTable.Columns.Add(new DataColumn("LabelData", typeof(string)));
 
             string Identifer = "SHIPLABEL";
 
@@ -167,21 +167,21 @@ namespace NetsuiteCarrierIntegrator
             for (int i = 1; i <= labelcount; i++)
             {
                 string ZPLData = label;
-                string Count = System.Convert.ToString(i.ToString());
-                DataRow dr = dttotalUccNumbers.NewRow();
+                string labelNumber = System.Convert.ToString(i.ToString());
+                DataRow dr = labelTable.NewRow();
 
                 // parameter24 becomes the label's position and parameter25 the total. With
                 // labelcount 3, the second file gets "2" and "3", giving "2 of 3" style numbering.
-                UccLabelValue = ZPLData.Replace("parameter24", Count);
+                UccLabelValue = ZPLData.Replace("parameter24", labelNumber);
                 UccLabelValue = UccLabelValue.Replace("parameter25", System.Convert.ToString(labelcount));
                 dr["LabelData"] = UccLabelValue;
 
-                dttotalUccNumbers.Rows.Add(dr);
+                labelTable.Rows.Add(dr);
                 string GetLabelPath = System.Configuration.ConfigurationManager.AppSettings["GetLabelsPath"];
 
                 // The file name starts with the counter, so the files for one order stay distinct
                 // and sort by label number.
-                string fileName = Count + "_" + Identifer + "_" + salesorder + ".ZPL";
+                string fileName = labelNumber + "_" + Identifer + "_" + salesorder + ".ZPL";
 
                 string backupFolderName = "BackUp";
                 string url = GetLabelPath + "\\" + backupFolderName.ToString();
@@ -219,10 +219,10 @@ namespace NetsuiteCarrierIntegrator
 
                 fullfilepath = fullfilepath + url + "\\" + year + "\\" + month + "\\" + day + "\\" + fileName;
 
-                CreateLabelFile(fullfilepath, dttotalUccNumbers, type);
+                CreateLabelFile(fullfilepath, labelTable, printerName);
                 // A row in the Added state is removed outright by Delete(), so Rows[0] is always
                 // the current label.
-                dttotalUccNumbers.Rows[0].Delete();
+                labelTable.Rows[0].Delete();
             }
 
         }
@@ -245,8 +245,8 @@ namespace NetsuiteCarrierIntegrator
                 string Identifer = "LABELCARTON";
                 string UccLabelValue = string.Empty;
                 string uccnumber = string.Empty;
-                string ctnBar = string.Empty;
-                DataTable dttotalUccNumbers = new DataTable();
+                string cartonCount = string.Empty;
+                DataTable labelTable = new DataTable();
                 CustomRecordSearch basicCustomSearch = new CustomRecordSearch();
                 CustomRecordSearchAdvanced advCustomSearch = new CustomRecordSearchAdvanced();
                 CustomRecordSearchBasic customSearch = new CustomRecordSearchBasic();
@@ -254,7 +254,7 @@ namespace NetsuiteCarrierIntegrator
                 CustomRecordSearchRowBasic custRecBasicRow = new CustomRecordSearchRowBasic();
 
                 RecordRef LpMaster = new RecordRef();
-                dttotalUccNumbers.Columns.Add(new DataColumn("LabelData", typeof(string)));
+                labelTable.Columns.Add(new DataColumn("LabelData", typeof(string)));
                 LpMaster.name = "UCC Master";
                 LpMaster.externalId = "customrecord_wmsse_ucc_master";
                 LpMaster.type = RecordType.customRecord;
@@ -277,7 +277,7 @@ namespace NetsuiteCarrierIntegrator
                 // cannot tell that no labels were written.
                 SearchResult searchRes = cnw.search(basicCustomSearch);
 
-                string ctulpcount = string.Empty;
+                string cartonIndex = string.Empty;
 
                 if (searchRes.status.isSuccess == true)
                 {
@@ -285,11 +285,11 @@ namespace NetsuiteCarrierIntegrator
                     DataRow dr = null;
                     for (int i = 1; i <= searchRes.recordList.Length; i++)
                     {
-                        ctulpcount = System.Convert.ToString(i);
+                        cartonIndex = System.Convert.ToString(i);
                         // The carton total is the number of records on this result page only. With
                         // 4 records, the labels read 1 to 4 of 4.
-                        ctnBar = searchRes.recordList.Length.ToString();
-                        dr = dttotalUccNumbers.NewRow();
+                        cartonCount = searchRes.recordList.Length.ToString();
+                        dr = labelTable.NewRow();
                         // A field the record lacks must not keep the previous record's value.
                         UccLabelValue = label.Replace("parameter18", "");
                         //LoadCustomRecord
@@ -324,23 +324,23 @@ namespace NetsuiteCarrierIntegrator
                                 }
                             }
                         }
-                        ctulpcount.ToString();
-                        UccLabelValue = UccLabelValue.Replace("parameter24", ctulpcount);
-                        UccLabelValue = UccLabelValue.Replace("parameter25", ctnBar);
+                        cartonIndex.ToString();
+                        UccLabelValue = UccLabelValue.Replace("parameter24", cartonIndex);
+                        UccLabelValue = UccLabelValue.Replace("parameter25", cartonCount);
                         dr["LabelData"] = UccLabelValue;
 
-                        dttotalUccNumbers.Rows.Add(dr);
+                        labelTable.Rows.Add(dr);
 
                         string GetLabelPath = System.Configuration.ConfigurationManager.AppSettings["GetLabelsPath"];
 
                         // Carton files go straight into the label folder, not the dated backup
                         // tree. The leading index keeps the files for one container apart.
-                        string fileName = ctulpcount + "_" + salesordernumber + "_" + containerlp + "_" + Identifer + ".ZPL";
+                        string fileName = cartonIndex + "_" + salesordernumber + "_" + containerlp + "_" + Identifer + ".ZPL";
 
                         string filePath = GetLabelPath + "\\" + fileName;
 
-                        CreateLabelFile(filePath, dttotalUccNumbers, "");
-                        dttotalUccNumbers.Rows[0].Delete();
+                        CreateLabelFile(filePath, labelTable, "");
+                        labelTable.Rows[0].Delete();
                        
                     }
                

@@ -44,18 +44,18 @@ namespace NetsuiteCarrierIntegrator
             {
                 OleDbCommand cmd = new OleDbCommand(strQuery, objDbConnection);
                 cmd.Parameters.AddWithValue("?", mastercontainerlp ?? string.Empty);
-                OleDbDataReader drow = cmd.ExecuteReader();
+                OleDbDataReader reader = cmd.ExecuteReader();
                 string appendtrk = string.Empty;
                 string masterflag = string.Empty;
                 string trackingnum = string.Empty;
-                while (drow.Read())
+                while (reader.Read())
                 {
-                    shipmentid = drow["siShipmentID"].ToString();
+                    shipmentid = reader["siShipmentID"].ToString();
                     trackingnum = trackingnum + shipmentid + ",";
                     // Overwritten for every row, so the reported charge is the shipper charge of
                     // the last row read, not a sum.
-                    shipcharges = drow["siTotalShipperCharge"].ToString();
-                    string weight = drow["siBillableWeight"].ToString();
+                    shipcharges = reader["siTotalShipperCharge"].ToString();
+                    string weight = reader["siBillableWeight"].ToString();
                     if (weight != string.Empty)
                     {
                         // actualweight is appended to, not reset, so whatever the caller passed in
@@ -115,7 +115,7 @@ namespace NetsuiteCarrierIntegrator
             string shipmentid_siwavecol = string.Empty;
             string pkg_container_siwavecol = string.Empty;
 
-            OleDbDataReader drow;
+            OleDbDataReader reader;
             try
             {
                 OleDbCommand cmd = new OleDbCommand(strQuery, objDbConnection);
@@ -124,16 +124,16 @@ namespace NetsuiteCarrierIntegrator
                 cmd.Parameters.AddWithValue("?", voidflag ?? string.Empty);
                 cmd.Parameters.AddWithValue("?", shipmentid ?? string.Empty);
                 cmd.Parameters.AddWithValue("?", containerlp ?? string.Empty);
-                drow = cmd.ExecuteReader();
+                reader = cmd.ExecuteReader();
                 string appendtrk = string.Empty;
                 string masterflag = string.Empty;
                 string trackingnum = string.Empty;
                 string temptrackingnum = string.Empty;
                 decimal shipcharge = default(decimal);
                 string actwt = string.Empty;
-                while (drow.Read())
+                while (reader.Read())
                 {
-                    temptrackingnum = drow["pkgTrackingNumber"].ToString();
+                    temptrackingnum = reader["pkgTrackingNumber"].ToString();
 
 
                     if (temptrackingnum != string.Empty)
@@ -149,9 +149,9 @@ namespace NetsuiteCarrierIntegrator
                         // actualweight is overwritten per row here and then replaced by the joined
                         // list after the loop, so its incoming value never survives a successful
                         // read.
-                        actualweight = drow["pkgWeight"].ToString();
+                        actualweight = reader["pkgWeight"].ToString();
                         string weight = actualweight;
-                        string shipChargeTotal = drow["siTotalShipmentCharge"].ToString();
+                        string shipChargeTotal = reader["siTotalShipmentCharge"].ToString();
 
                         if (shipChargeTotal == string.Empty)
                         {
@@ -202,7 +202,7 @@ namespace NetsuiteCarrierIntegrator
             finally
             {
                 objDbConnection.Close();
-                drow = null;
+                reader = null;
                 // This two-second pause runs on every call, including after an exception, and
                 // blocks the calling thread for that time.
                 System.Threading.Thread.Sleep(2000);
@@ -217,12 +217,12 @@ namespace NetsuiteCarrierIntegrator
             Classes.clsLogger.debug(" shipmentid and Containerlp " + shipmentid + "," + containerlp);
             clsShipManf objclsShipManf = new clsShipManf();
             OleDbConnection objDbConnection = new OleDbConnection(ConfigurationManager.AppSettings["ODBCConnection"]);
-            int appendtrack = 0;
+            int trackingNoCount = 0;
 
             objDbConnection.Open();
             string shipmentid_siwavecol = string.Empty;
             string pkg_container_siwavecol = string.Empty;
-            OleDbDataReader drow;
+            OleDbDataReader reader;
             try
             {
                 // A row whose pkgTrackingNumber is NULL fails the <> test and is not counted.
@@ -230,12 +230,12 @@ namespace NetsuiteCarrierIntegrator
                 OleDbCommand cmd = new OleDbCommand(strQuery, objDbConnection);
                 cmd.Parameters.AddWithValue("?", shipmentid ?? string.Empty);
                 cmd.Parameters.AddWithValue("?", containerlp ?? string.Empty);
-                drow = cmd.ExecuteReader();
-                while (drow.Read())
+                reader = cmd.ExecuteReader();
+                while (reader.Read())
                 {
                     // COUNT(*) returns exactly one row, so the loop runs once; int.Parse works
                     // because the count is integral.
-                    appendtrack = int.Parse(drow[0].ToString());
+                    trackingNoCount = int.Parse(reader[0].ToString());
                 }
             }
             catch (Exception exup)
@@ -245,11 +245,11 @@ namespace NetsuiteCarrierIntegrator
             finally
             {
                 objDbConnection.Close();
-                drow = null;
+                reader = null;
 
             }
-            Classes.clsLogger.debug(" AppendTracking Number " + appendtrack);
-            return appendtrack;
+            Classes.clsLogger.debug(" AppendTracking Number " + trackingNoCount);
+            return trackingNoCount;
         }
 
         private void frmSODownload_FormClosing(object sender, FormClosingEventArgs e)
@@ -342,12 +342,12 @@ namespace NetsuiteCarrierIntegrator
                 // string.Empty, so this block still runs with a null internal ID.
                 if (siteid != string.Empty)
                 {
-                    ListOrRecordRef[] departmentlist = new ListOrRecordRef[1];
-                    departmentlist[0] = new ListOrRecordRef();
-                    departmentlist[0].internalId = siteid;
+                    ListOrRecordRef[] locationList = new ListOrRecordRef[1];
+                    locationList[0] = new ListOrRecordRef();
+                    locationList[0].internalId = siteid;
                     MultiSelectCustomFieldRef customMultiListRef = new MultiSelectCustomFieldRef();
                     customMultiListRef.internalId = "custrecord_exceptionlog_location";
-                    customMultiListRef.value = departmentlist;
+                    customMultiListRef.value = locationList;
                     customRecordFields[4] = customMultiListRef;
                 }
                 cnw.add(customRecord1);
@@ -573,19 +573,19 @@ namespace NetsuiteCarrierIntegrator
 
                         for (int y = 0; y < record1.customFieldList.Length; y++)
                         {
-                            string rCnt = record1.customFieldList[y].GetType().Name;
+                            string fieldTypeName = record1.customFieldList[y].GetType().Name;
 
-                            if (rCnt == "StringCustomFieldRef")
+                            if (fieldTypeName == "StringCustomFieldRef")
                             {
-                                string str1 = ((StringCustomFieldRef)(record1.customFieldList[y])).internalId.ToString();
+                                string fieldId = ((StringCustomFieldRef)(record1.customFieldList[y])).internalId.ToString();
                                 // A null field value throws here; the catch then logs it and
                                 // returns the empty result.
-                                string str2 = ((StringCustomFieldRef)(record1.customFieldList[y])).value.ToString();
+                                string fieldValue = ((StringCustomFieldRef)(record1.customFieldList[y])).value.ToString();
                                 System.Text.StringBuilder sb = new System.Text.StringBuilder();
-                                sb.Append(str2);
+                                sb.Append(fieldValue);
                                 // Commas, quotes, colons and similar characters are removed, so
                                 // "1Z9,99#" becomes "1Z9 99".
-                                str2 = System.Convert.ToString(
+                                fieldValue = System.Convert.ToString(
                                 sb.Replace(",", " ")
                                      .Replace("#", "")
                                      .Replace("'", "")
@@ -596,11 +596,11 @@ namespace NetsuiteCarrierIntegrator
                                     .Replace("&", "")
                                      .Replace("\n", " "));
 
-                                if (str1 == "custrecord_wmsse_ship_masttrackno")
+                                if (fieldId == "custrecord_wmsse_ship_masttrackno")
                                 {
-                                    if (str2 != null)
+                                    if (fieldValue != null)
                                     {
-                                       resultrow["MasterTrackingNo"] = str2;
+                                       resultrow["MasterTrackingNo"] = fieldValue;
                                     }
                                     else
                                     {
@@ -608,11 +608,11 @@ namespace NetsuiteCarrierIntegrator
                                     }
 
                                 }
-                                else if (str1 == "custrecord_wmsse_ship_ref3")
+                                else if (fieldId == "custrecord_wmsse_ship_ref3")
                                 {
-                                    if (str2 != null)
+                                    if (fieldValue != null)
                                     {
-                                        resultrow["FullfilmentOrderNumber"] = str2;
+                                        resultrow["FullfilmentOrderNumber"] = fieldValue;
                                     }
                                     else
                                     {
