@@ -167,7 +167,7 @@ namespace NetsuiteCarrierIntegrator
             for (int i = 1; i <= labelcount; i++)
             {
                 string ZPLData = label;
-                string labelNumber = System.Convert.ToString(i.ToString());
+                string labelNumber = i.ToString();
                 DataRow dr = labelTable.NewRow();
 
                 // parameter24 becomes the label's position and parameter25 the total. With
@@ -324,7 +324,6 @@ namespace NetsuiteCarrierIntegrator
                                 }
                             }
                         }
-                        cartonIndex.ToString();
                         UccLabelValue = UccLabelValue.Replace("parameter24", cartonIndex);
                         UccLabelValue = UccLabelValue.Replace("parameter25", cartonCount);
                         dr["LabelData"] = UccLabelValue;

@@ -69,11 +69,11 @@ namespace NetsuiteCarrierIntegrator
                 {
                     // Each search record becomes one row. Columns with no matching field on the
                     // record stay DBNull, not "".
-                    for (int i = 0, loopTo = oSearchResponse.recordList.Length - 1; i <= loopTo; i++)
+                    for (int i = 0; i < oSearchResponse.recordList.Length; i++)
                     {
                         var newRow = tblCommidityDescription.NewRow();
                         CustomRecord custRec = (CustomRecord)oSearchResponse.recordList[i];
-                        for (int j = 0; j <= custRec.customFieldList.Length - 1; j++)
+                        for (int j = 0; j < custRec.customFieldList.Length; j++)
                         {
                             // Fields are dispatched on the runtime type name of the field
                             // reference. Any type other than the two handled here is skipped.
@@ -125,8 +125,7 @@ namespace NetsuiteCarrierIntegrator
                                         {
                                             if (strValue != "")
                                             {
-                                                decimal wt = default;
-                                                wt = System.Convert.ToDecimal(strValue);
+                                                decimal wt = System.Convert.ToDecimal(strValue);
                                                 // Math.Round on a decimal uses banker's rounding to
                                                 // two places. So 2.345 becomes 2.34 and 2.355
                                                 // becomes 2.36.
@@ -160,8 +159,7 @@ namespace NetsuiteCarrierIntegrator
                                         {
                                             if (strValue != "")
                                             {
-                                                decimal Val = default;
-                                                Val = System.Convert.ToDecimal(strValue);
+                                                decimal Val = System.Convert.ToDecimal(strValue);
                                                 Val = Math.Round(Val, 2);
                                                 newRow["Item_Totalvalue"] = Val;
                                             }
@@ -178,8 +176,7 @@ namespace NetsuiteCarrierIntegrator
                                         {
                                             if (strValue != "")
                                             {
-                                                decimal unitVal = default;
-                                                unitVal = System.Convert.ToDecimal(strValue);
+                                                decimal unitVal = System.Convert.ToDecimal(strValue);
                                                 unitVal = Math.Round(unitVal, 2);
                                                 newRow["Item_Unitvalue"] = unitVal;
                                             }
@@ -255,12 +252,11 @@ namespace NetsuiteCarrierIntegrator
                                         {
                                             if (dblValue != "")
                                             {
-                                                decimal totCWt = default;
                                                 // The double goes through text and then decimal, so
                                                 // precision follows the double's string form. For
                                                 // example, 0.1 + 0.2 stored as 0.30000000000000004
                                                 // rounds to 0.30.
-                                                totCWt = System.Convert.ToDecimal(dblValue);
+                                                decimal totCWt = System.Convert.ToDecimal(dblValue);
                                                 totCWt = Math.Round(totCWt, 2);
                                                 newRow["Item_Weight"] = totCWt;
                                             }
@@ -424,7 +420,7 @@ namespace NetsuiteCarrierIntegrator
                         // recordList is read without a null check, just as in the commodity
                         // search.
                         clsLogger.debug("ExtLabelRecordsLength" + searchValue.recordList.Length);
-                        for (int i = 0, loopTo = searchValue.recordList.Length - 1; i <= loopTo; i++)
+                        for (int i = 0; i < searchValue.recordList.Length; i++)
                         {
                             var newRow = tblLabelData.NewRow();
                             CustomRecord custRec = (CustomRecord)searchValue.recordList[i];
@@ -435,7 +431,7 @@ namespace NetsuiteCarrierIntegrator
                             {
                                 // Only string fields are read. Boolean, date and list fields on
                                 // the label record are skipped and their columns stay DBNull.
-                                for (int j = 0, loopTo1 = custRec.customFieldList.Length - 1; j <= loopTo1; j++)
+                                for (int j = 0; j < custRec.customFieldList.Length; j++)
                                 {
                                     InputStr = custRec.customFieldList[j].GetType().Name;
                                     if (InputStr == "StringCustomFieldRef")
@@ -1010,7 +1006,7 @@ namespace NetsuiteCarrierIntegrator
                 // An exception on one id stops the loop, so the remaining ids stay unflagged and
                 // are exported again next run. Update responses are not checked, so a rejected
                 // update is neither logged nor retried.
-                for (int i = 0, loopTo = InternalID.Count - 1; i <= loopTo; i++)
+                for (int i = 0; i < InternalID.Count; i++)
                 {
                     var cbRecs = new CustomRecord();
                     var rfCustomRec = new RecordRef();

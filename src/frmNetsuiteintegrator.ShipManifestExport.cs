@@ -85,15 +85,11 @@ namespace NetsuiteCarrierIntegrator
                 string fieldTypeName = string.Empty;
                 string doubleFieldId = string.Empty;
                 string doubleFieldValue = string.Empty;
-                new clsError();
                 // Search preferences must be applied before the search call so that they take
                 // effect for this search and the searchNext calls that follow.
                 this.Configure_SearchPreferences();
                 customRecordSearch = new CustomRecordSearch();
-                new CustomRecordSearchAdvanced();
                 customRecordSearchBasic = new CustomRecordSearchBasic();
-                new CustomRecordSearchRow();
-                new CustomRecordSearchRowBasic();
                 recordRef = new RecordRef();
                 recordRef.name = "Ship Manifest SE";
                 recordRef.externalId = "customrecord_wmsse_ship_manifest";
