@@ -15,7 +15,7 @@ namespace NetsuiteCarrierIntegrator
         {
             login(true);
             var tblCommidityDescription = new DataTable();
-            string InputStr = string.Empty;
+            string fieldTypeName = string.Empty;
             tblCommidityDescription.Columns.Add(new DataColumn("CommidityDescription", typeof(string)));
             tblCommidityDescription.Columns.Add(new DataColumn("ShipmentQty", typeof(string)));
             tblCommidityDescription.Columns.Add(new DataColumn("Item_Weight", typeof(string)));
@@ -77,8 +77,8 @@ namespace NetsuiteCarrierIntegrator
                         {
                             // Fields are dispatched on the runtime type name of the field
                             // reference. Any type other than the two handled here is skipped.
-                            InputStr = custRec.customFieldList[j].GetType().Name;
-                            switch (InputStr)
+                            fieldTypeName = custRec.customFieldList[j].GetType().Name;
+                            switch (fieldTypeName)
                             {
                                 case "StringCustomFieldRef":
                                     {
@@ -310,7 +310,7 @@ namespace NetsuiteCarrierIntegrator
 
         public void GetExtLabelData()
         {
-            string InputStr = string.Empty;
+            string fieldTypeName = string.Empty;
             bool blnOption = false;
             // The proxy is built from settings but is never assigned to the service. It has no
             // effect on the calls below. A missing "Proxy" key gives null, which passes the != ""
@@ -413,28 +413,28 @@ namespace NetsuiteCarrierIntegrator
                     cbSearch.basic = cbBasicSearch;
                     // The search returns one page of results. Records beyond the first page are
                     // neither exported nor flagged in this run.
-                    var searchValue = cnw.search(cbSearch);
-                    var alInternalIid = new System.Collections.ArrayList();
-                    if (searchValue.status.isSuccess)
+                    var searchResult = cnw.search(cbSearch);
+                    var labelIds = new System.Collections.ArrayList();
+                    if (searchResult.status.isSuccess)
                     {
                         // recordList is read without a null check, just as in the commodity
                         // search.
-                        clsLogger.debug("ExtLabelRecordsLength" + searchValue.recordList.Length);
-                        for (int i = 0; i < searchValue.recordList.Length; i++)
+                        clsLogger.debug("ExtLabelRecordsLength" + searchResult.recordList.Length);
+                        for (int i = 0; i < searchResult.recordList.Length; i++)
                         {
                             var newRow = tblLabelData.NewRow();
-                            CustomRecord custRec = (CustomRecord)searchValue.recordList[i];
+                            CustomRecord custRec = (CustomRecord)searchResult.recordList[i];
                             // Each record's id is collected even if some of its fields fail to
                             // map. Every exported record is later marked as printed.
                             string NSInternalid = custRec.internalId.ToString();
-                            alInternalIid.Add(NSInternalid);
+                            labelIds.Add(NSInternalid);
                             {
                                 // Only string fields are read. Boolean, date and list fields on
                                 // the label record are skipped and their columns stay DBNull.
                                 for (int j = 0; j < custRec.customFieldList.Length; j++)
                                 {
-                                    InputStr = custRec.customFieldList[j].GetType().Name;
-                                    if (InputStr == "StringCustomFieldRef")
+                                    fieldTypeName = custRec.customFieldList[j].GetType().Name;
+                                    if (fieldTypeName == "StringCustomFieldRef")
                                     {
                                         string customFieldRef = ((StringCustomFieldRef)custRec.customFieldList[j]).internalId.ToString();
                                         // If a string field has a null value, ToString throws and
@@ -971,8 +971,8 @@ namespace NetsuiteCarrierIntegrator
                     // Flags are set only after the CSV write returns. If the write throws, the
                     // catch below skips this step, so the records stay unprinted and are picked up
                     // again on the next run.
-                    if (alInternalIid.Count > 0)
-                        UpdateExternalLabelPrintFlagByID(alInternalIid);
+                    if (labelIds.Count > 0)
+                        UpdateExternalLabelPrintFlagByID(labelIds);
                     return;
                 }
             }
@@ -1018,12 +1018,12 @@ namespace NetsuiteCarrierIntegrator
                     // left as they are.
                     cbRecs.internalId = InternalID[i].ToString();
                     clsLogger.debug("Updating Internal Id : " + InternalID[i].ToString());
-                    CustomFieldRef[] objProperty = new CustomFieldRef[1];
-                    var objPopHeader = new BooleanCustomFieldRef();
-                    objPopHeader.value = true;
-                    objPopHeader.internalId = "custrecord_wmsse_label_printoption";
-                    objProperty[0] = objPopHeader;
-                    cbRecs.customFieldList = objProperty;
+                    CustomFieldRef[] labelFields = new CustomFieldRef[1];
+                    var printFlagField = new BooleanCustomFieldRef();
+                    printFlagField.value = true;
+                    printFlagField.internalId = "custrecord_wmsse_label_printoption";
+                    labelFields[0] = printFlagField;
+                    cbRecs.customFieldList = labelFields;
                     cnw.update(cbRecs);
                 }
             }

@@ -81,7 +81,7 @@ namespace NetsuiteCarrierIntegrator
                 com.netsuite.webservices.CustomRecord Record = (com.netsuite.webservices.CustomRecord)Result.recordList[i];
                 // Only the internal id and the print flag are set on this new record, so the
                 // update changes just that field and leaves the others alone.
-                com.netsuite.webservices.CustomRecord customSearch = new global::NetsuiteCarrierIntegrator.com.netsuite.webservices.CustomRecord();
+                com.netsuite.webservices.CustomRecord labelRecord = new global::NetsuiteCarrierIntegrator.com.netsuite.webservices.CustomRecord();
 
                 com.netsuite.webservices.RecordRef customrecordRefi = new global::NetsuiteCarrierIntegrator.com.netsuite.webservices.RecordRef();
                 customrecordRefi.internalId = System.Configuration.ConfigurationManager.AppSettings["labelprintingInternalId"];
@@ -89,15 +89,15 @@ namespace NetsuiteCarrierIntegrator
                 // Without typeSpecified the record type is not serialized, and the recType
                 // reference would carry only the internal id.
                 customrecordRefi.typeSpecified = true;
-                customSearch.recType = customrecordRefi;
-                customSearch.internalId = Record.internalId.ToString();
-                com.netsuite.webservices.CustomFieldRef[] g = new global::NetsuiteCarrierIntegrator.com.netsuite.webservices.CustomFieldRef[1];
+                labelRecord.recType = customrecordRefi;
+                labelRecord.internalId = Record.internalId.ToString();
+                com.netsuite.webservices.CustomFieldRef[] printFields = new global::NetsuiteCarrierIntegrator.com.netsuite.webservices.CustomFieldRef[1];
                 com.netsuite.webservices.BooleanCustomFieldRef fieldRef = new global::NetsuiteCarrierIntegrator.com.netsuite.webservices.BooleanCustomFieldRef();
                 fieldRef.value = true;
                 fieldRef.internalId = "custrecord_label_print";
-                g[0] = fieldRef;
-                customSearch.customFieldList = g;
-                cnw.update(customSearch);
+                printFields[0] = fieldRef;
+                labelRecord.customFieldList = printFields;
+                cnw.update(labelRecord);
             }
         }
 
@@ -121,29 +121,29 @@ namespace NetsuiteCarrierIntegrator
                 // the failing one are not touched.
                 for (int k = 0; k < InternalID.Count; k++)
                 {
-                    com.netsuite.webservices.CustomRecord customSearch = new global::NetsuiteCarrierIntegrator.com.netsuite.webservices.CustomRecord();
+                    com.netsuite.webservices.CustomRecord labelRecord = new global::NetsuiteCarrierIntegrator.com.netsuite.webservices.CustomRecord();
                     com.netsuite.webservices.RecordRef customrecordRefi = new global::NetsuiteCarrierIntegrator.com.netsuite.webservices.RecordRef();
                     customrecordRefi.internalId = System.Configuration.ConfigurationManager.AppSettings["labelprintingInternalId"];
                     customrecordRefi.type = com.netsuite.webservices.RecordType.customRecord;
                     customrecordRefi.typeSpecified = true;
-                    customSearch.recType = customrecordRefi;
-                    customSearch.internalId = InternalID[k].ToString();
+                    labelRecord.recType = customrecordRefi;
+                    labelRecord.internalId = InternalID[k].ToString();
                     clsLogger.debug("Updatation exception Label internalId : " + InternalID[k].ToString());
                     // Two slots, for the print flag and the reprint flag. Both are filled before
                     // the update is sent.
-                    com.netsuite.webservices.CustomFieldRef[] g = new global::NetsuiteCarrierIntegrator.com.netsuite.webservices.CustomFieldRef[2];
+                    com.netsuite.webservices.CustomFieldRef[] printFields = new global::NetsuiteCarrierIntegrator.com.netsuite.webservices.CustomFieldRef[2];
                     com.netsuite.webservices.BooleanCustomFieldRef fieldRef = new global::NetsuiteCarrierIntegrator.com.netsuite.webservices.BooleanCustomFieldRef();
                     fieldRef.value = true;
                     fieldRef.internalId = "custrecord_label_print";
-                    g[0] = fieldRef;
-                    customSearch.customFieldList = g;
+                    printFields[0] = fieldRef;
+                    labelRecord.customFieldList = printFields;
 
                     com.netsuite.webservices.BooleanCustomFieldRef fieldRef2 = new global::NetsuiteCarrierIntegrator.com.netsuite.webservices.BooleanCustomFieldRef();
                     fieldRef2.value = true;
                     fieldRef2.internalId = "custrecord_label_reprint";
-                    g[1] = fieldRef2;
-                    customSearch.customFieldList = g;
-                    cnw.update(customSearch);
+                    printFields[1] = fieldRef2;
+                    labelRecord.customFieldList = printFields;
+                    cnw.update(labelRecord);
                 }
             }
             catch (Exception ex)
@@ -169,21 +169,21 @@ namespace NetsuiteCarrierIntegrator
 
                 for (int k = 0; k < InternalID.Count; k++)
                 {
-                    com.netsuite.webservices.CustomRecord customSearch = new global::NetsuiteCarrierIntegrator.com.netsuite.webservices.CustomRecord();
+                    com.netsuite.webservices.CustomRecord labelRecord = new global::NetsuiteCarrierIntegrator.com.netsuite.webservices.CustomRecord();
                     com.netsuite.webservices.RecordRef customrecordRefi = new global::NetsuiteCarrierIntegrator.com.netsuite.webservices.RecordRef();
                     customrecordRefi.internalId = System.Configuration.ConfigurationManager.AppSettings["labelprintingInternalId"];
                     customrecordRefi.type = com.netsuite.webservices.RecordType.customRecord;
                     customrecordRefi.typeSpecified = true;
-                    customSearch.recType = customrecordRefi;
-                    customSearch.internalId = InternalID[k].ToString();
+                    labelRecord.recType = customrecordRefi;
+                    labelRecord.internalId = InternalID[k].ToString();
                     clsLogger.debug("Updatation Label internalId : " + InternalID[k].ToString());
-                    com.netsuite.webservices.CustomFieldRef[] g = new global::NetsuiteCarrierIntegrator.com.netsuite.webservices.CustomFieldRef[1];
+                    com.netsuite.webservices.CustomFieldRef[] printFields = new global::NetsuiteCarrierIntegrator.com.netsuite.webservices.CustomFieldRef[1];
                     com.netsuite.webservices.BooleanCustomFieldRef fieldRef = new global::NetsuiteCarrierIntegrator.com.netsuite.webservices.BooleanCustomFieldRef();
                     fieldRef.value = true;
                     fieldRef.internalId = "custrecord_label_print";
-                    g[0] = fieldRef;
-                    customSearch.customFieldList = g;
-                    cnw.update(customSearch);
+                    printFields[0] = fieldRef;
+                    labelRecord.customFieldList = printFields;
+                    cnw.update(labelRecord);
                 }
             }
             catch (Exception ex)

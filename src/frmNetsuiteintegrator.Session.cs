@@ -26,7 +26,7 @@ namespace NetsuiteCarrierIntegrator
         /// <summary>
         /// This is the function to create the customs documents for the international shipment 
         /// </summary>
-        public System.Data.DataTable CreateInternationalshipment(System.Data.DataTable shiptable, DataRow dr11, string orderno, string containerlp)
+        public System.Data.DataTable CreateInternationalshipment(System.Data.DataTable shiptable, DataRow manifestRow, string orderno, string containerlp)
         {
             try
             {
@@ -65,15 +65,15 @@ namespace NetsuiteCarrierIntegrator
                     {
                         // A field the record lacks must not keep the previous record's value.
                         DataRow row = shiptable.NewRow();
-                        row.ItemArray = dr11.ItemArray;
-                        CustomRecord customer = (CustomRecord)response.recordList[i];
-                        for (int j = 0; j < customer.customFieldList.Length; j++)
+                        row.ItemArray = manifestRow.ItemArray;
+                        CustomRecord commodityRecord = (CustomRecord)response.recordList[i];
+                        for (int j = 0; j < commodityRecord.customFieldList.Length; j++)
                         {
-                            fieldName = customer.customFieldList[j].GetType().Name;
+                            fieldName = commodityRecord.customFieldList[j].GetType().Name;
                             if (fieldName == "StringCustomFieldRef")
                             {
-                                string fieldnameid = ((StringCustomFieldRef)customer.customFieldList[j]).internalId.ToString();
-                                string fieldnameval = ((StringCustomFieldRef)customer.customFieldList[j]).value.ToString();
+                                string fieldnameid = ((StringCustomFieldRef)commodityRecord.customFieldList[j]).internalId.ToString();
+                                string fieldnameval = ((StringCustomFieldRef)commodityRecord.customFieldList[j]).value.ToString();
 
                                 StringBuilder sb = new StringBuilder();
                                 sb.Append(fieldnameval);
