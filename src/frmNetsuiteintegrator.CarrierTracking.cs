@@ -50,7 +50,7 @@ namespace NetsuiteCarrierIntegrator
                 LpMaster.name = "LP Master";
                 LpMaster.externalId = "customrecord_wmsse_ucc_master";
                 LpMaster.type = RecordType.customRecord;
-                LpMaster.internalId = System.Configuration.ConfigurationManager.AppSettings["LpmasterInternalid"];
+                LpMaster.internalId = ConfigurationManager.AppSettings["LpmasterInternalid"];
                 customSearch.recType = LpMaster;
 
                 SearchStringCustomField StringCustomField = new SearchStringCustomField();
@@ -177,7 +177,7 @@ namespace NetsuiteCarrierIntegrator
                 dr["LabelData"] = UccLabelValue;
 
                 labelTable.Rows.Add(dr);
-                string GetLabelPath = System.Configuration.ConfigurationManager.AppSettings["GetLabelsPath"];
+                string GetLabelPath = ConfigurationManager.AppSettings["GetLabelsPath"];
 
                 // The file name starts with the counter, so the files for one order stay distinct
                 // and sort by label number.
@@ -259,7 +259,7 @@ namespace NetsuiteCarrierIntegrator
                 LpMaster.externalId = "customrecord_wmsse_ucc_master";
                 LpMaster.type = RecordType.customRecord;
                 //Custom record internal Id
-                LpMaster.internalId = System.Configuration.ConfigurationManager.AppSettings["LpmasterInternalid"];
+                LpMaster.internalId = ConfigurationManager.AppSettings["LpmasterInternalid"];
                 customSearch.recType = LpMaster;
 
                 SearchStringCustomField contlp = new SearchStringCustomField();
@@ -330,7 +330,7 @@ namespace NetsuiteCarrierIntegrator
 
                         labelTable.Rows.Add(dr);
 
-                        string GetLabelPath = System.Configuration.ConfigurationManager.AppSettings["GetLabelsPath"];
+                        string GetLabelPath = ConfigurationManager.AppSettings["GetLabelsPath"];
 
                         // Carton files go straight into the label folder, not the dated backup
                         // tree. The leading index keeps the files for one container apart.
@@ -362,12 +362,12 @@ namespace NetsuiteCarrierIntegrator
         /// </summary>
         public void HtmlReportGeneration()
         {
-            if (System.Configuration.ConfigurationManager.AppSettings["HtmlPackReports"] == "true")
+            if (ConfigurationManager.AppSettings["HtmlPackReports"] == "true")
             {
-                if (System.Configuration.ConfigurationManager.AppSettings["Proxy"] != "")
+                if (ConfigurationManager.AppSettings["Proxy"] != "")
                 {
-                    WebProxy MyProxy = new WebProxy(System.Configuration.ConfigurationManager.AppSettings["Proxy"], true);
-                    MyProxy.Credentials = new System.Net.NetworkCredential(System.Configuration.ConfigurationManager.AppSettings["ProxyUser"], System.Configuration.ConfigurationManager.AppSettings["ProxyPswd"], "");
+                    WebProxy MyProxy = new WebProxy(ConfigurationManager.AppSettings["Proxy"], true);
+                    MyProxy.Credentials = new System.Net.NetworkCredential(ConfigurationManager.AppSettings["ProxyUser"], ConfigurationManager.AppSettings["ProxyPswd"], "");
                 }
 
                 // A login is needed before GetLabelprintingByprinterName, because that call talks
@@ -389,7 +389,7 @@ namespace NetsuiteCarrierIntegrator
         /// </summary>
         public void HtmlPickReportGeneration()
         {
-            if (System.Configuration.ConfigurationManager.AppSettings["HtmlPickReports"] == "true")
+            if (ConfigurationManager.AppSettings["HtmlPickReports"] == "true")
             {
                 login(true);
                 clsLogger.debug("Pickreportgeneration");

@@ -31,16 +31,16 @@ namespace NetsuiteCarrierIntegrator
             // printed are never matched again, so running this twice for the same order updates
             // nothing the second time.
             Boolean Flagnot = false;
-            com.netsuite.webservices.CustomRecordSearch cRecordsearch = new global::NetsuiteCarrierIntegrator.com.netsuite.webservices.CustomRecordSearch();
-            com.netsuite.webservices.CustomRecordSearchAdvanced cRecordSearchAdv = new global::NetsuiteCarrierIntegrator.com.netsuite.webservices.CustomRecordSearchAdvanced();
-            com.netsuite.webservices.CustomRecordSearchBasic cRsbasic = new global::NetsuiteCarrierIntegrator.com.netsuite.webservices.CustomRecordSearchBasic();
-            com.netsuite.webservices.CustomRecordSearchRow cRecordRow = new global::NetsuiteCarrierIntegrator.com.netsuite.webservices.CustomRecordSearchRow();
-            com.netsuite.webservices.CustomRecordSearchRowBasic cRecordRowBasic = new global::NetsuiteCarrierIntegrator.com.netsuite.webservices.CustomRecordSearchRowBasic();
-            com.netsuite.webservices.RecordRef customrecordRef = new global::NetsuiteCarrierIntegrator.com.netsuite.webservices.RecordRef();
+            com.netsuite.webservices.CustomRecordSearch cRecordsearch = new com.netsuite.webservices.CustomRecordSearch();
+            com.netsuite.webservices.CustomRecordSearchAdvanced cRecordSearchAdv = new com.netsuite.webservices.CustomRecordSearchAdvanced();
+            com.netsuite.webservices.CustomRecordSearchBasic cRsbasic = new com.netsuite.webservices.CustomRecordSearchBasic();
+            com.netsuite.webservices.CustomRecordSearchRow cRecordRow = new com.netsuite.webservices.CustomRecordSearchRow();
+            com.netsuite.webservices.CustomRecordSearchRowBasic cRecordRowBasic = new com.netsuite.webservices.CustomRecordSearchRowBasic();
+            com.netsuite.webservices.RecordRef customrecordRef = new com.netsuite.webservices.RecordRef();
 
             customrecordRef.externalId = "customrecord_labelprinting";
             customrecordRef.type = com.netsuite.webservices.RecordType.customRecord;
-            customrecordRef.internalId = System.Configuration.ConfigurationManager.AppSettings["labelprintingInternalId"];
+            customrecordRef.internalId = ConfigurationManager.AppSettings["labelprintingInternalId"];
             cRsbasic.recType = customrecordRef;
             // The array size must equal the number of criteria filled in below (indices 0 to 3).
             // An extra slot would be sent as an empty criterion.
@@ -81,18 +81,18 @@ namespace NetsuiteCarrierIntegrator
                 com.netsuite.webservices.CustomRecord Record = (com.netsuite.webservices.CustomRecord)Result.recordList[i];
                 // Only the internal id and the print flag are set on this new record, so the
                 // update changes just that field and leaves the others alone.
-                com.netsuite.webservices.CustomRecord labelRecord = new global::NetsuiteCarrierIntegrator.com.netsuite.webservices.CustomRecord();
+                com.netsuite.webservices.CustomRecord labelRecord = new com.netsuite.webservices.CustomRecord();
 
-                com.netsuite.webservices.RecordRef customrecordRefi = new global::NetsuiteCarrierIntegrator.com.netsuite.webservices.RecordRef();
-                customrecordRefi.internalId = System.Configuration.ConfigurationManager.AppSettings["labelprintingInternalId"];
+                com.netsuite.webservices.RecordRef customrecordRefi = new com.netsuite.webservices.RecordRef();
+                customrecordRefi.internalId = ConfigurationManager.AppSettings["labelprintingInternalId"];
                 customrecordRefi.type = com.netsuite.webservices.RecordType.customRecord;
                 // Without typeSpecified the record type is not serialized, and the recType
                 // reference would carry only the internal id.
                 customrecordRefi.typeSpecified = true;
                 labelRecord.recType = customrecordRefi;
                 labelRecord.internalId = Record.internalId.ToString();
-                com.netsuite.webservices.CustomFieldRef[] printFields = new global::NetsuiteCarrierIntegrator.com.netsuite.webservices.CustomFieldRef[1];
-                com.netsuite.webservices.BooleanCustomFieldRef fieldRef = new global::NetsuiteCarrierIntegrator.com.netsuite.webservices.BooleanCustomFieldRef();
+                com.netsuite.webservices.CustomFieldRef[] printFields = new com.netsuite.webservices.CustomFieldRef[1];
+                com.netsuite.webservices.BooleanCustomFieldRef fieldRef = new com.netsuite.webservices.BooleanCustomFieldRef();
                 fieldRef.value = true;
                 fieldRef.internalId = "custrecord_label_print";
                 printFields[0] = fieldRef;
@@ -111,19 +111,19 @@ namespace NetsuiteCarrierIntegrator
             clsError objError = new clsError();
             try
             {
-                com.netsuite.webservices.CustomRecordSearch cRecordsearch = new NetsuiteCarrierIntegrator.com.netsuite.webservices.CustomRecordSearch();
-                com.netsuite.webservices.CustomRecordSearchAdvanced cRecordSearchAdv = new NetsuiteCarrierIntegrator.com.netsuite.webservices.CustomRecordSearchAdvanced();
-                com.netsuite.webservices.CustomRecordSearchBasic cRsbasic = new NetsuiteCarrierIntegrator.com.netsuite.webservices.CustomRecordSearchBasic();
-                com.netsuite.webservices.CustomRecordSearchRow cRecordRow = new NetsuiteCarrierIntegrator.com.netsuite.webservices.CustomRecordSearchRow();
-                com.netsuite.webservices.CustomRecordSearchRowBasic cRecordRowBasic = new NetsuiteCarrierIntegrator.com.netsuite.webservices.CustomRecordSearchRowBasic();
+                com.netsuite.webservices.CustomRecordSearch cRecordsearch = new com.netsuite.webservices.CustomRecordSearch();
+                com.netsuite.webservices.CustomRecordSearchAdvanced cRecordSearchAdv = new com.netsuite.webservices.CustomRecordSearchAdvanced();
+                com.netsuite.webservices.CustomRecordSearchBasic cRsbasic = new com.netsuite.webservices.CustomRecordSearchBasic();
+                com.netsuite.webservices.CustomRecordSearchRow cRecordRow = new com.netsuite.webservices.CustomRecordSearchRow();
+                com.netsuite.webservices.CustomRecordSearchRowBasic cRecordRowBasic = new com.netsuite.webservices.CustomRecordSearchRowBasic();
 
                 // One update call per id, in list order. A failure stops the loop, and ids after
                 // the failing one are not touched.
                 for (int k = 0; k < InternalID.Count; k++)
                 {
-                    com.netsuite.webservices.CustomRecord labelRecord = new global::NetsuiteCarrierIntegrator.com.netsuite.webservices.CustomRecord();
-                    com.netsuite.webservices.RecordRef customrecordRefi = new global::NetsuiteCarrierIntegrator.com.netsuite.webservices.RecordRef();
-                    customrecordRefi.internalId = System.Configuration.ConfigurationManager.AppSettings["labelprintingInternalId"];
+                    com.netsuite.webservices.CustomRecord labelRecord = new com.netsuite.webservices.CustomRecord();
+                    com.netsuite.webservices.RecordRef customrecordRefi = new com.netsuite.webservices.RecordRef();
+                    customrecordRefi.internalId = ConfigurationManager.AppSettings["labelprintingInternalId"];
                     customrecordRefi.type = com.netsuite.webservices.RecordType.customRecord;
                     customrecordRefi.typeSpecified = true;
                     labelRecord.recType = customrecordRefi;
@@ -131,14 +131,14 @@ namespace NetsuiteCarrierIntegrator
                     clsLogger.debug("Updatation exception Label internalId : " + InternalID[k].ToString());
                     // Two slots, for the print flag and the reprint flag. Both are filled before
                     // the update is sent.
-                    com.netsuite.webservices.CustomFieldRef[] printFields = new global::NetsuiteCarrierIntegrator.com.netsuite.webservices.CustomFieldRef[2];
-                    com.netsuite.webservices.BooleanCustomFieldRef fieldRef = new global::NetsuiteCarrierIntegrator.com.netsuite.webservices.BooleanCustomFieldRef();
+                    com.netsuite.webservices.CustomFieldRef[] printFields = new com.netsuite.webservices.CustomFieldRef[2];
+                    com.netsuite.webservices.BooleanCustomFieldRef fieldRef = new com.netsuite.webservices.BooleanCustomFieldRef();
                     fieldRef.value = true;
                     fieldRef.internalId = "custrecord_label_print";
                     printFields[0] = fieldRef;
                     labelRecord.customFieldList = printFields;
 
-                    com.netsuite.webservices.BooleanCustomFieldRef fieldRef2 = new global::NetsuiteCarrierIntegrator.com.netsuite.webservices.BooleanCustomFieldRef();
+                    com.netsuite.webservices.BooleanCustomFieldRef fieldRef2 = new com.netsuite.webservices.BooleanCustomFieldRef();
                     fieldRef2.value = true;
                     fieldRef2.internalId = "custrecord_label_reprint";
                     printFields[1] = fieldRef2;
@@ -161,24 +161,24 @@ namespace NetsuiteCarrierIntegrator
             clsError objError = new clsError();
             try
             {
-                com.netsuite.webservices.CustomRecordSearch cRecordsearch = new NetsuiteCarrierIntegrator.com.netsuite.webservices.CustomRecordSearch();
-                com.netsuite.webservices.CustomRecordSearchAdvanced cRecordSearchAdv = new NetsuiteCarrierIntegrator.com.netsuite.webservices.CustomRecordSearchAdvanced();
-                com.netsuite.webservices.CustomRecordSearchBasic cRsbasic = new NetsuiteCarrierIntegrator.com.netsuite.webservices.CustomRecordSearchBasic();
-                com.netsuite.webservices.CustomRecordSearchRow cRecordRow = new NetsuiteCarrierIntegrator.com.netsuite.webservices.CustomRecordSearchRow();
-                com.netsuite.webservices.CustomRecordSearchRowBasic cRecordRowBasic = new NetsuiteCarrierIntegrator.com.netsuite.webservices.CustomRecordSearchRowBasic();
+                com.netsuite.webservices.CustomRecordSearch cRecordsearch = new com.netsuite.webservices.CustomRecordSearch();
+                com.netsuite.webservices.CustomRecordSearchAdvanced cRecordSearchAdv = new com.netsuite.webservices.CustomRecordSearchAdvanced();
+                com.netsuite.webservices.CustomRecordSearchBasic cRsbasic = new com.netsuite.webservices.CustomRecordSearchBasic();
+                com.netsuite.webservices.CustomRecordSearchRow cRecordRow = new com.netsuite.webservices.CustomRecordSearchRow();
+                com.netsuite.webservices.CustomRecordSearchRowBasic cRecordRowBasic = new com.netsuite.webservices.CustomRecordSearchRowBasic();
 
                 for (int k = 0; k < InternalID.Count; k++)
                 {
-                    com.netsuite.webservices.CustomRecord labelRecord = new global::NetsuiteCarrierIntegrator.com.netsuite.webservices.CustomRecord();
-                    com.netsuite.webservices.RecordRef customrecordRefi = new global::NetsuiteCarrierIntegrator.com.netsuite.webservices.RecordRef();
-                    customrecordRefi.internalId = System.Configuration.ConfigurationManager.AppSettings["labelprintingInternalId"];
+                    com.netsuite.webservices.CustomRecord labelRecord = new com.netsuite.webservices.CustomRecord();
+                    com.netsuite.webservices.RecordRef customrecordRefi = new com.netsuite.webservices.RecordRef();
+                    customrecordRefi.internalId = ConfigurationManager.AppSettings["labelprintingInternalId"];
                     customrecordRefi.type = com.netsuite.webservices.RecordType.customRecord;
                     customrecordRefi.typeSpecified = true;
                     labelRecord.recType = customrecordRefi;
                     labelRecord.internalId = InternalID[k].ToString();
                     clsLogger.debug("Updatation Label internalId : " + InternalID[k].ToString());
-                    com.netsuite.webservices.CustomFieldRef[] printFields = new global::NetsuiteCarrierIntegrator.com.netsuite.webservices.CustomFieldRef[1];
-                    com.netsuite.webservices.BooleanCustomFieldRef fieldRef = new global::NetsuiteCarrierIntegrator.com.netsuite.webservices.BooleanCustomFieldRef();
+                    com.netsuite.webservices.CustomFieldRef[] printFields = new com.netsuite.webservices.CustomFieldRef[1];
+                    com.netsuite.webservices.BooleanCustomFieldRef fieldRef = new com.netsuite.webservices.BooleanCustomFieldRef();
                     fieldRef.value = true;
                     fieldRef.internalId = "custrecord_label_print";
                     printFields[0] = fieldRef;
@@ -254,7 +254,7 @@ namespace NetsuiteCarrierIntegrator
                 // setting throws here, and the error is logged by the catch.
                 if (printername == "")
                 {
-                    printername = System.Configuration.ConfigurationManager.AppSettings["ZebraPrinter"].ToString();
+                    printername = ConfigurationManager.AppSettings["ZebraPrinter"].ToString();
                 }
                 pd.PrinterSettings.PrinterName = printername.ToString();
                 // If the name is still empty, nothing is printed, but the file stays on disk.

@@ -386,7 +386,7 @@ namespace NetsuiteCarrierIntegrator
                     WebProxy webProxy = new WebProxy(ConfigurationManager.AppSettings["Proxy"], true);
                     webProxy.Credentials = new NetworkCredential(ConfigurationManager.AppSettings["ProxyUser"], ConfigurationManager.AppSettings["ProxyPswd"],
                         ConfigurationManager.AppSettings["Proxy"]);
-                    cnw.Proxy = webProxy as IWebProxy;
+                    cnw.Proxy = webProxy;
                 }
                 //Set the cookies
                 cnw.CookieContainer = new System.Net.CookieContainer();
@@ -405,7 +405,7 @@ namespace NetsuiteCarrierIntegrator
                 NetSuitepassport.email = clientId;
                 NetSuitepassport.password = pwd;
                 RecordRef roleRef = new RecordRef();
-                roleRef.internalId = System.Configuration.ConfigurationManager.AppSettings["Role"];
+                roleRef.internalId = ConfigurationManager.AppSettings["Role"];
                 NetSuitepassport.role = roleRef;
                 cnw.Timeout = 7200000; // Increased the time out to 2 hrs
                 //Start to login to NS.
@@ -525,7 +525,7 @@ namespace NetsuiteCarrierIntegrator
                     WebProxy webProxy = new WebProxy(ConfigurationManager.AppSettings["Proxy"], true);
                     webProxy.Credentials = new NetworkCredential(ConfigurationManager.AppSettings["ProxyUser"], ConfigurationManager.AppSettings["ProxyPswd"],
                         ConfigurationManager.AppSettings["Proxy"]);
-                    cnw.Proxy = webProxy as IWebProxy;
+                    cnw.Proxy = webProxy;
                 }
                 //Set the cookies
                 cnw.CookieContainer = new System.Net.CookieContainer();
@@ -544,7 +544,7 @@ namespace NetsuiteCarrierIntegrator
                 NetSuitepassport.email = clientId;
                 NetSuitepassport.password = pwd;
                 RecordRef roleRef = new RecordRef();
-                roleRef.internalId = System.Configuration.ConfigurationManager.AppSettings["Role"];
+                roleRef.internalId = ConfigurationManager.AppSettings["Role"];
                 NetSuitepassport.role = roleRef;
                 cnw.Timeout = 7200000; // Increased the time out to 2 hrs
                 //Start to login to NS.
