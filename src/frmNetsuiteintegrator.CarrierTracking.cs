@@ -161,7 +161,7 @@ namespace NetsuiteCarrierIntegrator
             string Identifer = "SHIPLABEL";
 
             string fullfilepath = string.Empty;
-            string UccLabelValue = string.Empty;
+            string labelValue = string.Empty;
             // The one-row table is reused on every pass. Deleting the row at the end keeps each
             // file to a single label.
             for (int i = 1; i <= labelcount; i++)
@@ -172,9 +172,9 @@ namespace NetsuiteCarrierIntegrator
 
                 // parameter24 becomes the label's position and parameter25 the total. With
                 // labelcount 3, the second file gets "2" and "3", giving "2 of 3" style numbering.
-                UccLabelValue = ZPLData.Replace("parameter24", labelNumber);
-                UccLabelValue = UccLabelValue.Replace("parameter25", System.Convert.ToString(labelcount));
-                dr["LabelData"] = UccLabelValue;
+                labelValue = ZPLData.Replace("parameter24", labelNumber);
+                labelValue = labelValue.Replace("parameter25", System.Convert.ToString(labelcount));
+                dr["LabelData"] = labelValue;
 
                 labelTable.Rows.Add(dr);
                 string GetLabelPath = ConfigurationManager.AppSettings["GetLabelsPath"];
@@ -184,9 +184,9 @@ namespace NetsuiteCarrierIntegrator
                 string fileName = labelNumber + "_" + Identifer + "_" + salesorder + ".ZPL";
 
                 string backupFolderName = "BackUp";
-                string url = GetLabelPath + "\\" + backupFolderName.ToString();
+                string backupPath = GetLabelPath + "\\" + backupFolderName.ToString();
 
-                DirectoryInfo chkDir = new DirectoryInfo(url);
+                DirectoryInfo chkDir = new DirectoryInfo(backupPath);
                 if (!chkDir.Exists)
                 {
                     chkDir.Create();
@@ -195,13 +195,13 @@ namespace NetsuiteCarrierIntegrator
                 // missing. Month is not padded but day is. For example, month 3 gives folder "3"
                 // while day 5 gives "05".
                 string year = System.DateTime.Now.Year.ToString();
-                DirectoryInfo chkDirYr = new DirectoryInfo(url + "\\" + year);
+                DirectoryInfo chkDirYr = new DirectoryInfo(backupPath + "\\" + year);
                 if (!chkDirYr.Exists)
                 {
                     chkDirYr.Create();
                 }
                 string month = System.DateTime.Now.Month.ToString();
-                DirectoryInfo chkDirMnth = new DirectoryInfo(url + "\\" + year + "\\" + month);
+                DirectoryInfo chkDirMnth = new DirectoryInfo(backupPath + "\\" + year + "\\" + month);
                 if (!chkDirMnth.Exists)
                 {
                     chkDirMnth.Create();
@@ -209,7 +209,7 @@ namespace NetsuiteCarrierIntegrator
                 // The date is read separately for year, month and day. A run that crosses midnight
                 // can therefore mix parts of two dates.
                 string day = System.DateTime.Now.ToString("dd");
-                DirectoryInfo chkDirDay = new DirectoryInfo(url + "\\" + year + "\\" + month + "\\" + day);
+                DirectoryInfo chkDirDay = new DirectoryInfo(backupPath + "\\" + year + "\\" + month + "\\" + day);
                 if (!chkDirDay.Exists)
                 {
                     chkDirDay.Create();
@@ -217,7 +217,7 @@ namespace NetsuiteCarrierIntegrator
 
                 fullfilepath = "";
 
-                fullfilepath = fullfilepath + url + "\\" + year + "\\" + month + "\\" + day + "\\" + fileName;
+                fullfilepath = fullfilepath + backupPath + "\\" + year + "\\" + month + "\\" + day + "\\" + fileName;
 
                 CreateLabelFile(fullfilepath, labelTable, printerName);
                 // A row in the Added state is removed outright by Delete(), so Rows[0] is always
@@ -566,7 +566,7 @@ namespace NetsuiteCarrierIntegrator
                 OleDbResult = ShipmentDataCMD.ExecuteReader();
 
                 string voidSta = String.Empty;
-                string uccstatus = string.Empty;
+                string updateStatus = string.Empty;
                 while (OleDbResult.Read())
                 {
                     // Shipment Data
@@ -609,11 +609,11 @@ namespace NetsuiteCarrierIntegrator
                     // void) is sent as "U", and 'Y' (void) as "Y".
                     if (voidSta == "N")
                     {
-                        uccstatus = "U";
+                        updateStatus = "U";
                     }
                     else if (voidSta == "Y")
                     {
-                        uccstatus = "Y";
+                        updateStatus = "Y";
                     }
 
                     // If no tracking numbers were gathered, nothing is posted and the row stays
@@ -621,7 +621,7 @@ namespace NetsuiteCarrierIntegrator
                     if (appendtrack != "")
                     {
                         
-                        if (WMSLite_UpdateNSRecords.updateNSrecords(shipmanf.OrdNo, shipmanf.ContLP, shipmanf.TrackingNo, appendtrack, shipcharges, actualweight, uccstatus, "", cnw))
+                        if (WMSLite_UpdateNSRecords.updateNSrecords(shipmanf.OrdNo, shipmanf.ContLP, shipmanf.TrackingNo, appendtrack, shipcharges, actualweight, updateStatus, "", cnw))
                         {
                             // Marks every row for the container, not just this shipment, so
                             // sibling package rows are not posted again.
@@ -808,7 +808,7 @@ namespace NetsuiteCarrierIntegrator
                 OleDbCommand OleDbQuery_cmd = new OleDbCommand(" SELECT * FROM ShipmentData where siIsVOID in ('N')and (((ShipmentData.[pkgPackageReference5]) Is Not Null)) and (((ShipmentData.[pkgPackageReference5]) <>'')) order by ShipmentData.[pkgPackageReference5]", OleDbConn);
                 OleDbResult = OleDbQuery_cmd.ExecuteReader();
                 string voidSta = String.Empty;
-                string uccstatus = string.Empty;
+                string updateStatus = string.Empty;
                 while (OleDbResult.Read())
                 {
                     voidSta = OleDbResult["siIsVOID"].ToString();
@@ -845,11 +845,11 @@ namespace NetsuiteCarrierIntegrator
                     {
                         if (voidSta == "N")
                         {
-                            uccstatus = "U";
+                            updateStatus = "U";
                         }
                         else if (voidSta == "Y")
                         {
-                            uccstatus = "Y";
+                            updateStatus = "Y";
                         }
 
                         string shipcharges = string.Empty;
@@ -863,7 +863,7 @@ namespace NetsuiteCarrierIntegrator
                         {
                             clsLogger.debug("UpdateTrackingNumberQuery : " + shipmanf.TrackingNo + ","+shipmanf.Charges+","+shipmanf.Weight);
 
-                            if (WMSLite_UpdateNSRecords.updateNSrecords(shipmanf.OrdNo, shipmanf.ContLP, shipmanf.TrackingNo, appendtrack, shipcharges, actualweight, uccstatus, "", cnw))
+                            if (WMSLite_UpdateNSRecords.updateNSrecords(shipmanf.OrdNo, shipmanf.ContLP, shipmanf.TrackingNo, appendtrack, shipcharges, actualweight, updateStatus, "", cnw))
                             {
                                 // Marks the whole container as 'U', so the container's other rows
                                 // later in this reader do not post again on the next poll.

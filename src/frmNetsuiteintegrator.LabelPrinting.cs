@@ -382,7 +382,7 @@ namespace NetsuiteCarrierIntegrator
                 ((com.netsuite.webservices.SearchStringCustomField)_customRecordBasic.customFieldList[2]).@operator = com.netsuite.webservices.SearchStringFieldOperator.@is;
                 ((com.netsuite.webservices.SearchStringCustomField)_customRecordBasic.customFieldList[2]).searchValue = strPrinterName;
                 _customRecordSearch.basic = _customRecordBasic;
-                ArrayList interclasslist = new ArrayList();
+                ArrayList labelIds = new ArrayList();
                 com.netsuite.webservices.SearchResult _searchResult = cnw.search(_customRecordSearch);
                 if (_searchResult.status.isSuccess)
                 {
@@ -490,7 +490,7 @@ namespace NetsuiteCarrierIntegrator
         public void palletLabelGeneration(string labeldata, string trailername, string ponumber, string itemname, string printername, string internalid)
         {
             string fieldTypeName = string.Empty;
-            ArrayList interclasslist = new ArrayList();
+            ArrayList labelIds = new ArrayList();
             string LabelType = string.Empty;
             string strlpno = string.Empty;
             string strExtraint = string.Empty, strResiptNo = string.Empty;
@@ -559,7 +559,7 @@ namespace NetsuiteCarrierIntegrator
                 // matched. A label with no matching open task stays unprinted and is picked up
                 // again on the next search.
                 if (_searchResult.recordList.Length != 0)
-                    interclasslist.Add(internalid);
+                    labelIds.Add(internalid);
                 for (int i = 0; i < _searchResult.recordList.Length; i++)
                 {
                     RecRow = LabelResiptTable.NewRow();
@@ -664,9 +664,9 @@ namespace NetsuiteCarrierIntegrator
                 // The printed flag is set only after every open task has been written, so an
                 // exception part way leaves the label record unflagged and it will be processed
                 // again.
-                if (interclasslist.Count > 0)
+                if (labelIds.Count > 0)
                 {
-                    UpdateLabelPrintFlagByID(interclasslist);
+                    UpdateLabelPrintFlagByID(labelIds);
                 }
             }
         }

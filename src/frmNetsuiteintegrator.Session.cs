@@ -34,7 +34,7 @@ namespace NetsuiteCarrierIntegrator
 
                 string mypath = ConfigurationManager.AppSettings["OutputFilePath"];
                 string fileName = ConfigurationManager.AppSettings["FileName"];
-                string fieldName = string.Empty;
+                string fieldTypeName = string.Empty;
                 CustomRecordSearch recordsearch = new CustomRecordSearch();//Initializing search
                 CustomRecordSearchAdvanced search = new CustomRecordSearchAdvanced();
                 CustomRecordSearchBasic record = new CustomRecordSearchBasic();
@@ -69,8 +69,8 @@ namespace NetsuiteCarrierIntegrator
                         CustomRecord commodityRecord = (CustomRecord)response.recordList[i];
                         for (int j = 0; j < commodityRecord.customFieldList.Length; j++)
                         {
-                            fieldName = commodityRecord.customFieldList[j].GetType().Name;
-                            if (fieldName == "StringCustomFieldRef")
+                            fieldTypeName = commodityRecord.customFieldList[j].GetType().Name;
+                            if (fieldTypeName == "StringCustomFieldRef")
                             {
                                 string fieldnameid = ((StringCustomFieldRef)commodityRecord.customFieldList[j]).internalId.ToString();
                                 string fieldnameval = ((StringCustomFieldRef)commodityRecord.customFieldList[j]).value.ToString();
@@ -840,7 +840,7 @@ namespace NetsuiteCarrierIntegrator
             if (response.status.isSuccess)
             {
                 com.netsuite.webservices.File record = (com.netsuite.webservices.File)response.record;
-                byte[] strfilecontent = record.content;
+                byte[] fileContent = record.content;
                 string filename = record.name.ToString();
                 string setpath = ConfigurationManager.AppSettings["GetLabelsPath"];
                 string documentpath =setpath+ "\\" + internalid+"_"+filename;
@@ -848,7 +848,7 @@ namespace NetsuiteCarrierIntegrator
                 {
                     System.IO.BinaryWriter Writer = null;
                     Writer = new System.IO.BinaryWriter(System.IO.File.Open(documentpath, System.IO.FileMode.Create));
-                    Writer.Write(strfilecontent);
+                    Writer.Write(fileContent);
                     Writer.Close();
                     filepath = documentpath;
                 }
