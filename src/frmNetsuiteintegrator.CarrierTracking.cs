@@ -668,7 +668,7 @@ namespace NetsuiteCarrierIntegrator
         /// container and void status. For example, two rows with IDs A and B and weights 5 and
         /// empty give "A,B", "5,0.01", and a charge total of the two shipper charges.
         /// </summary>
-        public void GetAppendFedextTrackingNumber(string mastercontainerlp, string ordernumber, string voidstatus, ref string appendtrack, ref string shipcharges, ref string actualweight, string connectionString)
+        public void GetAppendFedExTrackingNumber(string mastercontainerlp, string ordernumber, string voidstatus, ref string appendtrack, ref string shipcharges, ref string actualweight, string connectionString)
         {
 
 
@@ -857,7 +857,7 @@ namespace NetsuiteCarrierIntegrator
 
                         // Only rows in this container with the same void status are combined.
                         // Since the outer query reads only 'N' rows, those are the rows combined.
-                        GetAppendFedextTrackingNumber(shipmanf.ContLP, shipmanf.OrdNo, voidSta, ref appendtrack, ref shipcharges, ref actualweight, connectionString);
+                        GetAppendFedExTrackingNumber(shipmanf.ContLP, shipmanf.OrdNo, voidSta, ref appendtrack, ref shipcharges, ref actualweight, connectionString);
 
                         if (appendtrack != string.Empty)
                         {

@@ -24,7 +24,7 @@ namespace NetsuiteCarrierIntegrator
         /// Joins every non-void FedEx shipment ID whose package reference 5 equals the master
         /// container LP into a comma list, and the billable weights into a matching list.
         /// </summary>
-        public void GetAppendFedextTrackingNumber(string mastercontainerlp, string ordernumber, ref string appendtrack, ref string shipcharges, ref string actualweight)
+        public void GetAppendFedExTrackingNumber(string mastercontainerlp, string ordernumber, ref string appendtrack, ref string shipcharges, ref string actualweight)
         {
             clsShipManf objclsShipManf = new clsShipManf();
             OleDbConnection objDbConnection = new OleDbConnection(ConfigurationManager.AppSettings["FedExODBCConnection"]);
