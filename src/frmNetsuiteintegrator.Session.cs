@@ -25,7 +25,7 @@ namespace NetsuiteCarrierIntegrator
         /// <summary>
         /// This is the function to create the customs documents for the international shipment 
         /// </summary>
-        public System.Data.DataTable CreateInternationalshipment(System.Data.DataTable shiptable, DataRow dr11, string orderno, string containerlp)
+        public System.Data.DataTable CreateInternationalshipment(System.Data.DataTable shiptable, DataRow manifestRow, string orderno, string containerlp)
         {
             try
             {
@@ -33,7 +33,7 @@ namespace NetsuiteCarrierIntegrator
 
                 string mypath = ConfigurationManager.AppSettings["OutputFilePath"];
                 string fileName = ConfigurationManager.AppSettings["FileName"];
-                string fieldName = string.Empty;
+                string fieldTypeName = string.Empty;
                 CustomRecordSearch recordsearch = new CustomRecordSearch();//Initializing search
                 CustomRecordSearchAdvanced search = new CustomRecordSearchAdvanced();
                 CustomRecordSearchBasic record = new CustomRecordSearchBasic();
@@ -64,15 +64,15 @@ namespace NetsuiteCarrierIntegrator
                     {
                         // A field the record lacks must not keep the previous record's value.
                         DataRow row = shiptable.NewRow();
-                        row.ItemArray = dr11.ItemArray;
-                        CustomRecord customer = (CustomRecord)response.recordList[i];
-                        for (int j = 0; j < customer.customFieldList.Length; j++)
+                        row.ItemArray = manifestRow.ItemArray;
+                        CustomRecord commodityRecord = (CustomRecord)response.recordList[i];
+                        for (int j = 0; j < commodityRecord.customFieldList.Length; j++)
                         {
-                            fieldName = customer.customFieldList[j].GetType().Name;
-                            if (fieldName == "StringCustomFieldRef")
+                            fieldTypeName = commodityRecord.customFieldList[j].GetType().Name;
+                            if (fieldTypeName == "StringCustomFieldRef")
                             {
-                                string fieldnameid = ((StringCustomFieldRef)customer.customFieldList[j]).internalId.ToString();
-                                string fieldnameval = ((StringCustomFieldRef)customer.customFieldList[j]).value.ToString();
+                                string fieldnameid = ((StringCustomFieldRef)commodityRecord.customFieldList[j]).internalId.ToString();
+                                string fieldnameval = ((StringCustomFieldRef)commodityRecord.customFieldList[j]).value.ToString();
 
                                 StringBuilder sb = new StringBuilder();
                                 sb.Append(fieldnameval);
@@ -385,7 +385,7 @@ namespace NetsuiteCarrierIntegrator
                     WebProxy webProxy = new WebProxy(ConfigurationManager.AppSettings["Proxy"], true);
                     webProxy.Credentials = new NetworkCredential(ConfigurationManager.AppSettings["ProxyUser"], ConfigurationManager.AppSettings["ProxyPswd"],
                         ConfigurationManager.AppSettings["Proxy"]);
-                    cnw.Proxy = webProxy as IWebProxy;
+                    cnw.Proxy = webProxy;
                 }
                 //Set the cookies
                 cnw.CookieContainer = new System.Net.CookieContainer();
@@ -404,7 +404,7 @@ namespace NetsuiteCarrierIntegrator
                 NetSuitepassport.email = clientId;
                 NetSuitepassport.password = pwd;
                 RecordRef roleRef = new RecordRef();
-                roleRef.internalId = System.Configuration.ConfigurationManager.AppSettings["Role"];
+                roleRef.internalId = ConfigurationManager.AppSettings["Role"];
                 NetSuitepassport.role = roleRef;
                 cnw.Timeout = 7200000; // Increased the time out to 2 hrs
                 //Start to login to NS.
@@ -524,7 +524,7 @@ namespace NetsuiteCarrierIntegrator
                     WebProxy webProxy = new WebProxy(ConfigurationManager.AppSettings["Proxy"], true);
                     webProxy.Credentials = new NetworkCredential(ConfigurationManager.AppSettings["ProxyUser"], ConfigurationManager.AppSettings["ProxyPswd"],
                         ConfigurationManager.AppSettings["Proxy"]);
-                    cnw.Proxy = webProxy as IWebProxy;
+                    cnw.Proxy = webProxy;
                 }
                 //Set the cookies
                 cnw.CookieContainer = new System.Net.CookieContainer();
@@ -543,7 +543,7 @@ namespace NetsuiteCarrierIntegrator
                 NetSuitepassport.email = clientId;
                 NetSuitepassport.password = pwd;
                 RecordRef roleRef = new RecordRef();
-                roleRef.internalId = System.Configuration.ConfigurationManager.AppSettings["Role"];
+                roleRef.internalId = ConfigurationManager.AppSettings["Role"];
                 NetSuitepassport.role = roleRef;
                 cnw.Timeout = 7200000; // Increased the time out to 2 hrs
                 //Start to login to NS.
@@ -839,7 +839,7 @@ namespace NetsuiteCarrierIntegrator
             if (response.status.isSuccess)
             {
                 com.netsuite.webservices.File record = (com.netsuite.webservices.File)response.record;
-                byte[] strfilecontent = record.content;
+                byte[] fileContent = record.content;
                 string filename = record.name.ToString();
                 string setpath = ConfigurationManager.AppSettings["GetLabelsPath"];
                 string documentpath =setpath+ "\\" + internalid+"_"+filename;
@@ -847,7 +847,7 @@ namespace NetsuiteCarrierIntegrator
                 {
                     System.IO.BinaryWriter Writer = null;
                     Writer = new System.IO.BinaryWriter(System.IO.File.Open(documentpath, System.IO.FileMode.Create));
-                    Writer.Write(strfilecontent);
+                    Writer.Write(fileContent);
                     Writer.Close();
                     filepath = documentpath;
                 }

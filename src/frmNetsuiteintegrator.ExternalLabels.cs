@@ -15,7 +15,7 @@ namespace NetsuiteCarrierIntegrator
         {
             login(true);
             var tblCommidityDescription = new DataTable();
-            string InputStr = string.Empty;
+            string fieldTypeName = string.Empty;
             tblCommidityDescription.Columns.Add(new DataColumn("CommidityDescription", typeof(string)));
             tblCommidityDescription.Columns.Add(new DataColumn("ShipmentQty", typeof(string)));
             tblCommidityDescription.Columns.Add(new DataColumn("Item_Weight", typeof(string)));
@@ -69,16 +69,16 @@ namespace NetsuiteCarrierIntegrator
                 {
                     // Each search record becomes one row. Columns with no matching field on the
                     // record stay DBNull, not "".
-                    for (int i = 0, loopTo = oSearchResponse.recordList.Length - 1; i <= loopTo; i++)
+                    for (int i = 0; i < oSearchResponse.recordList.Length; i++)
                     {
                         var newRow = tblCommidityDescription.NewRow();
                         CustomRecord custRec = (CustomRecord)oSearchResponse.recordList[i];
-                        for (int j = 0; j <= custRec.customFieldList.Length - 1; j++)
+                        for (int j = 0; j < custRec.customFieldList.Length; j++)
                         {
                             // Fields are dispatched on the runtime type name of the field
                             // reference. Any type other than the two handled here is skipped.
-                            InputStr = custRec.customFieldList[j].GetType().Name;
-                            switch (InputStr)
+                            fieldTypeName = custRec.customFieldList[j].GetType().Name;
+                            switch (fieldTypeName)
                             {
                                 case "StringCustomFieldRef":
                                     {
@@ -125,8 +125,7 @@ namespace NetsuiteCarrierIntegrator
                                         {
                                             if (strValue != "")
                                             {
-                                                decimal wt = default;
-                                                wt = System.Convert.ToDecimal(strValue);
+                                                decimal wt = System.Convert.ToDecimal(strValue);
                                                 // Math.Round on a decimal uses banker's rounding to
                                                 // two places. So 2.345 becomes 2.34 and 2.355
                                                 // becomes 2.36.
@@ -160,8 +159,7 @@ namespace NetsuiteCarrierIntegrator
                                         {
                                             if (strValue != "")
                                             {
-                                                decimal Val = default;
-                                                Val = System.Convert.ToDecimal(strValue);
+                                                decimal Val = System.Convert.ToDecimal(strValue);
                                                 Val = Math.Round(Val, 2);
                                                 newRow["Item_Totalvalue"] = Val;
                                             }
@@ -178,8 +176,7 @@ namespace NetsuiteCarrierIntegrator
                                         {
                                             if (strValue != "")
                                             {
-                                                decimal unitVal = default;
-                                                unitVal = System.Convert.ToDecimal(strValue);
+                                                decimal unitVal = System.Convert.ToDecimal(strValue);
                                                 unitVal = Math.Round(unitVal, 2);
                                                 newRow["Item_Unitvalue"] = unitVal;
                                             }
@@ -255,12 +252,11 @@ namespace NetsuiteCarrierIntegrator
                                         {
                                             if (dblValue != "")
                                             {
-                                                decimal totCWt = default;
                                                 // The double goes through text and then decimal, so
                                                 // precision follows the double's string form. For
                                                 // example, 0.1 + 0.2 stored as 0.30000000000000004
                                                 // rounds to 0.30.
-                                                totCWt = System.Convert.ToDecimal(dblValue);
+                                                decimal totCWt = System.Convert.ToDecimal(dblValue);
                                                 totCWt = Math.Round(totCWt, 2);
                                                 newRow["Item_Weight"] = totCWt;
                                             }
@@ -314,7 +310,7 @@ namespace NetsuiteCarrierIntegrator
 
         public void GetExtLabelData()
         {
-            string InputStr = string.Empty;
+            string fieldTypeName = string.Empty;
             bool blnOption = false;
             // The proxy is built from settings but is never assigned to the service. It has no
             // effect on the calls below. A missing "Proxy" key gives null, which passes the != ""
@@ -417,28 +413,28 @@ namespace NetsuiteCarrierIntegrator
                     cbSearch.basic = cbBasicSearch;
                     // The search returns one page of results. Records beyond the first page are
                     // neither exported nor flagged in this run.
-                    var searchValue = cnw.search(cbSearch);
-                    var alInternalIid = new System.Collections.ArrayList();
-                    if (searchValue.status.isSuccess)
+                    var searchResult = cnw.search(cbSearch);
+                    var labelIds = new System.Collections.ArrayList();
+                    if (searchResult.status.isSuccess)
                     {
                         // recordList is read without a null check, just as in the commodity
                         // search.
-                        clsLogger.debug("ExtLabelRecordsLength" + searchValue.recordList.Length);
-                        for (int i = 0, loopTo = searchValue.recordList.Length - 1; i <= loopTo; i++)
+                        clsLogger.debug("ExtLabelRecordsLength" + searchResult.recordList.Length);
+                        for (int i = 0; i < searchResult.recordList.Length; i++)
                         {
                             var newRow = tblLabelData.NewRow();
-                            CustomRecord custRec = (CustomRecord)searchValue.recordList[i];
+                            CustomRecord custRec = (CustomRecord)searchResult.recordList[i];
                             // Each record's id is collected even if some of its fields fail to
                             // map. Every exported record is later marked as printed.
                             string NSInternalid = custRec.internalId.ToString();
-                            alInternalIid.Add(NSInternalid);
+                            labelIds.Add(NSInternalid);
                             {
                                 // Only string fields are read. Boolean, date and list fields on
                                 // the label record are skipped and their columns stay DBNull.
-                                for (int j = 0, loopTo1 = custRec.customFieldList.Length - 1; j <= loopTo1; j++)
+                                for (int j = 0; j < custRec.customFieldList.Length; j++)
                                 {
-                                    InputStr = custRec.customFieldList[j].GetType().Name;
-                                    if (InputStr == "StringCustomFieldRef")
+                                    fieldTypeName = custRec.customFieldList[j].GetType().Name;
+                                    if (fieldTypeName == "StringCustomFieldRef")
                                     {
                                         string customFieldRef = ((StringCustomFieldRef)custRec.customFieldList[j]).internalId.ToString();
                                         // If a string field has a null value, ToString throws and
@@ -975,8 +971,8 @@ namespace NetsuiteCarrierIntegrator
                     // Flags are set only after the CSV write returns. If the write throws, the
                     // catch below skips this step, so the records stay unprinted and are picked up
                     // again on the next run.
-                    if (alInternalIid.Count > 0)
-                        UpdateExternalLabelPrintFlagByID(alInternalIid);
+                    if (labelIds.Count > 0)
+                        UpdateExternalLabelPrintFlagByID(labelIds);
                     return;
                 }
             }
@@ -1010,7 +1006,7 @@ namespace NetsuiteCarrierIntegrator
                 // An exception on one id stops the loop, so the remaining ids stay unflagged and
                 // are exported again next run. Update responses are not checked, so a rejected
                 // update is neither logged nor retried.
-                for (int i = 0, loopTo = InternalID.Count - 1; i <= loopTo; i++)
+                for (int i = 0; i < InternalID.Count; i++)
                 {
                     var cbRecs = new CustomRecord();
                     var rfCustomRec = new RecordRef();
@@ -1022,12 +1018,12 @@ namespace NetsuiteCarrierIntegrator
                     // left as they are.
                     cbRecs.internalId = InternalID[i].ToString();
                     clsLogger.debug("Updating Internal Id : " + InternalID[i].ToString());
-                    CustomFieldRef[] objProperty = new CustomFieldRef[1];
-                    var objPopHeader = new BooleanCustomFieldRef();
-                    objPopHeader.value = true;
-                    objPopHeader.internalId = "custrecord_wmsse_label_printoption";
-                    objProperty[0] = objPopHeader;
-                    cbRecs.customFieldList = objProperty;
+                    CustomFieldRef[] labelFields = new CustomFieldRef[1];
+                    var printFlagField = new BooleanCustomFieldRef();
+                    printFlagField.value = true;
+                    printFlagField.internalId = "custrecord_wmsse_label_printoption";
+                    labelFields[0] = printFlagField;
+                    cbRecs.customFieldList = labelFields;
                     cnw.update(cbRecs);
                 }
             }

@@ -27,7 +27,7 @@ namespace NetsuiteCarrierIntegrator
         /// Builds one row per UCC master record whose master LP equals the given value, reading all
         /// result pages. On any exception the rows gathered so far are still returned.
         /// </summary>
-        DataTable GetTotalUccNumbers(string Containermaterlp)
+        DataTable GetTotalUccNumbers(string masterLp)
         {
             string type = string.Empty;
 
@@ -50,14 +50,14 @@ namespace NetsuiteCarrierIntegrator
                 LpMaster.name = "LP Master";
                 LpMaster.externalId = "customrecord_wmsse_ucc_master";
                 LpMaster.type = RecordType.customRecord;
-                LpMaster.internalId = System.Configuration.ConfigurationManager.AppSettings["LpmasterInternalid"];
+                LpMaster.internalId = ConfigurationManager.AppSettings["LpmasterInternalid"];
                 customSearch.recType = LpMaster;
 
                 SearchStringCustomField StringCustomField = new SearchStringCustomField();
                 StringCustomField.internalId = "custrecord_wmsse_ucc_master";
                 StringCustomField.@operator = SearchStringFieldOperator.@is;
                 StringCustomField.operatorSpecified = true;
-                StringCustomField.searchValue = Containermaterlp;
+                StringCustomField.searchValue = masterLp;
                 
                 SearchStringCustomField[] StringCustomFields = new SearchStringCustomField[1];
                 StringCustomFields[0] = StringCustomField;
@@ -125,7 +125,7 @@ namespace NetsuiteCarrierIntegrator
 
                             // Every row carries the LP that was searched for, so all rows share
                             // one Masterlp value.
-                            dr["Masterlp"] = Containermaterlp.ToString();
+                            dr["Masterlp"] = masterLp.ToString();
 
                             dttotalUccNumbers.Rows.Add(dr);
                         }
@@ -152,41 +152,41 @@ namespace NetsuiteCarrierIntegrator
         /// </summary>
         public void GenerateShipLabel(string salesorder, int labelcount, string label)
         {
-            string type = "";
+            string printerName = "";
 
-            DataTable dttotalUccNumbers = new DataTable();
+            DataTable labelTable = new DataTable();
 
-            dttotalUccNumbers.Columns.Add(new DataColumn("LabelData", typeof(string)));
+            labelTable.Columns.Add(new DataColumn("LabelData", typeof(string)));
 
             string Identifer = "SHIPLABEL";
 
             string fullfilepath = string.Empty;
-            string UccLabelValue = string.Empty;
+            string labelValue = string.Empty;
             // The one-row table is reused on every pass. Deleting the row at the end keeps each
             // file to a single label.
             for (int i = 1; i <= labelcount; i++)
             {
                 string ZPLData = label;
-                string Count = System.Convert.ToString(i.ToString());
-                DataRow dr = dttotalUccNumbers.NewRow();
+                string labelNumber = i.ToString();
+                DataRow dr = labelTable.NewRow();
 
                 // parameter24 becomes the label's position and parameter25 the total. With
                 // labelcount 3, the second file gets "2" and "3", giving "2 of 3" style numbering.
-                UccLabelValue = ZPLData.Replace("parameter24", Count);
-                UccLabelValue = UccLabelValue.Replace("parameter25", System.Convert.ToString(labelcount));
-                dr["LabelData"] = UccLabelValue;
+                labelValue = ZPLData.Replace("parameter24", labelNumber);
+                labelValue = labelValue.Replace("parameter25", System.Convert.ToString(labelcount));
+                dr["LabelData"] = labelValue;
 
-                dttotalUccNumbers.Rows.Add(dr);
-                string GetLabelPath = System.Configuration.ConfigurationManager.AppSettings["GetLabelsPath"];
+                labelTable.Rows.Add(dr);
+                string GetLabelPath = ConfigurationManager.AppSettings["GetLabelsPath"];
 
                 // The file name starts with the counter, so the files for one order stay distinct
                 // and sort by label number.
-                string fileName = Count + "_" + Identifer + "_" + salesorder + ".ZPL";
+                string fileName = labelNumber + "_" + Identifer + "_" + salesorder + ".ZPL";
 
                 string backupFolderName = "BackUp";
-                string url = GetLabelPath + "\\" + backupFolderName.ToString();
+                string backupPath = GetLabelPath + "\\" + backupFolderName.ToString();
 
-                DirectoryInfo chkDir = new DirectoryInfo(url);
+                DirectoryInfo chkDir = new DirectoryInfo(backupPath);
                 if (!chkDir.Exists)
                 {
                     chkDir.Create();
@@ -195,13 +195,13 @@ namespace NetsuiteCarrierIntegrator
                 // missing. Month is not padded but day is. For example, month 3 gives folder "3"
                 // while day 5 gives "05".
                 string year = System.DateTime.Now.Year.ToString();
-                DirectoryInfo chkDirYr = new DirectoryInfo(url + "\\" + year);
+                DirectoryInfo chkDirYr = new DirectoryInfo(backupPath + "\\" + year);
                 if (!chkDirYr.Exists)
                 {
                     chkDirYr.Create();
                 }
                 string month = System.DateTime.Now.Month.ToString();
-                DirectoryInfo chkDirMnth = new DirectoryInfo(url + "\\" + year + "\\" + month);
+                DirectoryInfo chkDirMnth = new DirectoryInfo(backupPath + "\\" + year + "\\" + month);
                 if (!chkDirMnth.Exists)
                 {
                     chkDirMnth.Create();
@@ -209,7 +209,7 @@ namespace NetsuiteCarrierIntegrator
                 // The date is read separately for year, month and day. A run that crosses midnight
                 // can therefore mix parts of two dates.
                 string day = System.DateTime.Now.ToString("dd");
-                DirectoryInfo chkDirDay = new DirectoryInfo(url + "\\" + year + "\\" + month + "\\" + day);
+                DirectoryInfo chkDirDay = new DirectoryInfo(backupPath + "\\" + year + "\\" + month + "\\" + day);
                 if (!chkDirDay.Exists)
                 {
                     chkDirDay.Create();
@@ -217,12 +217,12 @@ namespace NetsuiteCarrierIntegrator
 
                 fullfilepath = "";
 
-                fullfilepath = fullfilepath + url + "\\" + year + "\\" + month + "\\" + day + "\\" + fileName;
+                fullfilepath = fullfilepath + backupPath + "\\" + year + "\\" + month + "\\" + day + "\\" + fileName;
 
-                CreateLabelFile(fullfilepath, dttotalUccNumbers, type);
+                CreateLabelFile(fullfilepath, labelTable, printerName);
                 // A row in the Added state is removed outright by Delete(), so Rows[0] is always
                 // the current label.
-                dttotalUccNumbers.Rows[0].Delete();
+                labelTable.Rows[0].Delete();
             }
 
         }
@@ -245,8 +245,8 @@ namespace NetsuiteCarrierIntegrator
                 string Identifer = "LABELCARTON";
                 string UccLabelValue = string.Empty;
                 string uccnumber = string.Empty;
-                string ctnBar = string.Empty;
-                DataTable dttotalUccNumbers = new DataTable();
+                string cartonCount = string.Empty;
+                DataTable labelTable = new DataTable();
                 CustomRecordSearch basicCustomSearch = new CustomRecordSearch();
                 CustomRecordSearchAdvanced advCustomSearch = new CustomRecordSearchAdvanced();
                 CustomRecordSearchBasic customSearch = new CustomRecordSearchBasic();
@@ -254,12 +254,12 @@ namespace NetsuiteCarrierIntegrator
                 CustomRecordSearchRowBasic custRecBasicRow = new CustomRecordSearchRowBasic();
 
                 RecordRef LpMaster = new RecordRef();
-                dttotalUccNumbers.Columns.Add(new DataColumn("LabelData", typeof(string)));
+                labelTable.Columns.Add(new DataColumn("LabelData", typeof(string)));
                 LpMaster.name = "UCC Master";
                 LpMaster.externalId = "customrecord_wmsse_ucc_master";
                 LpMaster.type = RecordType.customRecord;
                 //Custom record internal Id
-                LpMaster.internalId = System.Configuration.ConfigurationManager.AppSettings["LpmasterInternalid"];
+                LpMaster.internalId = ConfigurationManager.AppSettings["LpmasterInternalid"];
                 customSearch.recType = LpMaster;
 
                 SearchStringCustomField contlp = new SearchStringCustomField();
@@ -277,7 +277,7 @@ namespace NetsuiteCarrierIntegrator
                 // cannot tell that no labels were written.
                 SearchResult searchRes = cnw.search(basicCustomSearch);
 
-                string ctulpcount = string.Empty;
+                string cartonIndex = string.Empty;
 
                 if (searchRes.status.isSuccess == true)
                 {
@@ -285,11 +285,11 @@ namespace NetsuiteCarrierIntegrator
                     DataRow dr = null;
                     for (int i = 1; i <= searchRes.recordList.Length; i++)
                     {
-                        ctulpcount = System.Convert.ToString(i);
+                        cartonIndex = System.Convert.ToString(i);
                         // The carton total is the number of records on this result page only. With
                         // 4 records, the labels read 1 to 4 of 4.
-                        ctnBar = searchRes.recordList.Length.ToString();
-                        dr = dttotalUccNumbers.NewRow();
+                        cartonCount = searchRes.recordList.Length.ToString();
+                        dr = labelTable.NewRow();
                         // A field the record lacks must not keep the previous record's value.
                         UccLabelValue = label.Replace("parameter18", "");
                         //LoadCustomRecord
@@ -324,23 +324,22 @@ namespace NetsuiteCarrierIntegrator
                                 }
                             }
                         }
-                        ctulpcount.ToString();
-                        UccLabelValue = UccLabelValue.Replace("parameter24", ctulpcount);
-                        UccLabelValue = UccLabelValue.Replace("parameter25", ctnBar);
+                        UccLabelValue = UccLabelValue.Replace("parameter24", cartonIndex);
+                        UccLabelValue = UccLabelValue.Replace("parameter25", cartonCount);
                         dr["LabelData"] = UccLabelValue;
 
-                        dttotalUccNumbers.Rows.Add(dr);
+                        labelTable.Rows.Add(dr);
 
-                        string GetLabelPath = System.Configuration.ConfigurationManager.AppSettings["GetLabelsPath"];
+                        string GetLabelPath = ConfigurationManager.AppSettings["GetLabelsPath"];
 
                         // Carton files go straight into the label folder, not the dated backup
                         // tree. The leading index keeps the files for one container apart.
-                        string fileName = ctulpcount + "_" + salesordernumber + "_" + containerlp + "_" + Identifer + ".ZPL";
+                        string fileName = cartonIndex + "_" + salesordernumber + "_" + containerlp + "_" + Identifer + ".ZPL";
 
                         string filePath = GetLabelPath + "\\" + fileName;
 
-                        CreateLabelFile(filePath, dttotalUccNumbers, "");
-                        dttotalUccNumbers.Rows[0].Delete();
+                        CreateLabelFile(filePath, labelTable, "");
+                        labelTable.Rows[0].Delete();
                        
                     }
                
@@ -363,12 +362,12 @@ namespace NetsuiteCarrierIntegrator
         /// </summary>
         public void HtmlReportGeneration()
         {
-            if (System.Configuration.ConfigurationManager.AppSettings["HtmlPackReports"] == "true")
+            if (ConfigurationManager.AppSettings["HtmlPackReports"] == "true")
             {
-                if (System.Configuration.ConfigurationManager.AppSettings["Proxy"] != "")
+                if (ConfigurationManager.AppSettings["Proxy"] != "")
                 {
-                    WebProxy MyProxy = new WebProxy(System.Configuration.ConfigurationManager.AppSettings["Proxy"], true);
-                    MyProxy.Credentials = new System.Net.NetworkCredential(System.Configuration.ConfigurationManager.AppSettings["ProxyUser"], System.Configuration.ConfigurationManager.AppSettings["ProxyPswd"], "");
+                    WebProxy MyProxy = new WebProxy(ConfigurationManager.AppSettings["Proxy"], true);
+                    MyProxy.Credentials = new System.Net.NetworkCredential(ConfigurationManager.AppSettings["ProxyUser"], ConfigurationManager.AppSettings["ProxyPswd"], "");
                 }
 
                 // A login is needed before GetLabelprintingByprinterName, because that call talks
@@ -390,7 +389,7 @@ namespace NetsuiteCarrierIntegrator
         /// </summary>
         public void HtmlPickReportGeneration()
         {
-            if (System.Configuration.ConfigurationManager.AppSettings["HtmlPickReports"] == "true")
+            if (ConfigurationManager.AppSettings["HtmlPickReports"] == "true")
             {
                 login(true);
                 clsLogger.debug("Pickreportgeneration");
@@ -567,7 +566,7 @@ namespace NetsuiteCarrierIntegrator
                 OleDbResult = ShipmentDataCMD.ExecuteReader();
 
                 string voidSta = String.Empty;
-                string uccstatus = string.Empty;
+                string updateStatus = string.Empty;
                 while (OleDbResult.Read())
                 {
                     // Shipment Data
@@ -610,11 +609,11 @@ namespace NetsuiteCarrierIntegrator
                     // void) is sent as "U", and 'Y' (void) as "Y".
                     if (voidSta == "N")
                     {
-                        uccstatus = "U";
+                        updateStatus = "U";
                     }
                     else if (voidSta == "Y")
                     {
-                        uccstatus = "Y";
+                        updateStatus = "Y";
                     }
 
                     // If no tracking numbers were gathered, nothing is posted and the row stays
@@ -622,7 +621,7 @@ namespace NetsuiteCarrierIntegrator
                     if (appendtrack != "")
                     {
                         
-                        if (WMSLite_UpdateNSRecords.updateNSrecords(shipmanf.OrdNo, shipmanf.ContLP, shipmanf.TrackingNo, appendtrack, shipcharges, actualweight, uccstatus, "", cnw))
+                        if (WMSLite_UpdateNSRecords.updateNSrecords(shipmanf.OrdNo, shipmanf.ContLP, shipmanf.TrackingNo, appendtrack, shipcharges, actualweight, updateStatus, "", cnw))
                         {
                             // Marks every row for the container, not just this shipment, so
                             // sibling package rows are not posted again.
@@ -669,7 +668,7 @@ namespace NetsuiteCarrierIntegrator
         /// container and void status. For example, two rows with IDs A and B and weights 5 and
         /// empty give "A,B", "5,0.01", and a charge total of the two shipper charges.
         /// </summary>
-        public void GetAppendFedextTrackingNumber(string mastercontainerlp, string ordernumber, string voidstatus, ref string appendtrack, ref string shipcharges, ref string actualweight, string connectionString)
+        public void GetAppendFedExTrackingNumber(string mastercontainerlp, string ordernumber, string voidstatus, ref string appendtrack, ref string shipcharges, ref string actualweight, string connectionString)
         {
 
 
@@ -809,7 +808,7 @@ namespace NetsuiteCarrierIntegrator
                 OleDbCommand OleDbQuery_cmd = new OleDbCommand(" SELECT * FROM ShipmentData where siIsVOID in ('N')and (((ShipmentData.[pkgPackageReference5]) Is Not Null)) and (((ShipmentData.[pkgPackageReference5]) <>'')) order by ShipmentData.[pkgPackageReference5]", OleDbConn);
                 OleDbResult = OleDbQuery_cmd.ExecuteReader();
                 string voidSta = String.Empty;
-                string uccstatus = string.Empty;
+                string updateStatus = string.Empty;
                 while (OleDbResult.Read())
                 {
                     voidSta = OleDbResult["siIsVOID"].ToString();
@@ -846,11 +845,11 @@ namespace NetsuiteCarrierIntegrator
                     {
                         if (voidSta == "N")
                         {
-                            uccstatus = "U";
+                            updateStatus = "U";
                         }
                         else if (voidSta == "Y")
                         {
-                            uccstatus = "Y";
+                            updateStatus = "Y";
                         }
 
                         string shipcharges = string.Empty;
@@ -858,13 +857,13 @@ namespace NetsuiteCarrierIntegrator
 
                         // Only rows in this container with the same void status are combined.
                         // Since the outer query reads only 'N' rows, those are the rows combined.
-                        GetAppendFedextTrackingNumber(shipmanf.ContLP, shipmanf.OrdNo, voidSta, ref appendtrack, ref shipcharges, ref actualweight, connectionString);
+                        GetAppendFedExTrackingNumber(shipmanf.ContLP, shipmanf.OrdNo, voidSta, ref appendtrack, ref shipcharges, ref actualweight, connectionString);
 
                         if (appendtrack != string.Empty)
                         {
                             clsLogger.debug("UpdateTrackingNumberQuery : " + shipmanf.TrackingNo + ","+shipmanf.Charges+","+shipmanf.Weight);
 
-                            if (WMSLite_UpdateNSRecords.updateNSrecords(shipmanf.OrdNo, shipmanf.ContLP, shipmanf.TrackingNo, appendtrack, shipcharges, actualweight, uccstatus, "", cnw))
+                            if (WMSLite_UpdateNSRecords.updateNSrecords(shipmanf.OrdNo, shipmanf.ContLP, shipmanf.TrackingNo, appendtrack, shipcharges, actualweight, updateStatus, "", cnw))
                             {
                                 // Marks the whole container as 'U', so the container's other rows
                                 // later in this reader do not post again on the next poll.
